@@ -1,0 +1,1409 @@
+using System;
+using System.Data;
+using System.Collections;
+
+namespace RallaVel.iQBNet.DataController {
+	/// <summary>
+	/// Base class which provides functions and properties for <see cref="TempSubQuestionCollection"/>.
+	/// </summary>
+	public abstract class TempSubQuestionCollection_Base {
+		/// <summary>
+		/// Name of "NumberID" column in database.
+		/// </summary>
+		public const String NumberIDColumnName = "NumberID";
+		/// <summary>
+		/// Name of "QID" column in database.
+		/// </summary>
+		public const String QIDColumnName = "QID";
+		/// <summary>
+		/// Name of "SttTask" column in database.
+		/// </summary>
+		public const String SttTaskColumnName = "SttTask";
+		/// <summary>
+		/// Name of "Content" column in database.
+		/// </summary>
+		public const String ContentColumnName = "Content";
+		/// <summary>
+		/// Name of "MCType" column in database.
+		/// </summary>
+		public const String MCTypeColumnName = "MCType";
+		/// <summary>
+		/// Name of "Answer" column in database.
+		/// </summary>
+		public const String AnswerColumnName = "Answer";
+		/// <summary>
+		/// Name of "AType" column in database.
+		/// </summary>
+		public const String ATypeColumnName = "AType";
+		/// <summary>
+		/// Name of "NAnswer" column in database.
+		/// </summary>
+		public const String NAnswerColumnName = "NAnswer";
+		/// <summary>
+		/// Name of "Avalue1" column in database.
+		/// </summary>
+		public const String Avalue1ColumnName = "Avalue1";
+		/// <summary>
+		/// Name of "Avalue2" column in database.
+		/// </summary>
+		public const String Avalue2ColumnName = "Avalue2";
+		/// <summary>
+		/// Name of "Avalue3" column in database.
+		/// </summary>
+		public const String Avalue3ColumnName = "Avalue3";
+		/// <summary>
+		/// Name of "Avalue4" column in database.
+		/// </summary>
+		public const String Avalue4ColumnName = "Avalue4";
+		/// <summary>
+		/// Name of "Avalue5" column in database.
+		/// </summary>
+		public const String Avalue5ColumnName = "Avalue5";
+		/// <summary>
+		/// Name of "Avalue6" column in database.
+		/// </summary>
+		public const String Avalue6ColumnName = "Avalue6";
+		/// <summary>
+		/// Name of "Avalue7" column in database.
+		/// </summary>
+		public const String Avalue7ColumnName = "Avalue7";
+		/// <summary>
+		/// Name of "Avalue8" column in database.
+		/// </summary>
+		public const String Avalue8ColumnName = "Avalue8";
+		/// <summary>
+		/// Name of "Avalue9" column in database.
+		/// </summary>
+		public const String Avalue9ColumnName = "Avalue9";
+		/// <summary>
+		/// Name of "Acorrect1" column in database.
+		/// </summary>
+		public const String Acorrect1ColumnName = "Acorrect1";
+		/// <summary>
+		/// Name of "Acorrect2" column in database.
+		/// </summary>
+		public const String Acorrect2ColumnName = "Acorrect2";
+		/// <summary>
+		/// Name of "Acorrect3" column in database.
+		/// </summary>
+		public const String Acorrect3ColumnName = "Acorrect3";
+		/// <summary>
+		/// Name of "Acorrect4" column in database.
+		/// </summary>
+		public const String Acorrect4ColumnName = "Acorrect4";
+		/// <summary>
+		/// Name of "Acorrect5" column in database.
+		/// </summary>
+		public const String Acorrect5ColumnName = "Acorrect5";
+		/// <summary>
+		/// Name of "Acorrect6" column in database.
+		/// </summary>
+		public const String Acorrect6ColumnName = "Acorrect6";
+		/// <summary>
+		/// Name of "Acorrect7" column in database.
+		/// </summary>
+		public const String Acorrect7ColumnName = "Acorrect7";
+		/// <summary>
+		/// Name of "Acorrect8" column in database.
+		/// </summary>
+		public const String Acorrect8ColumnName = "Acorrect8";
+		/// <summary>
+		/// Name of "Acorrect9" column in database.
+		/// </summary>
+		public const String Acorrect9ColumnName = "Acorrect9";
+		/// <summary>
+		/// Name of "MCAnswer" column in database.
+		/// </summary>
+		public const String MCAnswerColumnName = "MCAnswer";
+		/// <summary>
+		/// Name of "ChoiceNumber" column in database.
+		/// </summary>
+		public const String ChoiceNumberColumnName = "ChoiceNumber";
+		/// <summary>
+		/// Name of "CorrectPos" column in database.
+		/// </summary>
+		public const String CorrectPosColumnName = "CorrectPos";
+		/// <summary>
+		/// Name of "Timer" column in database.
+		/// </summary>
+		public const String TimerColumnName = "Timer";
+		/// <summary>
+		/// Name of "DLevel" column in database.
+		/// </summary>
+		public const String DLevelColumnName = "DLevel";
+		/// <summary>
+		/// Name of "GLevel" column in database.
+		/// </summary>
+		public const String GLevelColumnName = "GLevel";
+		/// <summary>
+		/// Name of "DiLevel" column in database.
+		/// </summary>
+		public const String DiLevelColumnName = "DiLevel";
+		/// <summary>
+		/// Name of "Aparam" column in database.
+		/// </summary>
+		public const String AparamColumnName = "a-param";
+		/// <summary>
+		/// Name of "Bparam" column in database.
+		/// </summary>
+		public const String BparamColumnName = "b-param";
+		/// <summary>
+		/// Name of "Cparam" column in database.
+		/// </summary>
+		public const String CparamColumnName = "c-param";
+		/// <summary>
+		/// Name of "IRTmodel" column in database.
+		/// </summary>
+		public const String IRTmodelColumnName = "IRTmodel";
+		/// <summary>
+		/// Name of "FixApos1" column in database.
+		/// </summary>
+		public const String FixApos1ColumnName = "FixApos1";
+		/// <summary>
+		/// Name of "FixApos2" column in database.
+		/// </summary>
+		public const String FixApos2ColumnName = "FixApos2";
+		/// <summary>
+		/// Name of "FixApos3" column in database.
+		/// </summary>
+		public const String FixApos3ColumnName = "FixApos3";
+		/// <summary>
+		/// Name of "FixApos4" column in database.
+		/// </summary>
+		public const String FixApos4ColumnName = "FixApos4";
+		/// <summary>
+		/// Name of "FixApos5" column in database.
+		/// </summary>
+		public const String FixApos5ColumnName = "FixApos5";
+		/// <summary>
+		/// Name of "FixApos6" column in database.
+		/// </summary>
+		public const String FixApos6ColumnName = "FixApos6";
+		/// <summary>
+		/// Name of "FixApos7" column in database.
+		/// </summary>
+		public const String FixApos7ColumnName = "FixApos7";
+		/// <summary>
+		/// Name of "FixApos8" column in database.
+		/// </summary>
+		public const String FixApos8ColumnName = "FixApos8";
+		/// <summary>
+		/// Name of "FixApos9" column in database.
+		/// </summary>
+		public const String FixApos9ColumnName = "FixApos9";
+
+
+		private iQBDB _db;
+
+		public TempSubQuestionCollection_Base(iQBDB db) {
+			_db = db;
+		}
+
+		/// <summary>
+		/// Gets <see cref="iQBDB"/> instance associated with this class.
+		/// </summary>
+		protected iQBDB Database {
+			get { return _db; }
+		}
+
+		/// <summary>
+		/// Gets all the records associated with the <see cref="TempSubQuestionRow"/> as a <see cref="TempSubQuestionRow"/> array.
+		/// </summary>
+		/// <returns>A <see cref="TempSubQuestionRow"/> array which contains all records in the database.</returns>
+		public virtual TempSubQuestionRow[] GetAll() {	
+			return MapRecords(CreateGetAllCommand());
+		}
+
+		/// <summary>
+		/// Gets all the records associated with the <see cref="TempSubQuestionRow"/> as a <see cref="DataTable"/>.
+		/// </summary>
+		/// <returns>A <see cref="DataTable"/> which contains all records in the database.</returns>
+		public virtual DataTable GetAllAsDataTable() {
+			return MapRecordsToDataTable(CreateGetAllCommand());
+		}
+		
+		/// <summary>
+		/// Creates an <see cref="IDbCommand"/> to get all records.
+		/// </summary>
+		/// <returns>An <see cref="IDbCommand"/> which will return all records.</returns>
+		protected virtual IDbCommand CreateGetAllCommand() {
+			return CreateGetCommand(null, null);
+		}
+
+		/// <summary>
+		/// Gets the first record associated with the <see cref="TempSubQuestionRow"/>
+		/// based on the desired where clause.
+		/// </summary>
+		/// <param name="whereSql">Sql string that represents the where clause</param>
+		/// <returns>A <see cref="TempSubQuestionRow"/>.
+		/// If <paramref name="whereSql"/> doesn't match any records, null will be returned.
+		/// </returns>
+		public TempSubQuestionRow GetRow(string whereSql) {
+			int totalRecordCount = -1;
+			TempSubQuestionRow[] _rows = this.GetAsArray(whereSql, null, 0, 1, ref totalRecordCount);
+			return _rows.Length == 0 ? null : _rows[0];
+		}
+
+		/// <summary>
+		/// Gets the records associated with the <see cref="TempSubQuestionRow"/> as a <see cref="TempSubQuestionRow"/> array
+		/// based on the desired where clause and order by clause.
+		/// </summary>
+		/// <param name="whereSql">Sql string that represents the where clause</param>
+		/// <param name="orderBySql">Sql string that represents the order by clause</param>
+		/// <returns>A <see cref="TempSubQuestionRow"/> array which contains the requested records.</returns>
+		public TempSubQuestionRow[] GetAsArray(String whereSql, String orderBySql) {
+			int totalRecordCount = -1;
+			return GetAsArray(whereSql, orderBySql, 0, int.MaxValue, ref totalRecordCount);
+		}
+		
+		/// <summary>
+		/// Gets the records associated with the <see cref="TempSubQuestionRow"/> as a <see cref="TempSubQuestionRow"/> array
+		/// based on the desired where clause, order by clause, startIndex, and maximum length.
+		/// </summary>
+		/// <remarks>
+		/// A timedout may occur if order by clause is not given.
+		/// </remarks>
+		/// <param name="whereSql">Sql string that represents the where clause</param>
+		/// <param name="orderBySql">Sql string that represents the order by clause</param>
+		/// <param name="startIndex">Starting index. This is zero-based offset.</param>
+		/// <param name="length">Maximum number of rows to return.</param>
+		/// <param name="totalRecordCount">Total number of records which match the give criteria.</param>
+		/// <returns>A <see cref="TempSubQuestionRow"/> array which contains the requested records.</returns>
+		public virtual TempSubQuestionRow[] GetAsArray(String whereSql, String orderBySql, int startIndex, int length, ref int totalRecordCount) {
+			using (IDataReader rdr = _db.ExecuteReader(CreateGetCommand(whereSql, orderBySql))) {
+				return MapRecords(rdr, startIndex, length, ref totalRecordCount);
+			}
+		}
+
+		/// <summary>
+		/// Gets the records associated with the <see cref="TempSubQuestionRow"/> as a <see cref="DataTable"/>
+		/// based on the desired where clause and order by clause.
+		/// </summary>
+		/// <param name="whereSql">Sql string that represents the where clause</param>
+		/// <param name="orderBySql">Sql string that represents the order by clause</param>
+		/// <returns>A <see cref="DataTable"/> which contains the requested records.</returns>
+		public DataTable GetAsDataTable(String whereSql, String orderBySql) {
+			int totalRecordCount = -1;
+			return GetAsDataTable(whereSql, orderBySql, 0, int.MaxValue, ref totalRecordCount);
+		}
+		
+		/// <summary>
+		/// Executes the given Sql statement and returns its result as a <see cref="DataTable"/>.
+		/// </summary>
+		/// <param name="stringSql">Sql statement to execute.</param>
+		/// <returns>A <see cref="DataTable"/> which contains the result of the statement.</returns>
+		public virtual DataTable GetAsDataTable(String stringSql) {
+			IDbCommand command = _db.CreateCommand(stringSql);
+			return _db.CreateDataTable(command);
+			
+		}
+		
+		/// <summary>
+		/// Gets the records associated with the <see cref="TempSubQuestionRow"/> as a <see cref="TempSubQuestionRow"/> array
+		/// based on the desired where clause and order by clause.
+		/// </summary>
+		/// <param name="whereSql">Sql string that represents the where clause</param>
+		/// <param name="orderBySql">Sql string that represents the order by clause</param>
+		/// <returns>A <see cref="TempSubQuestionRow"/> array which contains the requested records.</returns>
+		public TempSubQuestionRow[] GetAsArray(String selectSql, String whereSql, String orderBySql) {
+			int totalRecordCount = -1;
+			return GetAsArray(selectSql,whereSql, orderBySql, 0, int.MaxValue, ref totalRecordCount);
+		}
+		
+		/// <summary>
+		/// Gets the records associated with the <see cref="TempSubQuestionRow"/> as a <see cref="TempSubQuestionRow"/> array
+		/// based on the desired where clause, order by clause, startIndex, and maximum length.
+		/// </summary>
+		/// <remarks>
+		/// A timedout may occur if order by clause is not given.
+		/// </remarks>
+		/// <param name="whereSql">Sql string that represents the where clause</param>
+		/// <param name="orderBySql">Sql string that represents the order by clause</param>
+		/// <param name="startIndex">Starting index. This is zero-based offset.</param>
+		/// <param name="length">Maximum number of rows to return.</param>
+		/// <param name="totalRecordCount">Total number of records which match the give criteria.</param>
+		/// <returns>A <see cref="TempSubQuestionRow"/> array which contains the requested records.</returns>
+		public virtual TempSubQuestionRow[] GetAsArray(String selectSql, String whereSql, String orderBySql, int startIndex, int length, ref int totalRecordCount) {
+			using (IDataReader rdr = _db.ExecuteReader(CreateGetCommand(selectSql, whereSql, orderBySql))) {
+				return MapRecords(rdr, startIndex, length, ref totalRecordCount);
+			}
+		}
+
+		/// <summary>
+		/// Gets the records associated with the <see cref="TempSubQuestionRow"/> as a <see cref="DataTable"/>
+		/// based on the desired where clause and order by clause.
+		/// </summary>
+		/// <param name="whereSql">Sql string that represents the where clause</param>
+		/// <param name="orderBySql">Sql string that represents the order by clause</param>
+		/// <returns>A <see cref="DataTable"/> which contains the requested records.</returns>
+		public DataTable GetAsDataTable(String selectSql, String whereSql, String orderBySql) {
+			int totalRecordCount = -1;
+			return GetAsDataTable(selectSql, whereSql, orderBySql, 0, int.MaxValue, ref totalRecordCount);
+		}
+		
+		/// <summary>
+		/// Gets the records associated with the <see cref="TempSubQuestionRow"/> as a <see cref="DataTable"/>
+		/// based on the desired where clause, order by clause, startIndex, and maximum length.
+		/// </summary>
+		/// <param name="whereSql">Sql string that represents the where clause</param>
+		/// <param name="orderBySql">Sql string that represents the order by clause</param>
+		/// <param name="startIndex">Starting index. This is zero-based offset.</param>
+		/// <param name="length">Maximum number of rows to return.</param>
+		/// <param name="totalRecordCount">Total number of records which match the give criteria.</param>
+		/// <returns>A <see cref="DataTable"/> which contains the requested records.</returns>
+		public virtual DataTable GetAsDataTable(String selectSql, String whereSql, String orderBySql, int startIndex, int length, ref int totalRecordCount) {
+			using (IDataReader rdr = _db.ExecuteReader(CreateGetCommand(selectSql, whereSql, orderBySql))) {
+				return MapRecordsToDataTable(rdr, startIndex, length, ref totalRecordCount);
+			}
+		}
+
+		/// <summary>
+		/// Creates an <see cref="IDbCommand"/> with the desired field list, where clause and order by clause.
+		/// </summary>
+		/// <param name="whereSql">Sql string that represents the where clause</param>
+		/// <param name="orderBySql">Sql string that represents the order by clause</param>
+		/// <returns>
+		/// An <see cref="IDbCommand" /> with the desired where clause and order by clause.
+		/// </returns>
+		protected virtual IDbCommand CreateGetCommand(string FieldSelect, String whereSql, String orderBySql) {
+			String selectSql = "SELECT * FROM [TempSubQuestion]";
+			if(FieldSelect!=null && 0 < FieldSelect.Length)
+				selectSql = "SELECT "+ FieldSelect + " FROM [TempSubQuestion]";
+			if (whereSql != null && 0 < whereSql.Length)
+				selectSql += " WHERE " + whereSql;
+			if (orderBySql != null && 0 < orderBySql.Length)
+				selectSql += " ORDER BY " + orderBySql;
+
+			return _db.CreateCommand(selectSql);
+		}
+		public virtual int GetMaxID(String _stringID)
+		{
+			try{
+				int iMaxID;
+				String selectSql = "SELECT Max(" + _stringID + ") AS MaxID FROM [TempSubQuestion]";
+				System.Data.DataTable TAGSubQuestion = GetAsDataTable(selectSql);
+				iMaxID = 0;
+				if(TAGSubQuestion.Rows.Count<1)
+				{
+					iMaxID = 0;
+				}
+				else{
+					iMaxID = Convert.ToInt32(TAGSubQuestion.Rows[0]["MaxID"]);
+				}
+				return iMaxID;
+			}
+			catch(Exception e) {
+				throw new Exception("ERR:"+ e.Message);	
+			}
+		}
+		/// <summary>
+		/// Gets the records associated with the <see cref="TempSubQuestionRow"/> as a <see cref="DataTable"/>
+		/// based on the desired where clause, order by clause, startIndex, and maximum length.
+		/// </summary>
+		/// <param name="whereSql">Sql string that represents the where clause</param>
+		/// <param name="orderBySql">Sql string that represents the order by clause</param>
+		/// <param name="startIndex">Starting index. This is zero-based offset.</param>
+		/// <param name="length">Maximum number of rows to return.</param>
+		/// <param name="totalRecordCount">Total number of records which match the give criteria.</param>
+		/// <returns>A <see cref="DataTable"/> which contains the requested records.</returns>
+		public virtual DataTable GetAsDataTable(String whereSql, String orderBySql, int startIndex, int length, ref int totalRecordCount) {
+			using (IDataReader rdr = _db.ExecuteReader(CreateGetCommand(whereSql, orderBySql))) {
+				return MapRecordsToDataTable(rdr, startIndex, length, ref totalRecordCount);
+			}
+		}
+
+		/// <summary>
+		/// Creates an <see cref="IDbCommand"/> with the desired where clause and order by clause.
+		/// </summary>
+		/// <param name="whereSql">Sql string that represents the where clause</param>
+		/// <param name="orderBySql">Sql string that represents the order by clause</param>
+		/// <returns>
+		/// An <see cref="IDbCommand" /> with the desired where clause and order by clause.
+		/// </returns>
+		protected virtual IDbCommand CreateGetCommand(String whereSql, String orderBySql) {
+			String selectSql = "SELECT * FROM [TempSubQuestion]";
+			if (whereSql != null && 0 < whereSql.Length)
+				selectSql += " WHERE " + whereSql;
+			if (orderBySql != null && 0 < orderBySql.Length)
+				selectSql += " ORDER BY " + orderBySql;
+
+			return _db.CreateCommand(selectSql);
+		}
+
+		/// <summary>
+		/// Gets a record from the TempSubQuestion table by its primary key.
+		/// </summary>
+		/// <param name="numberID"></param>
+		/// <returns>A <see cref="TempSubQuestionRow"/> when successful. Else it returns null.</returns>
+		 
+		public virtual TempSubQuestionRow GetByPrimaryKey(int numberID)
+		{
+			String whereSql = "[NumberID]=" + _db.CreateSqlParameterName(NumberIDColumnName);
+			IDbCommand cmd = CreateGetCommand(whereSql, null);
+			AddParameter(cmd, NumberIDColumnName, numberID);
+			TempSubQuestionRow[] _rows = MapRecords(cmd);
+			return _rows.Length == 0 ? null : _rows[0];
+		}
+	
+
+		/// <summary>
+		/// Gets a record from the TempSubQuestion table through the "TempSubQuestion_QID_FK" foreign key.
+		/// </summary>
+		/// <param name="qid"></param>
+		/// <returns>A <see cref="TempSubQuestionRow"/> array of the related records found (if any).</returns>
+
+		public TempSubQuestionRow[] GetByQID(int qid) {
+			return GetByQID(qid, false);
+		}
+
+		/// <inheritdoc cref="GetByQID(int)" />
+		/// <param name="qidNull">if set to <c>true</c>, QID will be tested for null as opposed to a value.</param>
+
+		public virtual TempSubQuestionRow[] GetByQID(int qid, bool qidNull) {
+			return MapRecords(CreateGetByQIDCommand(qid, qidNull));
+		}
+
+		/// <inheritdoc cref="GetByQID(int)" />
+		/// <returns>A <see cref="DataTable"/> containing the records found (if any).</returns>
+
+		public DataTable GetByQIDAsDataTable(int qid) {
+			return GetByQIDAsDataTable(qid, false);
+		}
+
+		/// <inheritdoc cref="GetByQIDAsDataTable(int)" />
+		public virtual DataTable GetByQIDAsDataTable(int qid, bool qidNull) {
+			return MapRecordsToDataTable(CreateGetByQIDCommand(qid, qidNull));
+		}
+
+		/// <summary>
+		/// Creates a command to get a record from the TempSubQuestion table through the "TempSubQuestion_QID_FK" foreign key.
+		/// </summary>
+
+		protected virtual IDbCommand CreateGetByQIDCommand(int qid, bool qidNull) {
+			String whereSql = "";
+			if (qidNull)
+				whereSql += "[QID] IS NULL";
+			else
+				whereSql += "[QID]=" + _db.CreateSqlParameterName(QIDColumnName);
+
+
+			IDbCommand cmd = CreateGetCommand(whereSql, null);
+			if (!qidNull)
+				AddParameter(cmd, QIDColumnName, qid);
+
+			return cmd;
+		}
+
+
+		/// <summary>
+		/// Inserts a record into the database based on the field values of the passed-in <see cref="TempSubQuestionRow"/>.
+		/// </summary>
+		/// <param name="value"><see cref="TempSubQuestionRow"/> object to be inserted.</param>
+
+		public virtual void Insert(TempSubQuestionRow value) {
+			String sql = "INSERT INTO [TempSubQuestion] ([QID], [SttTask], [Content], [MCType], [Answer], [AType], [NAnswer], [Avalue1], [Avalue2], [Avalue3], [Avalue4], [Avalue5], [Avalue6], [Avalue7], [Avalue8], [Avalue9], [Acorrect1], [Acorrect2], [Acorrect3], [Acorrect4], [Acorrect5], [Acorrect6], [Acorrect7], [Acorrect8], [Acorrect9], [MCAnswer], [ChoiceNumber], [CorrectPos], [Timer], [DLevel], [GLevel], [DiLevel], [a-param], [b-param], [c-param], [IRTmodel], [FixApos1], [FixApos2], [FixApos3], [FixApos4], [FixApos5], [FixApos6], [FixApos7], [FixApos8], [FixApos9])";
+			sql += " VALUES (";
+			sql += _db.CreateSqlParameterName("QID") + ", ";
+			sql += _db.CreateSqlParameterName("SttTask") + ", ";
+			sql += _db.CreateSqlParameterName("Content") + ", ";
+			sql += _db.CreateSqlParameterName("MCType") + ", ";
+			sql += _db.CreateSqlParameterName("Answer") + ", ";
+			sql += _db.CreateSqlParameterName("AType") + ", ";
+			sql += _db.CreateSqlParameterName("NAnswer") + ", ";
+			sql += _db.CreateSqlParameterName("Avalue1") + ", ";
+			sql += _db.CreateSqlParameterName("Avalue2") + ", ";
+			sql += _db.CreateSqlParameterName("Avalue3") + ", ";
+			sql += _db.CreateSqlParameterName("Avalue4") + ", ";
+			sql += _db.CreateSqlParameterName("Avalue5") + ", ";
+			sql += _db.CreateSqlParameterName("Avalue6") + ", ";
+			sql += _db.CreateSqlParameterName("Avalue7") + ", ";
+			sql += _db.CreateSqlParameterName("Avalue8") + ", ";
+			sql += _db.CreateSqlParameterName("Avalue9") + ", ";
+			sql += _db.CreateSqlParameterName("Acorrect1") + ", ";
+			sql += _db.CreateSqlParameterName("Acorrect2") + ", ";
+			sql += _db.CreateSqlParameterName("Acorrect3") + ", ";
+			sql += _db.CreateSqlParameterName("Acorrect4") + ", ";
+			sql += _db.CreateSqlParameterName("Acorrect5") + ", ";
+			sql += _db.CreateSqlParameterName("Acorrect6") + ", ";
+			sql += _db.CreateSqlParameterName("Acorrect7") + ", ";
+			sql += _db.CreateSqlParameterName("Acorrect8") + ", ";
+			sql += _db.CreateSqlParameterName("Acorrect9") + ", ";
+			sql += _db.CreateSqlParameterName("MCAnswer") + ", ";
+			sql += _db.CreateSqlParameterName("ChoiceNumber") + ", ";
+			sql += _db.CreateSqlParameterName("CorrectPos") + ", ";
+			sql += _db.CreateSqlParameterName("Timer") + ", ";
+			sql += _db.CreateSqlParameterName("DLevel") + ", ";
+			sql += _db.CreateSqlParameterName("GLevel") + ", ";
+			sql += _db.CreateSqlParameterName("DiLevel") + ", ";
+			sql += _db.CreateSqlParameterName("Aparam") + ", ";
+			sql += _db.CreateSqlParameterName("Bparam") + ", ";
+			sql += _db.CreateSqlParameterName("Cparam") + ", ";
+			sql += _db.CreateSqlParameterName("IRTmodel") + ", ";
+			sql += _db.CreateSqlParameterName("FixApos1") + ", ";
+			sql += _db.CreateSqlParameterName("FixApos2") + ", ";
+			sql += _db.CreateSqlParameterName("FixApos3") + ", ";
+			sql += _db.CreateSqlParameterName("FixApos4") + ", ";
+			sql += _db.CreateSqlParameterName("FixApos5") + ", ";
+			sql += _db.CreateSqlParameterName("FixApos6") + ", ";
+			sql += _db.CreateSqlParameterName("FixApos7") + ", ";
+			sql += _db.CreateSqlParameterName("FixApos8") + ", ";
+			sql += _db.CreateSqlParameterName("FixApos9") + ")";
+			
+			IDbCommand cmd = _db.CreateCommand(sql);
+			
+			AddParameter(cmd, QIDColumnName, value.IsQIDNull ? DBNull.Value : (object)value.QID);
+			AddParameter(cmd, SttTaskColumnName, value.IsSttTaskNull ? DBNull.Value : (object)value.SttTask);
+			AddParameter(cmd, ContentColumnName, value.Content);
+			AddParameter(cmd, MCTypeColumnName, value.IsMCTypeNull ? DBNull.Value : (object)value.MCType);
+			AddParameter(cmd, AnswerColumnName, value.Answer);
+			AddParameter(cmd, ATypeColumnName, value.IsATypeNull ? DBNull.Value : (object)value.AType);
+			AddParameter(cmd, NAnswerColumnName, value.IsNAnswerNull ? DBNull.Value : (object)value.NAnswer);
+			AddParameter(cmd, Avalue1ColumnName, value.Avalue1);
+			AddParameter(cmd, Avalue2ColumnName, value.Avalue2);
+			AddParameter(cmd, Avalue3ColumnName, value.Avalue3);
+			AddParameter(cmd, Avalue4ColumnName, value.Avalue4);
+			AddParameter(cmd, Avalue5ColumnName, value.Avalue5);
+			AddParameter(cmd, Avalue6ColumnName, value.Avalue6);
+			AddParameter(cmd, Avalue7ColumnName, value.Avalue7);
+			AddParameter(cmd, Avalue8ColumnName, value.Avalue8);
+			AddParameter(cmd, Avalue9ColumnName, value.Avalue9);
+			AddParameter(cmd, Acorrect1ColumnName, value.Acorrect1);
+			AddParameter(cmd, Acorrect2ColumnName, value.Acorrect2);
+			AddParameter(cmd, Acorrect3ColumnName, value.Acorrect3);
+			AddParameter(cmd, Acorrect4ColumnName, value.Acorrect4);
+			AddParameter(cmd, Acorrect5ColumnName, value.Acorrect5);
+			AddParameter(cmd, Acorrect6ColumnName, value.Acorrect6);
+			AddParameter(cmd, Acorrect7ColumnName, value.Acorrect7);
+			AddParameter(cmd, Acorrect8ColumnName, value.Acorrect8);
+			AddParameter(cmd, Acorrect9ColumnName, value.Acorrect9);
+			AddParameter(cmd, MCAnswerColumnName, value.IsMCAnswerNull ? DBNull.Value : (object)value.MCAnswer);
+			AddParameter(cmd, ChoiceNumberColumnName, value.IsChoiceNumberNull ? DBNull.Value : (object)value.ChoiceNumber);
+			AddParameter(cmd, CorrectPosColumnName, value.CorrectPos);
+			AddParameter(cmd, TimerColumnName, value.IsTimerNull ? DBNull.Value : (object)value.Timer);
+			AddParameter(cmd, DLevelColumnName, value.IsDLevelNull ? DBNull.Value : (object)value.DLevel);
+			AddParameter(cmd, GLevelColumnName, value.IsGLevelNull ? DBNull.Value : (object)value.GLevel);
+			AddParameter(cmd, DiLevelColumnName, value.IsDiLevelNull ? DBNull.Value : (object)value.DiLevel);
+			
+			AddParameter(cmd,"Aparam", value.IsAparamNull ? DBNull.Value : (object)value.Aparam);
+			AddParameter(cmd,"Bparam", value.IsBparamNull ? DBNull.Value : (object)value.Bparam);
+			AddParameter(cmd,"Cparam", value.IsCparamNull ? DBNull.Value : (object)value.Cparam);
+			AddParameter(cmd, IRTmodelColumnName, value.IsIRTmodelNull ? DBNull.Value : (object)value.IRTmodel);
+			AddParameter(cmd, FixApos1ColumnName, value.FixApos1);
+			AddParameter(cmd, FixApos2ColumnName, value.FixApos2);
+			AddParameter(cmd, FixApos3ColumnName, value.FixApos3);
+			AddParameter(cmd, FixApos4ColumnName, value.FixApos4);
+			AddParameter(cmd, FixApos5ColumnName, value.FixApos5);
+			AddParameter(cmd, FixApos6ColumnName, value.FixApos6);
+			AddParameter(cmd, FixApos7ColumnName, value.FixApos7);
+			AddParameter(cmd, FixApos8ColumnName, value.FixApos8);
+			AddParameter(cmd, FixApos9ColumnName, value.FixApos9);
+
+			cmd.ExecuteNonQuery();
+			
+		}
+
+
+		/// <summary>
+		/// Updates a record in the database based on the field values of the passed-in <see cref="TempSubQuestionRow"/>.
+		/// </summary>
+		/// <param name="value"><see cref="TempSubQuestionRow"/> object to be saved.</param>
+		/// <returns>true if operation is successful.</returns>
+		public virtual bool Update(TempSubQuestionRow value) {
+			String sql = "UPDATE [TempSubQuestion] SET [QID]=" + _db.CreateSqlParameterName(QIDColumnName) + ", [SttTask]=" + _db.CreateSqlParameterName(SttTaskColumnName) + ", [Content]=" + _db.CreateSqlParameterName(ContentColumnName) + ", [MCType]=" + _db.CreateSqlParameterName(MCTypeColumnName) + ", [Answer]=" + _db.CreateSqlParameterName(AnswerColumnName) + ", [AType]=" + _db.CreateSqlParameterName(ATypeColumnName) + ", [NAnswer]=" + _db.CreateSqlParameterName(NAnswerColumnName) + ", [Avalue1]=" + _db.CreateSqlParameterName(Avalue1ColumnName) + ", [Avalue2]=" + _db.CreateSqlParameterName(Avalue2ColumnName) + ", [Avalue3]=" + _db.CreateSqlParameterName(Avalue3ColumnName) + ", [Avalue4]=" + _db.CreateSqlParameterName(Avalue4ColumnName) + ", [Avalue5]=" + _db.CreateSqlParameterName(Avalue5ColumnName) + ", [Avalue6]=" + _db.CreateSqlParameterName(Avalue6ColumnName) + ", [Avalue7]=" + _db.CreateSqlParameterName(Avalue7ColumnName) + ", [Avalue8]=" + _db.CreateSqlParameterName(Avalue8ColumnName) + ", [Avalue9]=" + _db.CreateSqlParameterName(Avalue9ColumnName) + ", [Acorrect1]=" + _db.CreateSqlParameterName(Acorrect1ColumnName) + ", [Acorrect2]=" + _db.CreateSqlParameterName(Acorrect2ColumnName) + ", [Acorrect3]=" + _db.CreateSqlParameterName(Acorrect3ColumnName) + ", [Acorrect4]=" + _db.CreateSqlParameterName(Acorrect4ColumnName) + ", [Acorrect5]=" + _db.CreateSqlParameterName(Acorrect5ColumnName) + ", [Acorrect6]=" + _db.CreateSqlParameterName(Acorrect6ColumnName) + ", [Acorrect7]=" + _db.CreateSqlParameterName(Acorrect7ColumnName) + ", [Acorrect8]=" + _db.CreateSqlParameterName(Acorrect8ColumnName) + ", [Acorrect9]=" + _db.CreateSqlParameterName(Acorrect9ColumnName) + ", [MCAnswer]=" + _db.CreateSqlParameterName(MCAnswerColumnName) + ", [ChoiceNumber]=" + _db.CreateSqlParameterName(ChoiceNumberColumnName) + ", [CorrectPos]=" + _db.CreateSqlParameterName(CorrectPosColumnName) + ", [Timer]=" + _db.CreateSqlParameterName(TimerColumnName) + ", [DLevel]=" + _db.CreateSqlParameterName(DLevelColumnName) + ", [GLevel]=" + _db.CreateSqlParameterName(GLevelColumnName) + ", [DiLevel]=" + _db.CreateSqlParameterName(DiLevelColumnName) + ", [a-param]=" + _db.CreateSqlParameterName("Aparam") + ", [b-param]=" + _db.CreateSqlParameterName("Bparam") + ", [c-param]=" + _db.CreateSqlParameterName("Cparam") + ", [IRTmodel]=" + _db.CreateSqlParameterName(IRTmodelColumnName) + ", [FixApos1]=" + _db.CreateSqlParameterName(FixApos1ColumnName) + ", [FixApos2]=" + _db.CreateSqlParameterName(FixApos2ColumnName) + ", [FixApos3]=" + _db.CreateSqlParameterName(FixApos3ColumnName) + ", [FixApos4]=" + _db.CreateSqlParameterName(FixApos4ColumnName) + ", [FixApos5]=" + _db.CreateSqlParameterName(FixApos5ColumnName) + ", [FixApos6]=" + _db.CreateSqlParameterName(FixApos6ColumnName) + ", [FixApos7]=" + _db.CreateSqlParameterName(FixApos7ColumnName) + ", [FixApos8]=" + _db.CreateSqlParameterName(FixApos8ColumnName) + ", [FixApos9]=" + _db.CreateSqlParameterName(FixApos9ColumnName) + " WHERE [NumberID]=" + _db.CreateSqlParameterName(NumberIDColumnName);
+
+			IDbCommand cmd = _db.CreateCommand(sql);
+
+			AddParameter(cmd, QIDColumnName, value.IsQIDNull ? DBNull.Value : (object)value.QID);
+			AddParameter(cmd, SttTaskColumnName, value.IsSttTaskNull ? DBNull.Value : (object)value.SttTask);
+			AddParameter(cmd, ContentColumnName, value.Content);
+			AddParameter(cmd, MCTypeColumnName, value.IsMCTypeNull ? DBNull.Value : (object)value.MCType);
+			AddParameter(cmd, AnswerColumnName, value.Answer);
+			AddParameter(cmd, ATypeColumnName, value.IsATypeNull ? DBNull.Value : (object)value.AType);
+			AddParameter(cmd, NAnswerColumnName, value.IsNAnswerNull ? DBNull.Value : (object)value.NAnswer);
+			AddParameter(cmd, Avalue1ColumnName, value.Avalue1);
+			AddParameter(cmd, Avalue2ColumnName, value.Avalue2);
+			AddParameter(cmd, Avalue3ColumnName, value.Avalue3);
+			AddParameter(cmd, Avalue4ColumnName, value.Avalue4);
+			AddParameter(cmd, Avalue5ColumnName, value.Avalue5);
+			AddParameter(cmd, Avalue6ColumnName, value.Avalue6);
+			AddParameter(cmd, Avalue7ColumnName, value.Avalue7);
+			AddParameter(cmd, Avalue8ColumnName, value.Avalue8);
+			AddParameter(cmd, Avalue9ColumnName, value.Avalue9);
+			AddParameter(cmd, Acorrect1ColumnName, value.Acorrect1);
+			AddParameter(cmd, Acorrect2ColumnName, value.Acorrect2);
+			AddParameter(cmd, Acorrect3ColumnName, value.Acorrect3);
+			AddParameter(cmd, Acorrect4ColumnName, value.Acorrect4);
+			AddParameter(cmd, Acorrect5ColumnName, value.Acorrect5);
+			AddParameter(cmd, Acorrect6ColumnName, value.Acorrect6);
+			AddParameter(cmd, Acorrect7ColumnName, value.Acorrect7);
+			AddParameter(cmd, Acorrect8ColumnName, value.Acorrect8);
+			AddParameter(cmd, Acorrect9ColumnName, value.Acorrect9);
+			AddParameter(cmd, MCAnswerColumnName, value.IsMCAnswerNull ? DBNull.Value : (object)value.MCAnswer);
+			AddParameter(cmd, ChoiceNumberColumnName, value.IsChoiceNumberNull ? DBNull.Value : (object)value.ChoiceNumber);
+			AddParameter(cmd, CorrectPosColumnName, value.CorrectPos);
+			AddParameter(cmd, TimerColumnName, value.IsTimerNull ? DBNull.Value : (object)value.Timer);
+			AddParameter(cmd, DLevelColumnName, value.IsDLevelNull ? DBNull.Value : (object)value.DLevel);
+			AddParameter(cmd, GLevelColumnName, value.IsGLevelNull ? DBNull.Value : (object)value.GLevel);
+			AddParameter(cmd, DiLevelColumnName, value.IsDiLevelNull ? DBNull.Value : (object)value.DiLevel);
+			AddParameter(cmd, "Aparam", value.IsAparamNull ? DBNull.Value : (object)value.Aparam);
+			AddParameter(cmd, "Bparam", value.IsBparamNull ? DBNull.Value : (object)value.Bparam);
+			AddParameter(cmd, "Cparam", value.IsCparamNull ? DBNull.Value : (object)value.Cparam);
+			AddParameter(cmd, IRTmodelColumnName, value.IsIRTmodelNull ? DBNull.Value : (object)value.IRTmodel);
+			AddParameter(cmd, FixApos1ColumnName, value.FixApos1);
+			AddParameter(cmd, FixApos2ColumnName, value.FixApos2);
+			AddParameter(cmd, FixApos3ColumnName, value.FixApos3);
+			AddParameter(cmd, FixApos4ColumnName, value.FixApos4);
+			AddParameter(cmd, FixApos5ColumnName, value.FixApos5);
+			AddParameter(cmd, FixApos6ColumnName, value.FixApos6);
+			AddParameter(cmd, FixApos7ColumnName, value.FixApos7);
+			AddParameter(cmd, FixApos8ColumnName, value.FixApos8);
+			AddParameter(cmd, FixApos9ColumnName, value.FixApos9);
+			AddParameter(cmd, NumberIDColumnName, value.NumberID);
+			return 0 == cmd.ExecuteNonQuery() ? false : true;
+		}
+
+
+
+
+		/// <summary>
+		/// Synchronizes the database with a <see cref="DataTable"/> containing modified rows. 
+		///	AcceptChanges() is called on the rows after the table has been successfully synchronized.
+		/// </summary>
+		/// <param name="table"><see cref="DataTable"/> object to be saved. The RowStates on the DataTable's Rows
+		/// determine how the data source is modified. Rows are processed from last to first.
+		///	</param>
+		public
+		 void Update(DataTable table) {
+			Update(table, true);
+		}
+		/// <summary>
+		/// Synchronizes the database with a <see cref="DataTable"/> containing modified rows. 
+		/// If requested, AcceptChanges() will be called on the rows after the table has been successfully synchronized.
+		/// </summary>
+		/// <param name="table"><see cref="DataTable"/> object to be saved. The RowStates on the DataTable's Rows
+		/// determine how the data source is modified. Rows are processed from last to first.
+		///	</param>
+		/// <param name="acceptChanges">If True then AcceptChanges will be called for each row when an update is successful.</param>
+		public
+		 virtual void Update(DataTable table, bool acceptChanges) {
+			DataRowCollection rows = table.Rows;
+			for (Int32 i = rows.Count - 1; 0 <= i; i--) {
+				DataRow row = rows[i];
+				switch (row.RowState) {
+					case DataRowState.Added:
+						Insert(MapRow(row));
+						if (acceptChanges) row.AcceptChanges();
+						break;
+					case DataRowState.Deleted:
+						row.RejectChanges();
+						try {
+							DeleteByPrimaryKey((Int32)row[NumberIDColumnName]);
+						}
+						finally {
+							row.Delete();
+						}
+						if (acceptChanges) row.AcceptChanges();
+						break;
+					case DataRowState.Modified:
+						Update(MapRow(row));
+						if (acceptChanges) row.AcceptChanges();
+						break;
+				}
+			}
+		}
+
+
+		/// <summary>
+		/// Deletes the database record that correspond to the passed-in <see cref="TempSubQuestionRow"/>.
+		/// </summary>
+		/// <param name="value"><see cref="TempSubQuestionRow"/> object to be deleted.</param>
+		/// <returns>true if operation is successful.</returns>
+		public bool Delete(TempSubQuestionRow value) {
+			return DeleteByPrimaryKey(value.NumberID);
+		}
+
+
+		/// <summary>
+		/// Deletes a record from the TempSubQuestion table by its primary key.
+		/// </summary>
+		/// <param name="numberID"></param>
+		/// <returns>true if operation is successful.</returns>
+		public virtual bool DeleteByPrimaryKey(int numberID) {
+			String whereSql = "[NumberID]=" + _db.CreateSqlParameterName(NumberIDColumnName);
+			IDbCommand cmd = CreateDeleteCommand(whereSql);
+			AddParameter(cmd, NumberIDColumnName, numberID);
+			return 0 < cmd.ExecuteNonQuery();
+		}
+	
+
+		/// <summary>
+		/// Deletes record(s) from the TempSubQuestion table through the "TempSubQuestion_QID_FK" foreign key.
+		/// </summary>
+		/// <param name="qid"></param>
+		/// <returns>int, the number of affected rows.</returns>
+
+		public int DeleteByQID(int qid) {
+			return DeleteByQID(qid, false);
+		}
+
+		/// <inheritdoc cref="DeleteByQID(int)" />
+		public int DeleteByQID(int qid, bool qidNull) {
+			return CreateDeleteByQIDCommand(qid, qidNull).ExecuteNonQuery();
+		}
+
+		/// <summary>
+		/// Creates a command to delete record(s) from the TempSubQuestion table through the "TempSubQuestion_QID_FK" foreign key.
+		/// </summary>
+
+		protected virtual IDbCommand CreateDeleteByQIDCommand(int qid, bool qidNull) {
+			String whereSql = "";
+			if (qidNull)
+				whereSql += "[QID] IS NULL";
+			else
+				whereSql += "[QID]=" + _db.CreateSqlParameterName(QIDColumnName);
+
+
+			IDbCommand cmd = CreateDeleteCommand(whereSql);
+			if (!qidNull)
+				AddParameter(cmd, QIDColumnName,qid);
+
+			return cmd;
+		}
+
+		/// <summary>
+		/// Deletes record(s) from the database with the desired where clause.
+		/// </summary>
+		/// <param name="whereSql">Sql string that represents the where clause</param>
+		/// <returns>Number of records being deleted.</returns>
+		public int Delete(String whereSql) {
+			return CreateDeleteCommand(whereSql).ExecuteNonQuery();
+		}
+
+		/// <summary>
+		/// Creates an <see cref="IDbCommand"/> which can be used to delete record(s) from the database with
+		/// the desired where clause.
+		/// </summary>
+		/// <param name="whereSql">Sql string that represents the where clause</param>
+		/// <returns>An <see cref="IDbCommand"/> which can be executed to delete record(s).</returns>
+		protected virtual IDbCommand CreateDeleteCommand(String whereSql) {
+			String deleteSql = "DELETE FROM [TempSubQuestion]";
+			if (whereSql != null && 0 < whereSql.Length)
+				deleteSql += " WHERE " + whereSql;
+
+			return _db.CreateCommand(deleteSql);
+		}
+
+		/// <summary>
+		/// Deletes all record(s) from the database.
+		/// </summary>
+		/// <returns>Number of records being deleted.</returns>
+		public int DeleteAll() {
+			return Delete("");
+		}
+
+		/// <summary>
+		/// Maps the data from <see cref="IDataReader"/> to an array of <see cref="TempSubQuestionRow"/>.
+		/// </summary>
+		/// <param name="command"><see cref="IDbCommand"/> which will provides an <see cref="IDataReader"/> for the mapping process.</param>
+		/// <returns>An array of <see cref="TempSubQuestionRow"/> of the data mapped from the <see cref="IDataReader"/>.</returns>
+		protected TempSubQuestionRow[] MapRecords(IDbCommand command) {
+			using (IDataReader reader = _db.ExecuteReader(command)) {
+				return MapRecords(reader);
+			}
+		}
+
+
+		/// <summary>
+		/// Maps the data from <see cref="IDataReader"/> to an array of <see cref="TempSubQuestionRow"/>.
+		/// </summary>
+		/// <param name="reader"><see cref="IDataReader"/> which will provides data for the mapping process.</param>
+		/// <returns>An array of <see cref="TempSubQuestionRow"/> of the data mapped from the <see cref="IDataReader"/>.</returns>
+		protected TempSubQuestionRow[] MapRecords(IDataReader reader) {
+			int totalRecordCount = -1;
+			return MapRecords(reader, 0, int.MaxValue, ref totalRecordCount);
+		}
+
+
+		/// <summary>
+		/// Maps the data from <see cref="IDataReader"/> to an array of <see cref="TempSubQuestionRow"/>.
+		/// </summary>
+		/// <param name="reader"><see cref="IDataReader"/> which will provides data for the mapping process.</param>
+		/// <param name="startIndex">Starting index. This is zero-based offset.</param>
+		/// <param name="length">Maximum number of rows to return.</param>
+		/// <param name="totalRecordCount">Total number of records which match the give criteria.</param>
+		/// <returns>An array of <see cref="TempSubQuestionRow"/> of the data mapped from the <see cref="IDataReader"/>.</returns>
+		protected virtual TempSubQuestionRow[] MapRecords(IDataReader reader, int startIndex, int length, ref int totalRecordCount) {
+			if (0 > startIndex)
+				throw new ArgumentOutOfRangeException("startIndex", startIndex, "StartIndex cannot be less than zero.");
+			if (0 > length)
+				throw new ArgumentOutOfRangeException("length", length, "Length cannot be less than zero.");
+
+			int indexNumberID = reader.GetOrdinal(NumberIDColumnName);
+			int indexQID = reader.GetOrdinal(QIDColumnName);
+			int indexSttTask = reader.GetOrdinal(SttTaskColumnName);
+			int indexContent = reader.GetOrdinal(ContentColumnName);
+			int indexMCType = reader.GetOrdinal(MCTypeColumnName);
+			int indexAnswer = reader.GetOrdinal(AnswerColumnName);
+			int indexAType = reader.GetOrdinal(ATypeColumnName);
+			int indexNAnswer = reader.GetOrdinal(NAnswerColumnName);
+			int indexAvalue1 = reader.GetOrdinal(Avalue1ColumnName);
+			int indexAvalue2 = reader.GetOrdinal(Avalue2ColumnName);
+			int indexAvalue3 = reader.GetOrdinal(Avalue3ColumnName);
+			int indexAvalue4 = reader.GetOrdinal(Avalue4ColumnName);
+			int indexAvalue5 = reader.GetOrdinal(Avalue5ColumnName);
+			int indexAvalue6 = reader.GetOrdinal(Avalue6ColumnName);
+			int indexAvalue7 = reader.GetOrdinal(Avalue7ColumnName);
+			int indexAvalue8 = reader.GetOrdinal(Avalue8ColumnName);
+			int indexAvalue9 = reader.GetOrdinal(Avalue9ColumnName);
+			int indexAcorrect1 = reader.GetOrdinal(Acorrect1ColumnName);
+			int indexAcorrect2 = reader.GetOrdinal(Acorrect2ColumnName);
+			int indexAcorrect3 = reader.GetOrdinal(Acorrect3ColumnName);
+			int indexAcorrect4 = reader.GetOrdinal(Acorrect4ColumnName);
+			int indexAcorrect5 = reader.GetOrdinal(Acorrect5ColumnName);
+			int indexAcorrect6 = reader.GetOrdinal(Acorrect6ColumnName);
+			int indexAcorrect7 = reader.GetOrdinal(Acorrect7ColumnName);
+			int indexAcorrect8 = reader.GetOrdinal(Acorrect8ColumnName);
+			int indexAcorrect9 = reader.GetOrdinal(Acorrect9ColumnName);
+			int indexMCAnswer = reader.GetOrdinal(MCAnswerColumnName);
+			int indexChoiceNumber = reader.GetOrdinal(ChoiceNumberColumnName);
+			int indexCorrectPos = reader.GetOrdinal(CorrectPosColumnName);
+			int indexTimer = reader.GetOrdinal(TimerColumnName);
+			int indexDLevel = reader.GetOrdinal(DLevelColumnName);
+			int indexGLevel = reader.GetOrdinal(GLevelColumnName);
+			int indexDiLevel = reader.GetOrdinal(DiLevelColumnName);
+			int indexAparam = reader.GetOrdinal(AparamColumnName);
+			int indexBparam = reader.GetOrdinal(BparamColumnName);
+			int indexCparam = reader.GetOrdinal(CparamColumnName);
+			int indexIRTmodel = reader.GetOrdinal(IRTmodelColumnName);
+			int indexFixApos1 = reader.GetOrdinal(FixApos1ColumnName);
+			int indexFixApos2 = reader.GetOrdinal(FixApos2ColumnName);
+			int indexFixApos3 = reader.GetOrdinal(FixApos3ColumnName);
+			int indexFixApos4 = reader.GetOrdinal(FixApos4ColumnName);
+			int indexFixApos5 = reader.GetOrdinal(FixApos5ColumnName);
+			int indexFixApos6 = reader.GetOrdinal(FixApos6ColumnName);
+			int indexFixApos7 = reader.GetOrdinal(FixApos7ColumnName);
+			int indexFixApos8 = reader.GetOrdinal(FixApos8ColumnName);
+			int indexFixApos9 = reader.GetOrdinal(FixApos9ColumnName);
+
+
+			ArrayList _rows = new ArrayList();
+			int count = -startIndex;
+			while (reader.Read()) {
+				count++;
+				if (0 < count && count <= length) {
+					TempSubQuestionRow _row = new TempSubQuestionRow();
+					_rows.Add(_row);
+
+					_row.NumberID = Convert.ToInt32(reader.GetValue(indexNumberID));
+					if (!reader.IsDBNull(indexQID)) _row.QID = Convert.ToInt32(reader.GetValue(indexQID));
+					if (!reader.IsDBNull(indexSttTask)) _row.SttTask = Convert.ToByte(reader.GetValue(indexSttTask));
+					if (!reader.IsDBNull(indexContent)) _row.Content = Convert.ToString(reader.GetValue(indexContent));
+					if (!reader.IsDBNull(indexMCType)) _row.MCType = Convert.ToByte(reader.GetValue(indexMCType));
+					if (!reader.IsDBNull(indexAnswer)) _row.Answer = Convert.ToString(reader.GetValue(indexAnswer));
+					if (!reader.IsDBNull(indexAType)) _row.AType = Convert.ToByte(reader.GetValue(indexAType));
+					if (!reader.IsDBNull(indexNAnswer)) _row.NAnswer = Convert.ToByte(reader.GetValue(indexNAnswer));
+					if (!reader.IsDBNull(indexAvalue1)) _row.Avalue1 = Convert.ToString(reader.GetValue(indexAvalue1));
+					if (!reader.IsDBNull(indexAvalue2)) _row.Avalue2 = Convert.ToString(reader.GetValue(indexAvalue2));
+					if (!reader.IsDBNull(indexAvalue3)) _row.Avalue3 = Convert.ToString(reader.GetValue(indexAvalue3));
+					if (!reader.IsDBNull(indexAvalue4)) _row.Avalue4 = Convert.ToString(reader.GetValue(indexAvalue4));
+					if (!reader.IsDBNull(indexAvalue5)) _row.Avalue5 = Convert.ToString(reader.GetValue(indexAvalue5));
+					if (!reader.IsDBNull(indexAvalue6)) _row.Avalue6 = Convert.ToString(reader.GetValue(indexAvalue6));
+					if (!reader.IsDBNull(indexAvalue7)) _row.Avalue7 = Convert.ToString(reader.GetValue(indexAvalue7));
+					if (!reader.IsDBNull(indexAvalue8)) _row.Avalue8 = Convert.ToString(reader.GetValue(indexAvalue8));
+					if (!reader.IsDBNull(indexAvalue9)) _row.Avalue9 = Convert.ToString(reader.GetValue(indexAvalue9));
+					_row.Acorrect1 = Convert.ToBoolean(reader.GetValue(indexAcorrect1));
+					_row.Acorrect2 = Convert.ToBoolean(reader.GetValue(indexAcorrect2));
+					_row.Acorrect3 = Convert.ToBoolean(reader.GetValue(indexAcorrect3));
+					_row.Acorrect4 = Convert.ToBoolean(reader.GetValue(indexAcorrect4));
+					_row.Acorrect5 = Convert.ToBoolean(reader.GetValue(indexAcorrect5));
+					_row.Acorrect6 = Convert.ToBoolean(reader.GetValue(indexAcorrect6));
+					_row.Acorrect7 = Convert.ToBoolean(reader.GetValue(indexAcorrect7));
+					_row.Acorrect8 = Convert.ToBoolean(reader.GetValue(indexAcorrect8));
+					_row.Acorrect9 = Convert.ToBoolean(reader.GetValue(indexAcorrect9));
+					if (!reader.IsDBNull(indexMCAnswer)) _row.MCAnswer = Convert.ToByte(reader.GetValue(indexMCAnswer));
+					if (!reader.IsDBNull(indexChoiceNumber)) _row.ChoiceNumber = Convert.ToInt16(reader.GetValue(indexChoiceNumber));
+					if (!reader.IsDBNull(indexCorrectPos)) _row.CorrectPos = Convert.ToString(reader.GetValue(indexCorrectPos));
+					if (!reader.IsDBNull(indexTimer)) _row.Timer = Convert.ToDecimal(reader.GetValue(indexTimer));
+					if (!reader.IsDBNull(indexDLevel)) _row.DLevel = Convert.ToByte(reader.GetValue(indexDLevel));
+					if (!reader.IsDBNull(indexGLevel)) _row.GLevel = Convert.ToByte(reader.GetValue(indexGLevel));
+					if (!reader.IsDBNull(indexDiLevel)) _row.DiLevel = Convert.ToByte(reader.GetValue(indexDiLevel));
+					if (!reader.IsDBNull(indexAparam)) _row.Aparam = Convert.ToDecimal(reader.GetValue(indexAparam));
+					if (!reader.IsDBNull(indexBparam)) _row.Bparam = Convert.ToDecimal(reader.GetValue(indexBparam));
+					if (!reader.IsDBNull(indexCparam)) _row.Cparam = Convert.ToDecimal(reader.GetValue(indexCparam));
+					if (!reader.IsDBNull(indexIRTmodel)) _row.IRTmodel = Convert.ToByte(reader.GetValue(indexIRTmodel));
+					_row.FixApos1 = Convert.ToBoolean(reader.GetValue(indexFixApos1));
+					_row.FixApos2 = Convert.ToBoolean(reader.GetValue(indexFixApos2));
+					_row.FixApos3 = Convert.ToBoolean(reader.GetValue(indexFixApos3));
+					_row.FixApos4 = Convert.ToBoolean(reader.GetValue(indexFixApos4));
+					_row.FixApos5 = Convert.ToBoolean(reader.GetValue(indexFixApos5));
+					_row.FixApos6 = Convert.ToBoolean(reader.GetValue(indexFixApos6));
+					_row.FixApos7 = Convert.ToBoolean(reader.GetValue(indexFixApos7));
+					_row.FixApos8 = Convert.ToBoolean(reader.GetValue(indexFixApos8));
+					_row.FixApos9 = Convert.ToBoolean(reader.GetValue(indexFixApos9));
+
+					if (count == length && 0 != totalRecordCount) {
+						// *** if totalRecordCount is required, let it read the whole list ***
+						break;
+					}
+				}
+			}
+
+			totalRecordCount = totalRecordCount == 0 ? count + startIndex : -1;
+			return (TempSubQuestionRow[]) _rows.ToArray(typeof(TempSubQuestionRow));
+		}
+		
+
+		/// <summary>
+		/// Maps the data from <see cref="IDataReader"/> to a <see cref="DataTable"/>.
+		/// </summary>
+		/// <param name="command"><see cref="IDbCommand"/> which will provides an <see cref="IDataReader"/> for the mapping process.</param>
+		/// <returns>A <see cref="DataTable"/> of the data mapped from the <see cref="IDataReader"/>.</returns>
+		protected DataTable MapRecordsToDataTable(IDbCommand command) {
+			using (IDataReader reader = _db.ExecuteReader(command)) {
+				return MapRecordsToDataTable(reader);
+			}
+		}
+
+		/// <summary>
+		/// Maps the data from <see cref="IDataReader"/> to a <see cref="DataTable"/>.
+		/// </summary>
+		/// <param name="reader"><see cref="IDataReader"/> which will provides data for the mapping process.</param>
+		/// <returns>A <see cref="DataTable"/> of the data mapped from the <see cref="IDataReader"/>.</returns>
+		protected DataTable MapRecordsToDataTable(IDataReader reader) {
+			int totalRecordCount = 0;
+			return MapRecordsToDataTable(reader, 0, int.MaxValue, ref totalRecordCount);
+		}
+
+
+		/// <summary>
+		/// Maps the data from <see cref="IDataReader"/> to a <see cref="DataTable"/>.
+		/// </summary>
+		/// <param name="reader"><see cref="IDataReader"/> which will provides data for the mapping process.</param>
+		/// <param name="startIndex">Starting index. This is zero-based offset.</param>
+		/// <param name="length">Maximum number of rows to return.</param>
+		/// <param name="totalRecordCount">Total number of records which match the give criteria.</param>
+		/// <returns>A <see cref="DataTable"/> of the data mapped from the <see cref="IDataReader"/>.</returns>
+		protected virtual DataTable MapRecordsToDataTable(IDataReader reader, int startIndex, int length, ref int totalRecordCount) {
+			if (0 > startIndex)
+				throw new ArgumentOutOfRangeException("startIndex", startIndex, "StartIndex cannot be less than zero.");
+			if (0 > length)
+				throw new ArgumentOutOfRangeException("length", length, "Length cannot be less than zero.");
+
+			int fieldCount = reader.FieldCount;
+			int count = -startIndex;
+			// *** Place all the reader values into an object array ***
+			DataTable table = CreateDataTable();
+			table.BeginLoadData();
+			Object[] rowValues = new Object[fieldCount];
+			while (reader.Read()) {
+				count++;
+				if (0 < count && count <= length) {
+					reader.GetValues(rowValues);
+					table.LoadDataRow(rowValues, true);
+					if (count == length && 0 != totalRecordCount) {
+						// *** if totalRecordCount is required, let it read the whole list ***
+						break;
+					}
+				}
+			}
+
+			totalRecordCount = totalRecordCount == 0 ? count + startIndex : -1;
+			return table;
+		}
+
+
+
+		/// <summary>
+		/// Maps the data from <see cref="DataRow"/> to a <see cref="TempSubQuestionRow"/>.
+		/// </summary>
+		/// <param name="row"><see cref="DataRow"/> which will provides data for the mapping process.</param>
+		/// <returns>A <see cref="TempSubQuestionRow"/> of the data mapped from the <see cref="DataRow"/>.</returns>
+		protected virtual TempSubQuestionRow MapRow(DataRow row) {
+			TempSubQuestionRow _row = new TempSubQuestionRow();
+			DataTable table = row.Table;
+			
+			DataColumn pkNumberID = table.Columns[NumberIDColumnName];
+			if (!row.IsNull(pkNumberID)) _row.NumberID = (int)row[pkNumberID];
+			DataColumn pkQID = table.Columns[QIDColumnName];
+			if (!row.IsNull(pkQID)) _row.QID = (int)row[pkQID];
+			DataColumn pkSttTask = table.Columns[SttTaskColumnName];
+			if (!row.IsNull(pkSttTask)) _row.SttTask = (byte)row[pkSttTask];
+			DataColumn pkContent = table.Columns[ContentColumnName];
+			if (!row.IsNull(pkContent)) _row.Content = (string)row[pkContent];
+			DataColumn pkMCType = table.Columns[MCTypeColumnName];
+			if (!row.IsNull(pkMCType)) _row.MCType = (byte)row[pkMCType];
+			DataColumn pkAnswer = table.Columns[AnswerColumnName];
+			if (!row.IsNull(pkAnswer)) _row.Answer = (string)row[pkAnswer];
+			DataColumn pkAType = table.Columns[ATypeColumnName];
+			if (!row.IsNull(pkAType)) _row.AType = (byte)row[pkAType];
+			DataColumn pkNAnswer = table.Columns[NAnswerColumnName];
+			if (!row.IsNull(pkNAnswer)) _row.NAnswer = (byte)row[pkNAnswer];
+			DataColumn pkAvalue1 = table.Columns[Avalue1ColumnName];
+			if (!row.IsNull(pkAvalue1)) _row.Avalue1 = (string)row[pkAvalue1];
+			DataColumn pkAvalue2 = table.Columns[Avalue2ColumnName];
+			if (!row.IsNull(pkAvalue2)) _row.Avalue2 = (string)row[pkAvalue2];
+			DataColumn pkAvalue3 = table.Columns[Avalue3ColumnName];
+			if (!row.IsNull(pkAvalue3)) _row.Avalue3 = (string)row[pkAvalue3];
+			DataColumn pkAvalue4 = table.Columns[Avalue4ColumnName];
+			if (!row.IsNull(pkAvalue4)) _row.Avalue4 = (string)row[pkAvalue4];
+			DataColumn pkAvalue5 = table.Columns[Avalue5ColumnName];
+			if (!row.IsNull(pkAvalue5)) _row.Avalue5 = (string)row[pkAvalue5];
+			DataColumn pkAvalue6 = table.Columns[Avalue6ColumnName];
+			if (!row.IsNull(pkAvalue6)) _row.Avalue6 = (string)row[pkAvalue6];
+			DataColumn pkAvalue7 = table.Columns[Avalue7ColumnName];
+			if (!row.IsNull(pkAvalue7)) _row.Avalue7 = (string)row[pkAvalue7];
+			DataColumn pkAvalue8 = table.Columns[Avalue8ColumnName];
+			if (!row.IsNull(pkAvalue8)) _row.Avalue8 = (string)row[pkAvalue8];
+			DataColumn pkAvalue9 = table.Columns[Avalue9ColumnName];
+			if (!row.IsNull(pkAvalue9)) _row.Avalue9 = (string)row[pkAvalue9];
+			DataColumn pkAcorrect1 = table.Columns[Acorrect1ColumnName];
+			if (!row.IsNull(pkAcorrect1)) _row.Acorrect1 = (bool)row[pkAcorrect1];
+			DataColumn pkAcorrect2 = table.Columns[Acorrect2ColumnName];
+			if (!row.IsNull(pkAcorrect2)) _row.Acorrect2 = (bool)row[pkAcorrect2];
+			DataColumn pkAcorrect3 = table.Columns[Acorrect3ColumnName];
+			if (!row.IsNull(pkAcorrect3)) _row.Acorrect3 = (bool)row[pkAcorrect3];
+			DataColumn pkAcorrect4 = table.Columns[Acorrect4ColumnName];
+			if (!row.IsNull(pkAcorrect4)) _row.Acorrect4 = (bool)row[pkAcorrect4];
+			DataColumn pkAcorrect5 = table.Columns[Acorrect5ColumnName];
+			if (!row.IsNull(pkAcorrect5)) _row.Acorrect5 = (bool)row[pkAcorrect5];
+			DataColumn pkAcorrect6 = table.Columns[Acorrect6ColumnName];
+			if (!row.IsNull(pkAcorrect6)) _row.Acorrect6 = (bool)row[pkAcorrect6];
+			DataColumn pkAcorrect7 = table.Columns[Acorrect7ColumnName];
+			if (!row.IsNull(pkAcorrect7)) _row.Acorrect7 = (bool)row[pkAcorrect7];
+			DataColumn pkAcorrect8 = table.Columns[Acorrect8ColumnName];
+			if (!row.IsNull(pkAcorrect8)) _row.Acorrect8 = (bool)row[pkAcorrect8];
+			DataColumn pkAcorrect9 = table.Columns[Acorrect9ColumnName];
+			if (!row.IsNull(pkAcorrect9)) _row.Acorrect9 = (bool)row[pkAcorrect9];
+			DataColumn pkMCAnswer = table.Columns[MCAnswerColumnName];
+			if (!row.IsNull(pkMCAnswer)) _row.MCAnswer = (byte)row[pkMCAnswer];
+			DataColumn pkChoiceNumber = table.Columns[ChoiceNumberColumnName];
+			if (!row.IsNull(pkChoiceNumber)) _row.ChoiceNumber = (short)row[pkChoiceNumber];
+			DataColumn pkCorrectPos = table.Columns[CorrectPosColumnName];
+			if (!row.IsNull(pkCorrectPos)) _row.CorrectPos = (string)row[pkCorrectPos];
+			DataColumn pkTimer = table.Columns[TimerColumnName];
+			if (!row.IsNull(pkTimer)) _row.Timer = (decimal)row[pkTimer];
+			DataColumn pkDLevel = table.Columns[DLevelColumnName];
+			if (!row.IsNull(pkDLevel)) _row.DLevel = (byte)row[pkDLevel];
+			DataColumn pkGLevel = table.Columns[GLevelColumnName];
+			if (!row.IsNull(pkGLevel)) _row.GLevel = (byte)row[pkGLevel];
+			DataColumn pkDiLevel = table.Columns[DiLevelColumnName];
+			if (!row.IsNull(pkDiLevel)) _row.DiLevel = (byte)row[pkDiLevel];
+			DataColumn pkAparam = table.Columns["Aparam"];
+			if (!row.IsNull(pkAparam)) _row.Aparam = (decimal)row[pkAparam];
+			DataColumn pkBparam = table.Columns["Bparam"];
+			if (!row.IsNull(pkBparam)) _row.Bparam = (decimal)row[pkBparam];
+			DataColumn pkCparam = table.Columns["Cparam"];
+			if (!row.IsNull(pkCparam)) _row.Cparam = (decimal)row[pkCparam];
+			DataColumn pkIRTmodel = table.Columns[IRTmodelColumnName];
+			if (!row.IsNull(pkIRTmodel)) _row.IRTmodel = (byte)row[pkIRTmodel];
+			DataColumn pkFixApos1 = table.Columns[FixApos1ColumnName];
+			if (!row.IsNull(pkFixApos1)) _row.FixApos1 = (bool)row[pkFixApos1];
+			DataColumn pkFixApos2 = table.Columns[FixApos2ColumnName];
+			if (!row.IsNull(pkFixApos2)) _row.FixApos2 = (bool)row[pkFixApos2];
+			DataColumn pkFixApos3 = table.Columns[FixApos3ColumnName];
+			if (!row.IsNull(pkFixApos3)) _row.FixApos3 = (bool)row[pkFixApos3];
+			DataColumn pkFixApos4 = table.Columns[FixApos4ColumnName];
+			if (!row.IsNull(pkFixApos4)) _row.FixApos4 = (bool)row[pkFixApos4];
+			DataColumn pkFixApos5 = table.Columns[FixApos5ColumnName];
+			if (!row.IsNull(pkFixApos5)) _row.FixApos5 = (bool)row[pkFixApos5];
+			DataColumn pkFixApos6 = table.Columns[FixApos6ColumnName];
+			if (!row.IsNull(pkFixApos6)) _row.FixApos6 = (bool)row[pkFixApos6];
+			DataColumn pkFixApos7 = table.Columns[FixApos7ColumnName];
+			if (!row.IsNull(pkFixApos7)) _row.FixApos7 = (bool)row[pkFixApos7];
+			DataColumn pkFixApos8 = table.Columns[FixApos8ColumnName];
+			if (!row.IsNull(pkFixApos8)) _row.FixApos8 = (bool)row[pkFixApos8];
+			DataColumn pkFixApos9 = table.Columns[FixApos9ColumnName];
+			if (!row.IsNull(pkFixApos9)) _row.FixApos9 = (bool)row[pkFixApos9];
+
+			return _row;
+		}
+
+		/// <summary>
+		/// Creates a new <see cref="DataTable"/> which can be used to store <see cref="TempSubQuestionRow"/>.
+		/// </summary>
+		/// <returns>A new <see cref="DataTable"/> object.</returns>
+		protected virtual DataTable CreateDataTable() {
+			DataTable table = new DataTable();
+
+			table.TableName = "TempSubQuestion";
+
+			DataColumn pkNumberID = table.Columns.Add(NumberIDColumnName, typeof(Int32));
+			pkNumberID.AllowDBNull = false;
+			DataColumn pkQID = table.Columns.Add(QIDColumnName, typeof(Int32));
+			DataColumn pkSttTask = table.Columns.Add(SttTaskColumnName, typeof(Byte));
+			DataColumn pkContent = table.Columns.Add(ContentColumnName, typeof(String));
+			DataColumn pkMCType = table.Columns.Add(MCTypeColumnName, typeof(Byte));
+			DataColumn pkAnswer = table.Columns.Add(AnswerColumnName, typeof(String));
+			DataColumn pkAType = table.Columns.Add(ATypeColumnName, typeof(Byte));
+			DataColumn pkNAnswer = table.Columns.Add(NAnswerColumnName, typeof(Byte));
+			DataColumn pkAvalue1 = table.Columns.Add(Avalue1ColumnName, typeof(String));
+			DataColumn pkAvalue2 = table.Columns.Add(Avalue2ColumnName, typeof(String));
+			DataColumn pkAvalue3 = table.Columns.Add(Avalue3ColumnName, typeof(String));
+			DataColumn pkAvalue4 = table.Columns.Add(Avalue4ColumnName, typeof(String));
+			DataColumn pkAvalue5 = table.Columns.Add(Avalue5ColumnName, typeof(String));
+			DataColumn pkAvalue6 = table.Columns.Add(Avalue6ColumnName, typeof(String));
+			DataColumn pkAvalue7 = table.Columns.Add(Avalue7ColumnName, typeof(String));
+			DataColumn pkAvalue8 = table.Columns.Add(Avalue8ColumnName, typeof(String));
+			DataColumn pkAvalue9 = table.Columns.Add(Avalue9ColumnName, typeof(String));
+			DataColumn pkAcorrect1 = table.Columns.Add(Acorrect1ColumnName, typeof(Boolean));
+			pkAcorrect1.AllowDBNull = false;
+			DataColumn pkAcorrect2 = table.Columns.Add(Acorrect2ColumnName, typeof(Boolean));
+			pkAcorrect2.AllowDBNull = false;
+			DataColumn pkAcorrect3 = table.Columns.Add(Acorrect3ColumnName, typeof(Boolean));
+			pkAcorrect3.AllowDBNull = false;
+			DataColumn pkAcorrect4 = table.Columns.Add(Acorrect4ColumnName, typeof(Boolean));
+			pkAcorrect4.AllowDBNull = false;
+			DataColumn pkAcorrect5 = table.Columns.Add(Acorrect5ColumnName, typeof(Boolean));
+			pkAcorrect5.AllowDBNull = false;
+			DataColumn pkAcorrect6 = table.Columns.Add(Acorrect6ColumnName, typeof(Boolean));
+			pkAcorrect6.AllowDBNull = false;
+			DataColumn pkAcorrect7 = table.Columns.Add(Acorrect7ColumnName, typeof(Boolean));
+			pkAcorrect7.AllowDBNull = false;
+			DataColumn pkAcorrect8 = table.Columns.Add(Acorrect8ColumnName, typeof(Boolean));
+			pkAcorrect8.AllowDBNull = false;
+			DataColumn pkAcorrect9 = table.Columns.Add(Acorrect9ColumnName, typeof(Boolean));
+			pkAcorrect9.AllowDBNull = false;
+			DataColumn pkMCAnswer = table.Columns.Add(MCAnswerColumnName, typeof(Byte));
+			DataColumn pkChoiceNumber = table.Columns.Add(ChoiceNumberColumnName, typeof(Int16));
+			DataColumn pkCorrectPos = table.Columns.Add(CorrectPosColumnName, typeof(String));
+			pkCorrectPos.MaxLength = 10;
+			DataColumn pkTimer = table.Columns.Add(TimerColumnName, typeof(Decimal));
+			DataColumn pkDLevel = table.Columns.Add(DLevelColumnName, typeof(Byte));
+			DataColumn pkGLevel = table.Columns.Add(GLevelColumnName, typeof(Byte));
+			DataColumn pkDiLevel = table.Columns.Add(DiLevelColumnName, typeof(Byte));
+
+			DataColumn pkAparam = table.Columns.Add("Aparam", typeof(Decimal));
+			pkAparam.Caption = AparamColumnName;
+		
+			DataColumn pkBparam = table.Columns.Add("Bparam", typeof(Decimal));
+			pkBparam.Caption = BparamColumnName;
+		
+			DataColumn pkCparam = table.Columns.Add("Cparam", typeof(Decimal));
+			pkCparam.Caption = CparamColumnName;
+		
+			DataColumn pkIRTmodel = table.Columns.Add(IRTmodelColumnName, typeof(Byte));
+			DataColumn pkFixApos1 = table.Columns.Add(FixApos1ColumnName, typeof(Boolean));
+			pkFixApos1.AllowDBNull = false;
+			DataColumn pkFixApos2 = table.Columns.Add(FixApos2ColumnName, typeof(Boolean));
+			pkFixApos2.AllowDBNull = false;
+			DataColumn pkFixApos3 = table.Columns.Add(FixApos3ColumnName, typeof(Boolean));
+			pkFixApos3.AllowDBNull = false;
+			DataColumn pkFixApos4 = table.Columns.Add(FixApos4ColumnName, typeof(Boolean));
+			pkFixApos4.AllowDBNull = false;
+			DataColumn pkFixApos5 = table.Columns.Add(FixApos5ColumnName, typeof(Boolean));
+			pkFixApos5.AllowDBNull = false;
+			DataColumn pkFixApos6 = table.Columns.Add(FixApos6ColumnName, typeof(Boolean));
+			pkFixApos6.AllowDBNull = false;
+			DataColumn pkFixApos7 = table.Columns.Add(FixApos7ColumnName, typeof(Boolean));
+			pkFixApos7.AllowDBNull = false;
+			DataColumn pkFixApos8 = table.Columns.Add(FixApos8ColumnName, typeof(Boolean));
+			pkFixApos8.AllowDBNull = false;
+			DataColumn pkFixApos9 = table.Columns.Add(FixApos9ColumnName, typeof(Boolean));
+			pkFixApos9.AllowDBNull = false;
+
+			return table;
+		}
+
+		/// <summary>
+		/// Adds a parameter to an <see cref="IDbCommand"/>.
+		/// </summary>
+		/// <param name="cmd"><see cref="IDbCommand"/> to add the parameter to.</param>
+		/// <param name="paramName">Name of the parameter.</param>
+		/// <param name="value">Value to assign to the parameter.</param>
+		/// <returns>The <see cref="IDbDataParameter"/> added to the <see cref="IDbCommand"/>.</returns>
+		protected virtual IDbDataParameter AddParameter(IDbCommand cmd, string paramName, object value) {
+			IDbDataParameter param;
+
+			switch (paramName) {
+				case NumberIDColumnName:
+					param = this._db.AddParameter(cmd, paramName, DbType.Int32, value);
+					break;
+
+				case QIDColumnName:
+					param = this._db.AddParameter(cmd, paramName, DbType.Int32, value);
+					break;
+
+				case SttTaskColumnName:
+					param = this._db.AddParameter(cmd, paramName, DbType.Byte, value);
+					break;
+
+				case ContentColumnName:
+					param = this._db.AddParameter(cmd, paramName, DbType.String, value);
+					break;
+
+				case MCTypeColumnName:
+					param = this._db.AddParameter(cmd, paramName, DbType.Byte, value);
+					break;
+
+				case AnswerColumnName:
+					param = this._db.AddParameter(cmd, paramName, DbType.String, value);
+					break;
+
+				case ATypeColumnName:
+					param = this._db.AddParameter(cmd, paramName, DbType.Byte, value);
+					break;
+
+				case NAnswerColumnName:
+					param = this._db.AddParameter(cmd, paramName, DbType.Byte, value);
+					break;
+
+				case Avalue1ColumnName:
+					param = this._db.AddParameter(cmd, paramName, DbType.String, value);
+					break;
+
+				case Avalue2ColumnName:
+					param = this._db.AddParameter(cmd, paramName, DbType.String, value);
+					break;
+
+				case Avalue3ColumnName:
+					param = this._db.AddParameter(cmd, paramName, DbType.String, value);
+					break;
+
+				case Avalue4ColumnName:
+					param = this._db.AddParameter(cmd, paramName, DbType.String, value);
+					break;
+
+				case Avalue5ColumnName:
+					param = this._db.AddParameter(cmd, paramName, DbType.String, value);
+					break;
+
+				case Avalue6ColumnName:
+					param = this._db.AddParameter(cmd, paramName, DbType.String, value);
+					break;
+
+				case Avalue7ColumnName:
+					param = this._db.AddParameter(cmd, paramName, DbType.String, value);
+					break;
+
+				case Avalue8ColumnName:
+					param = this._db.AddParameter(cmd, paramName, DbType.String, value);
+					break;
+
+				case Avalue9ColumnName:
+					param = this._db.AddParameter(cmd, paramName, DbType.String, value);
+					break;
+
+				case Acorrect1ColumnName:
+					param = this._db.AddParameter(cmd, paramName, DbType.Boolean, value);
+					break;
+
+				case Acorrect2ColumnName:
+					param = this._db.AddParameter(cmd, paramName, DbType.Boolean, value);
+					break;
+
+				case Acorrect3ColumnName:
+					param = this._db.AddParameter(cmd, paramName, DbType.Boolean, value);
+					break;
+
+				case Acorrect4ColumnName:
+					param = this._db.AddParameter(cmd, paramName, DbType.Boolean, value);
+					break;
+
+				case Acorrect5ColumnName:
+					param = this._db.AddParameter(cmd, paramName, DbType.Boolean, value);
+					break;
+
+				case Acorrect6ColumnName:
+					param = this._db.AddParameter(cmd, paramName, DbType.Boolean, value);
+					break;
+
+				case Acorrect7ColumnName:
+					param = this._db.AddParameter(cmd, paramName, DbType.Boolean, value);
+					break;
+
+				case Acorrect8ColumnName:
+					param = this._db.AddParameter(cmd, paramName, DbType.Boolean, value);
+					break;
+
+				case Acorrect9ColumnName:
+					param = this._db.AddParameter(cmd, paramName, DbType.Boolean, value);
+					break;
+
+				case MCAnswerColumnName:
+					param = this._db.AddParameter(cmd, paramName, DbType.Byte, value);
+					break;
+
+				case ChoiceNumberColumnName:
+					param = this._db.AddParameter(cmd, paramName, DbType.Int16, value);
+					break;
+
+				case CorrectPosColumnName:
+					param = this._db.AddParameter(cmd, paramName, DbType.String, value);
+					break;
+
+				case TimerColumnName:
+					param = this._db.AddParameter(cmd, paramName, DbType.Decimal, value);
+					break;
+
+				case DLevelColumnName:
+					param = this._db.AddParameter(cmd, paramName, DbType.Byte, value);
+					break;
+
+				case GLevelColumnName:
+					param = this._db.AddParameter(cmd, paramName, DbType.Byte, value);
+					break;
+
+				case DiLevelColumnName:
+					param = this._db.AddParameter(cmd, paramName, DbType.Byte, value);
+					break;
+
+				case "Aparam":
+					param = this._db.AddParameter(cmd, paramName, DbType.Decimal, value);
+					break;
+
+				case "Bparam":
+					param = this._db.AddParameter(cmd, paramName, DbType.Decimal, value);
+					break;
+
+				case "Cparam":
+					param = this._db.AddParameter(cmd, paramName, DbType.Decimal, value);
+					break;
+
+				case IRTmodelColumnName:
+					param = this._db.AddParameter(cmd, paramName, DbType.Byte, value);
+					break;
+
+				case FixApos1ColumnName:
+					param = this._db.AddParameter(cmd, paramName, DbType.Boolean, value);
+					break;
+
+				case FixApos2ColumnName:
+					param = this._db.AddParameter(cmd, paramName, DbType.Boolean, value);
+					break;
+
+				case FixApos3ColumnName:
+					param = this._db.AddParameter(cmd, paramName, DbType.Boolean, value);
+					break;
+
+				case FixApos4ColumnName:
+					param = this._db.AddParameter(cmd, paramName, DbType.Boolean, value);
+					break;
+
+				case FixApos5ColumnName:
+					param = this._db.AddParameter(cmd, paramName, DbType.Boolean, value);
+					break;
+
+				case FixApos6ColumnName:
+					param = this._db.AddParameter(cmd, paramName, DbType.Boolean, value);
+					break;
+
+				case FixApos7ColumnName:
+					param = this._db.AddParameter(cmd, paramName, DbType.Boolean, value);
+					break;
+
+				case FixApos8ColumnName:
+					param = this._db.AddParameter(cmd, paramName, DbType.Boolean, value);
+					break;
+
+				case FixApos9ColumnName:
+					param = this._db.AddParameter(cmd, paramName, DbType.Boolean, value);
+					break;
+
+				default:
+					throw new ArgumentException("Unknown parameter name (" + paramName + ").");
+			}
+
+			return param;
+		}
+	}
+}
