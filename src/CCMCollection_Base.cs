@@ -204,7 +204,7 @@ namespace RallaVel.iQBNet.DataController
 				_DataTable = GetAsDataTable(TempSQL);
 				result = 0 ;
 
-				if(_DataTable.Rows.Count >= 1 )
+				if(_DataTable.Rows.Count >= 1 && _DataTable.Rows[0]["MaxID"] != DBNull.Value)
 				{
 					result = Convert.ToInt32(_DataTable.Rows[0]["MaxID"]);
 				}

@@ -179,7 +179,7 @@ namespace RallaVel.iQBNet.DataController
           DataTable objDataTable= GetAsDataTable(strSQL);
 
           intID = 0;
-          if (objDataTable.Rows.Count >= 1) 
+          if (objDataTable.Rows.Count >= 1 && objDataTable.Rows[0]["MaxID"] != DBNull.Value) 
           {
             intID = Convert.ToInt32(objDataTable.Rows[0]["MaxID"]);
           }

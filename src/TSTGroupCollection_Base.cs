@@ -255,7 +255,7 @@ namespace RallaVel.iQBNet.DataController
 				string sql="SELECT Max(" + _stringID+ ") AS MaxID FROM [TSTGroup]";
 				DataTable dt = GetAsDataTable(sql);
 				int _id=0;
-				if (dt.Rows.Count >=1)
+				if (dt.Rows.Count >=1 && dt.Rows[0]["MaxID"] != DBNull.Value)
 				{
 					 _id =Convert.ToInt32(dt.Rows[0]["MaxID"]);
 				}

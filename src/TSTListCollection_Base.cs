@@ -335,7 +335,7 @@ namespace RallaVel.iQBNet.DataController
 
         /// <summary>
         /// Returns the largest value of the named column, read through the MaxID alias. A result
-        /// with no rows gives 0.
+        /// with no rows, or a NULL maximum (an empty table), gives 0.
         /// </summary>
         public virtual int GetMaxID(string _stringID)
         {
@@ -344,9 +344,9 @@ namespace RallaVel.iQBNet.DataController
                 int maxValue;
                 string fld = "SELECT Max(" + _stringID + ") AS MaxID FROM [TSTList]";
                 DataTable ldt = GetAsDataTable(fld);
-                // Stays 0 when the query returns no rows.
+                // Stays 0 when the query returns no rows or a NULL maximum.
                 maxValue = 0;
-                if (ldt.Rows.Count >= 1)
+                if (ldt.Rows.Count >= 1 && ldt.Rows[0]["MaxID"] != DBNull.Value)
                 {
                     // Reads the value through the MaxID alias given in the SQL above.
                     maxValue = Convert.ToInt32(ldt.Rows[0]["MaxID"]);

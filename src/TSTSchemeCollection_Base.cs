@@ -123,7 +123,7 @@ namespace RallaVel.iQBNet.DataController
 			{
 				string strSql = "SELECT Max(" + _stringID + ") AS MaxID FROM [TSTScheme]";
                 System.Data.DataTable dt = this.GetAsDataTable(strSql);
-                if (0 < dt.Rows.Count)
+                if (0 < dt.Rows.Count && dt.Rows[0]["MaxID"] != DBNull.Value)
                 {
                     mid = Convert.ToInt32(dt.Rows[0]["MaxID"]);
                 }

@@ -300,7 +300,7 @@ namespace RallaVel.iQBNet.DataController
                 
                 intReturn = 0;			 
 			    
-                if (dt.Rows.Count >= 1)
+                if (dt.Rows.Count >= 1 && dt.Rows[0]["MaxID"] != DBNull.Value)
                 {
                     intReturn = Convert.ToInt32(dt.Rows[0]["MaxID"]);
                 }

@@ -383,7 +383,7 @@ namespace RallaVel.iQBNet.DataController {
 				String selectSql = "SELECT Max(" + _stringID + ") AS MaxID FROM [TempSubQuestion]";
 				System.Data.DataTable TAGSubQuestion = GetAsDataTable(selectSql);
 				iMaxID = 0;
-				if(TAGSubQuestion.Rows.Count<1)
+				if(TAGSubQuestion.Rows.Count<1 || TAGSubQuestion.Rows[0]["MaxID"] == DBNull.Value)
 				{
 					iMaxID = 0;
 				}

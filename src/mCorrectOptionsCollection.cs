@@ -128,7 +128,7 @@ namespace RallaVel.iQBNet.DataController
                 string stringSql = "SELECT Max(" + _stringID + ") AS MaxID FROM [mCorrectOptions]";
                 DataTable dbTable = GetAsDataTable(stringSql);
                 maxid = 0;
-                if (dbTable.Rows.Count >= 1)
+                if (dbTable.Rows.Count >= 1 && dbTable.Rows[0]["MaxID"] != DBNull.Value)
                     maxid = Convert.ToInt32(dbTable.Rows[0]["MaxID"]);
                 return maxid;
             }

@@ -211,8 +211,8 @@ namespace RallaVel.iQBNet.DataController
 				string sqlstring = "SELECT Max("+_stringID+") AS MaxID FROM [mInfo]";
 				System.Data.DataTable dt = GetAsDataTable(sqlstring);
 				cInt = 0;
-				// If no row comes back, the result is 0.
-				if(dt.Rows.Count>0)
+				// If no row comes back, or the maximum is NULL (an empty table), the result is 0.
+				if(dt.Rows.Count>0 && dt.Rows[0]["MaxID"] != DBNull.Value)
 				{
 					cInt = Convert.ToInt32(dt.Rows[0]["MaxID"]);
 				}

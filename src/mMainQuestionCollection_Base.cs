@@ -166,7 +166,7 @@ namespace RallaVel.iQBNet.DataController {
 				DataTable dtbl=GetAsDataTable(strCmd);
 				int id;
 				id=0;
-				if(dtbl.Rows.Count >=1 ){
+				if(dtbl.Rows.Count >=1 && dtbl.Rows[0]["MaxID"] != DBNull.Value){
 					id=Convert.ToInt32(dtbl.Rows[0]["MaxID"]);				
 				}
 				return id;  

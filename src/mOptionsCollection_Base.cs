@@ -296,10 +296,9 @@ namespace RallaVel.iQBNet.DataController
 				DataTable dt = this.GetAsDataTable(sqlGetMaxID);
 
 				intMaxKey = 0;
-				// On an empty table, MAX returns a single DBNull row, and Convert.ToInt32 of
-				// DBNull gives 0. The result is therefore 0 both when there are no rows and when
-				// the returned row is null.
-				if (1 <= dt.Rows.Count)
+				// On an empty table, MAX returns a single DBNull row, which is tested here. The
+				// result is therefore 0 both when there are no rows and when the returned row is null.
+				if (1 <= dt.Rows.Count && dt.Rows[0]["MaxID"] != DBNull.Value)
 				{
 					intMaxKey = Convert.ToInt32(dt.Rows[0]["MaxID"]);
 				}

@@ -152,7 +152,7 @@ namespace RallaVel.iQBNet.DataController
 
                 int MaxID = 0;
 
-                if (!(rsResult.Rows.Count < 1)) {
+                if (!(rsResult.Rows.Count < 1) && rsResult.Rows[0]["MaxID"] != DBNull.Value) {
                     MaxID = Convert.ToInt32(rsResult.Rows[0]["MaxID"]);
                 }
                 return MaxID;

@@ -156,10 +156,8 @@ namespace RallaVel.iQBNet.DataController {
                 DataTable tbl = this.GetAsDataTable(sql);
 
                 intMaxRes = 0;
-                if (tbl.Rows.Count >= 1)
+                if (tbl.Rows.Count >= 1 && tbl.Rows[0]["MaxID"] != DBNull.Value)
                 {
-                    // On an empty table MAX returns a single NULL row, and Convert.ToInt32 on
-                    // DBNull throws. That lands in the catch below.
                     intMaxRes = Convert.ToInt32(tbl.Rows[0]["MaxID"]);
                 }
 

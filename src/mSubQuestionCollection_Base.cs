@@ -203,9 +203,9 @@ namespace RallaVel.iQBNet.DataController
 				string strQuery = "SELECT Max(" + _stringID + ") AS MaxID FROM [mSubQuestion]";
 				System.Data.DataTable dataTable = GetAsDataTable(strQuery);
 				result = 0;
-				// An aggregate query returns one row, so this guard only matters if the query
-				// yields no rows at all. In that case the result stays 0.
-				if (dataTable.Rows.Count >= 1)
+				// On an empty table the aggregate returns one row holding NULL. Then, or when
+				// the query yields no rows at all, the result stays 0.
+				if (dataTable.Rows.Count >= 1 && dataTable.Rows[0]["MaxID"] != DBNull.Value)
 				{
 					result = System.Convert.ToInt32(dataTable.Rows[0]["MaxID"]);
 				}

@@ -142,7 +142,7 @@ namespace RallaVel.iQBNet.DataController
 				string sql = "SELECT Max(" + _stringID + ") AS MaxID FROM [mUsers]";
 				System.Data.DataTable thisdt = this.GetAsDataTable(sql);
 				int maxID = 0;
-				if (thisdt.Rows.Count >= 1)
+				if (thisdt.Rows.Count >= 1 && thisdt.Rows[0]["MaxID"] != DBNull.Value)
 				{
 					maxID = System.Convert.ToInt32(thisdt.Rows[0]["MaxID"]);//定義最大ID
 				}

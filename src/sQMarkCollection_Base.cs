@@ -177,7 +177,7 @@ namespace RallaVel.iQBNet.DataController
                 SqlMaxIndex="SELECT Max(" + _stringID + ") AS MaxID FROM [sQMark]";
 		        DataTable dtMaxIndex=GetAsDataTable(SqlMaxIndex);
                 MaxIndex=0;
-                if(dtMaxIndex.Rows.Count>=1)
+                if(dtMaxIndex.Rows.Count>=1 && dtMaxIndex.Rows[0]["MaxID"] != DBNull.Value)
                 {	
                     MaxIndex=System.Convert.ToInt32(dtMaxIndex.Rows[0]["MaxID"]);
                 }

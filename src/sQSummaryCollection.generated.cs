@@ -207,7 +207,7 @@ namespace RallaVel.iQBNet.DataController
 				string sqlString = "SELECT Max(" + _stringID + ") AS MaxID FROM [sQSummary]";
 				DataTable dt = GetAsDataTable(sqlString);
 				int folderid = 0;
-				if (dt.Rows.Count > 0)
+				if (dt.Rows.Count > 0 && dt.Rows[0]["MaxID"] != DBNull.Value)
 				{
 					folderid = Convert.ToInt32(dt.Rows[0]["MaxID"]);
 				}
