@@ -461,7 +461,7 @@ namespace RallaVel.iQBNet.DataController
 			IDbCommand command = _connection.CreateCommand();
 			command.CommandText = SQLCreateTable;
 			command.Transaction = _transaction;
-			command.ExecuteReader();
+			command.ExecuteNonQuery();
 		}
 		// --------------------------------------------------------------------------------------
 
