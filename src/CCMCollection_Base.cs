@@ -426,17 +426,17 @@ namespace RallaVel.iQBNet.DataController
 			if(length < 0)
 				throw new ArgumentOutOfRangeException("length", length, "Length cannot be less than zero.");
 
-			int countCCMID = reader.GetOrdinal(CCMIDColumnName);
-			int countIDType = reader.GetOrdinal(IDTypeColumnName);
-			int countHLevel = reader.GetOrdinal(HLevelColumnName);
-			int countIDCode = reader.GetOrdinal(IDCodeColumnName);
-			int countPrevCode = reader.GetOrdinal(PrevCodeColumnName);
-			int countIndex = reader.GetOrdinal(IndexColumnName);
-			int countIDName = reader.GetOrdinal(IDNameColumnName);
-			int countScope_1 = reader.GetOrdinal(Scope_1ColumnName);
-			int countScope_2 = reader.GetOrdinal(Scope_2ColumnName);
-			int countScope_3 = reader.GetOrdinal(Scope_3ColumnName);
-			int countNotes = reader.GetOrdinal(NotesColumnName);
+			int countCCMID = iQBDB.FindOrdinal(reader, CCMIDColumnName);
+			int countIDType = iQBDB.FindOrdinal(reader, IDTypeColumnName);
+			int countHLevel = iQBDB.FindOrdinal(reader, HLevelColumnName);
+			int countIDCode = iQBDB.FindOrdinal(reader, IDCodeColumnName);
+			int countPrevCode = iQBDB.FindOrdinal(reader, PrevCodeColumnName);
+			int countIndex = iQBDB.FindOrdinal(reader, IndexColumnName);
+			int countIDName = iQBDB.FindOrdinal(reader, IDNameColumnName);
+			int countScope_1 = iQBDB.FindOrdinal(reader, Scope_1ColumnName);
+			int countScope_2 = iQBDB.FindOrdinal(reader, Scope_2ColumnName);
+			int countScope_3 = iQBDB.FindOrdinal(reader, Scope_3ColumnName);
+			int countNotes = iQBDB.FindOrdinal(reader, NotesColumnName);
 			
 
 
@@ -452,21 +452,21 @@ namespace RallaVel.iQBNet.DataController
 					CCMRow record = new CCMRow();
 					records.Add(record);
 				
-					record.CCMID = Convert.ToInt32(reader.GetValue(countCCMID));
-					record.IDType = Convert.ToByte(reader.GetValue(countIDType));
-					record.HLevel = Convert.ToByte(reader.GetValue(countHLevel));
-					if(!reader.IsDBNull(countIDCode))
+					if (0 <= countCCMID) record.CCMID = Convert.ToInt32(reader.GetValue(countCCMID));
+					if (0 <= countIDType) record.IDType = Convert.ToByte(reader.GetValue(countIDType));
+					if (0 <= countHLevel) record.HLevel = Convert.ToByte(reader.GetValue(countHLevel));
+					if(0 <= countIDCode && !reader.IsDBNull(countIDCode))
 						record.IDCode = Convert.ToString(reader.GetValue(countIDCode));
-					if(!reader.IsDBNull(countPrevCode))
+					if(0 <= countPrevCode && !reader.IsDBNull(countPrevCode))
 						record.PrevCode = Convert.ToString(reader.GetValue(countPrevCode));
-					if(!reader.IsDBNull(countIndex))
+					if(0 <= countIndex && !reader.IsDBNull(countIndex))
 						record.Index = Convert.ToInt32(reader.GetValue(countIndex));
-					if(!reader.IsDBNull(countIDName))
+					if(0 <= countIDName && !reader.IsDBNull(countIDName))
 						record.IDName = Convert.ToString(reader.GetValue(countIDName));
-					record.Scope_1 = Convert.ToInt16(reader.GetValue(countScope_1));
-					record.Scope_2 = Convert.ToInt16(reader.GetValue(countScope_2));
-					record.Scope_3 = Convert.ToInt16(reader.GetValue(countScope_3));
-					if(!reader.IsDBNull(countNotes))
+					if (0 <= countScope_1) record.Scope_1 = Convert.ToInt16(reader.GetValue(countScope_1));
+					if (0 <= countScope_2) record.Scope_2 = Convert.ToInt16(reader.GetValue(countScope_2));
+					if (0 <= countScope_3) record.Scope_3 = Convert.ToInt16(reader.GetValue(countScope_3));
+					if(0 <= countNotes && !reader.IsDBNull(countNotes))
 						record.Notes = Convert.ToString(reader.GetValue(countNotes));
 
 					if(currentIndex == length && 0 != totalRecordCount)
@@ -507,6 +507,7 @@ namespace RallaVel.iQBNet.DataController
 			// The total record count retrieved for all records is the same as the index number for the last record.
 			int currentIndex = -startIndex;
 			DataTable returnTable = CreateDataTable();
+			iQBDB.MatchColumns(returnTable, reader);
 			returnTable.BeginLoadData();
 			object[] fields = new object[fieldCount];
 			while(reader.Read())

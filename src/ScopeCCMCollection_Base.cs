@@ -612,12 +612,12 @@ namespace RallaVel.iQBNet.DataController
             if (0 > length) throw new ArgumentOutOfRangeException("length", length,
                                                                   "Length cannot be less than zero.");
 
-            var idNumberColumnOrdinal = reader.GetOrdinal(IDNumberColumnName);
-            var rowNameColumnOrdinal = reader.GetOrdinal(RowNameColumnName);
-            var rowNameUColumnOrdinal = reader.GetOrdinal(RowNameUColumnName);
-            var levelColumnOrdinal = reader.GetOrdinal(LevelColumnName);
-            var scopeNumColumnOrdinal = reader.GetOrdinal(ScopeNumColumnName);
-            var notesColumnOrdinal = reader.GetOrdinal(NotesColumnName);
+            var idNumberColumnOrdinal = iQBDB.FindOrdinal(reader, IDNumberColumnName);
+            var rowNameColumnOrdinal = iQBDB.FindOrdinal(reader, RowNameColumnName);
+            var rowNameUColumnOrdinal = iQBDB.FindOrdinal(reader, RowNameUColumnName);
+            var levelColumnOrdinal = iQBDB.FindOrdinal(reader, LevelColumnName);
+            var scopeNumColumnOrdinal = iQBDB.FindOrdinal(reader, ScopeNumColumnName);
+            var notesColumnOrdinal = iQBDB.FindOrdinal(reader, NotesColumnName);
 
             var arrayList = new ArrayList();
 
@@ -642,12 +642,12 @@ namespace RallaVel.iQBNet.DataController
 
                     arrayList.Add(newObject);
 
-                    newObject.IDNumber = Convert.ToInt32(reader.GetValue(idNumberColumnOrdinal));
-                    if (!reader.IsDBNull(rowNameColumnOrdinal)) newObject.RowName = Convert.ToString(reader.GetValue(rowNameColumnOrdinal));
-                    if (!reader.IsDBNull(rowNameUColumnOrdinal)) newObject.RowNameU = Convert.ToString(reader.GetValue(rowNameUColumnOrdinal));
-                    newObject.Level = Convert.ToByte(reader.GetValue(levelColumnOrdinal));
-                    newObject.ScopeNum = Convert.ToInt16(reader.GetValue(scopeNumColumnOrdinal));
-                    if (!reader.IsDBNull(notesColumnOrdinal)) newObject.Notes = Convert.ToString(reader.GetValue(notesColumnOrdinal));
+                    if (0 <= idNumberColumnOrdinal) newObject.IDNumber = Convert.ToInt32(reader.GetValue(idNumberColumnOrdinal));
+                    if (0 <= rowNameColumnOrdinal && !reader.IsDBNull(rowNameColumnOrdinal)) newObject.RowName = Convert.ToString(reader.GetValue(rowNameColumnOrdinal));
+                    if (0 <= rowNameUColumnOrdinal && !reader.IsDBNull(rowNameUColumnOrdinal)) newObject.RowNameU = Convert.ToString(reader.GetValue(rowNameUColumnOrdinal));
+                    if (0 <= levelColumnOrdinal) newObject.Level = Convert.ToByte(reader.GetValue(levelColumnOrdinal));
+                    if (0 <= scopeNumColumnOrdinal) newObject.ScopeNum = Convert.ToInt16(reader.GetValue(scopeNumColumnOrdinal));
+                    if (0 <= notesColumnOrdinal && !reader.IsDBNull(notesColumnOrdinal)) newObject.Notes = Convert.ToString(reader.GetValue(notesColumnOrdinal));
                     if (total == length && 0 != totalRecordCount)
                     {
                         break;
@@ -708,6 +708,7 @@ namespace RallaVel.iQBNet.DataController
             var fieldCount = reader.FieldCount;
             var total = -startIndex;
             var table = CreateDataTable();
+            iQBDB.MatchColumns(table, reader);
 
             table.BeginLoadData();
 

@@ -295,11 +295,11 @@ namespace RallaVel.iQBNet.DataController
 		{
 			if (startIndex < 0) throw new ArgumentOutOfRangeException("startIndex", startIndex, "StartIndex cannot be less than zero.");
 			if (length < 0) throw new ArgumentOutOfRangeException("length", length, "Length cannot be less than zero.");
-			int IDNameColumn = reader.GetOrdinal(IDNameColumnName);
-			int ScopeNameColumn = reader.GetOrdinal(ScopeNameColumnName);
-			int ScopeNameUColumn = reader.GetOrdinal(ScopeNameUColumnName);
-			int LevelColumn = reader.GetOrdinal(LevelColumnName);
-			int NotesColumn = reader.GetOrdinal(NotesColumnName);
+			int IDNameColumn = iQBDB.FindOrdinal(reader, IDNameColumnName);
+			int ScopeNameColumn = iQBDB.FindOrdinal(reader, ScopeNameColumnName);
+			int ScopeNameUColumn = iQBDB.FindOrdinal(reader, ScopeNameUColumnName);
+			int LevelColumn = iQBDB.FindOrdinal(reader, LevelColumnName);
+			int NotesColumn = iQBDB.FindOrdinal(reader, NotesColumnName);
 			System.Collections.ArrayList recordList = new System.Collections.ArrayList();
 
 			// Starts at -startIndex so the index turns 1 on the first row to keep. For example,
@@ -315,11 +315,11 @@ namespace RallaVel.iQBNet.DataController
 
 					// IDName and Level are read without a DBNull check. A null in either one makes
 					// Convert throw.
-					record.IDName = Convert.ToInt32(reader.GetValue(IDNameColumn));
-					if (!reader.IsDBNull(ScopeNameColumn)) record.ScopeName = Convert.ToString(reader.GetValue(ScopeNameColumn));
-					if (!reader.IsDBNull(ScopeNameUColumn)) record.ScopeNameU = Convert.ToString(reader.GetValue(ScopeNameUColumn));
-					record.Level = Convert.ToByte(reader.GetValue(LevelColumn));
-					if (!reader.IsDBNull(NotesColumn)) record.Notes = Convert.ToString(reader.GetValue(NotesColumn));
+					if (0 <= IDNameColumn) record.IDName = Convert.ToInt32(reader.GetValue(IDNameColumn));
+					if (0 <= ScopeNameColumn && !reader.IsDBNull(ScopeNameColumn)) record.ScopeName = Convert.ToString(reader.GetValue(ScopeNameColumn));
+					if (0 <= ScopeNameUColumn && !reader.IsDBNull(ScopeNameUColumn)) record.ScopeNameU = Convert.ToString(reader.GetValue(ScopeNameUColumn));
+					if (0 <= LevelColumn) record.Level = Convert.ToByte(reader.GetValue(LevelColumn));
+					if (0 <= NotesColumn && !reader.IsDBNull(NotesColumn)) record.Notes = Convert.ToString(reader.GetValue(NotesColumn));
 
 					// The loop stops early only when the caller did not ask for a total. Otherwise
 					// it goes on reading to count every row.
@@ -353,11 +353,12 @@ namespace RallaVel.iQBNet.DataController
 		{
 			if (startIndex < 0) throw new ArgumentOutOfRangeException("startIndex", startIndex, "StartIndex cannot be less than zero.");
 			if (length < 0) throw new ArgumentOutOfRangeException("length", length, "Length cannot be less than zero.");
-			// Values are copied by position. The reader's columns must come in the same order as
-			// CreateDataTable, so a custom select list breaks the mapping.
+			// Values are copied by position, once MatchColumns has put the table's columns in the
+			// reader's order.
 			int FieldCount = reader.FieldCount;
 			int currentRecordIndex = -startIndex;
 			DataTable table = CreateDataTable();
+			iQBDB.MatchColumns(table, reader);
 			table.BeginLoadData();
 			object[] values = new object[FieldCount];
 			while (reader.Read())

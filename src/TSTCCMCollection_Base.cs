@@ -469,9 +469,9 @@ namespace RallaVel.iQBNet.DataController
 			if( 0 > length )
 				throw new ArgumentOutOfRangeException("length", length, "Length cannot be less than zero.");
 
-			int TSTIDColumnIndex = reader.GetOrdinal(TSTIDColumnName);
-			int CCMIDColumnIndex = reader.GetOrdinal(CCMIDColumnName);
-			int RatioColumnIndex = reader.GetOrdinal(RatioColumnName);
+			int TSTIDColumnIndex = iQBDB.FindOrdinal(reader, TSTIDColumnName);
+			int CCMIDColumnIndex = iQBDB.FindOrdinal(reader, CCMIDColumnName);
+			int RatioColumnIndex = iQBDB.FindOrdinal(reader, RatioColumnName);
 
 			System.Collections.ArrayList results = new System.Collections.ArrayList();
 
@@ -486,9 +486,9 @@ namespace RallaVel.iQBNet.DataController
 					TSTCCMRow t = new TSTCCMRow();
 					results.Add( t );
 
-					t.TSTID = Convert.ToInt32(reader.GetValue(TSTIDColumnIndex));
-					t.CCMID = Convert.ToInt32(reader.GetValue(CCMIDColumnIndex));
-					t.Ratio = Convert.ToSingle(reader.GetValue(RatioColumnIndex));
+					if (0 <= TSTIDColumnIndex) t.TSTID = Convert.ToInt32(reader.GetValue(TSTIDColumnIndex));
+					if (0 <= CCMIDColumnIndex) t.CCMID = Convert.ToInt32(reader.GetValue(CCMIDColumnIndex));
+					if (0 <= RatioColumnIndex) t.Ratio = Convert.ToSingle(reader.GetValue(RatioColumnIndex));
 
 					if( i==length && 0!=totalRecordCount ){ break; }
 				}
@@ -525,6 +525,7 @@ namespace RallaVel.iQBNet.DataController
 			int i=-startIndex;
 
 			DataTable table = CreateDataTable();
+			iQBDB.MatchColumns(table, reader);
 			table.BeginLoadData();
 
 			object[] values = new object[fieldCount];

@@ -489,13 +489,13 @@ namespace RallaVel.iQBNet.DataController
 			if ( length < 0 )
 				throw new ArgumentOutOfRangeException("length", length, "Length cannot be less than zero.");
 				
-			int groupIDColumnIndex = reader.GetOrdinal(GroupIDColumnName);
-			int tSTGroupCodeColumnIndex = reader.GetOrdinal(TSTGroupCodeColumnName);
-			int tSTGroupNameColumnIndex = reader.GetOrdinal(TSTGroupNameColumnName);
-			int notesColumnIndex = reader.GetOrdinal(NotesColumnName);
-			int levelColumnIndex = reader.GetOrdinal(LevelColumnName);
-			int prevGroupCodeColumnIndex = reader.GetOrdinal(PrevGroupCodeColumnName);
-			int indexColumnIndex = reader.GetOrdinal(IndexColumnName);
+			int groupIDColumnIndex = iQBDB.FindOrdinal(reader, GroupIDColumnName);
+			int tSTGroupCodeColumnIndex = iQBDB.FindOrdinal(reader, TSTGroupCodeColumnName);
+			int tSTGroupNameColumnIndex = iQBDB.FindOrdinal(reader, TSTGroupNameColumnName);
+			int notesColumnIndex = iQBDB.FindOrdinal(reader, NotesColumnName);
+			int levelColumnIndex = iQBDB.FindOrdinal(reader, LevelColumnName);
+			int prevGroupCodeColumnIndex = iQBDB.FindOrdinal(reader, PrevGroupCodeColumnName);
+			int indexColumnIndex = iQBDB.FindOrdinal(reader, IndexColumnName);
 
 			ArrayList recordList = new ArrayList();
 			int currentRow = - startIndex;
@@ -507,18 +507,18 @@ namespace RallaVel.iQBNet.DataController
 					TSTGroupRow record = new TSTGroupRow();
 					recordList.Add(record);
 
-					record.GroupID = Convert.ToInt32(reader.GetValue(groupIDColumnIndex));
-					if ( !reader.IsDBNull(tSTGroupCodeColumnIndex) )
+					if (0 <= groupIDColumnIndex) record.GroupID = Convert.ToInt32(reader.GetValue(groupIDColumnIndex));
+					if ( 0 <= tSTGroupCodeColumnIndex && !reader.IsDBNull(tSTGroupCodeColumnIndex) )
 						record.TSTGroupCode = Convert.ToString(reader.GetValue(tSTGroupCodeColumnIndex));
-					if ( !reader.IsDBNull(tSTGroupNameColumnIndex) )
+					if ( 0 <= tSTGroupNameColumnIndex && !reader.IsDBNull(tSTGroupNameColumnIndex) )
 						record.TSTGroupName = Convert.ToString(reader.GetValue(tSTGroupNameColumnIndex));
-					if ( !reader.IsDBNull(notesColumnIndex) )
+					if ( 0 <= notesColumnIndex && !reader.IsDBNull(notesColumnIndex) )
 						record.Notes = Convert.ToString(reader.GetValue(notesColumnIndex));
-					if ( !reader.IsDBNull(levelColumnIndex) )
+					if ( 0 <= levelColumnIndex && !reader.IsDBNull(levelColumnIndex) )
 						record.Level = Convert.ToInt16(reader.GetValue(levelColumnIndex));
-					if ( !reader.IsDBNull(prevGroupCodeColumnIndex) )
+					if ( 0 <= prevGroupCodeColumnIndex && !reader.IsDBNull(prevGroupCodeColumnIndex) )
 						record.PrevGroupCode = Convert.ToString(reader.GetValue(prevGroupCodeColumnIndex));
-					if ( !reader.IsDBNull(indexColumnIndex) )
+					if ( 0 <= indexColumnIndex && !reader.IsDBNull(indexColumnIndex) )
 						record.Index = Convert.ToInt16(reader.GetValue(indexColumnIndex));
     
 					if (currentRow == length && 0 != totalRecordCount )
@@ -555,6 +555,7 @@ namespace RallaVel.iQBNet.DataController
 			int fieldCount = reader.FieldCount;
 			int currentRow = - startIndex;
 			DataTable table = CreateDataTable();
+			iQBDB.MatchColumns(table, reader);
 			table.BeginLoadData();
 			object[] values = new object[fieldCount];
 			while (reader.Read())

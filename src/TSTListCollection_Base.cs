@@ -278,7 +278,7 @@ namespace RallaVel.iQBNet.DataController
         }
 
         /// <summary>
-        /// selectSql must still list every TSTList column, because MapRecords needs each one.
+        /// TSTList columns that selectSql leaves out keep their defaults in the returned rows.
         /// </summary>
         public TSTListRow[] GetAsArray(string selectSql, string whereSql, string orderBySql)
         {
@@ -297,8 +297,7 @@ namespace RallaVel.iQBNet.DataController
         }
 
         /// <summary>
-        /// selectSql must keep the column order of CreateDataTable, because rows are loaded by
-        /// position.
+        /// The returned table holds the columns of selectSql, in its order.
         /// </summary>
         public DataTable GetAsDataTable(string selectSql, string whereSql, string orderBySql)
         {
@@ -308,7 +307,7 @@ namespace RallaVel.iQBNet.DataController
 
         /// <summary>
         /// Same paging and counting rules as the typed overload, but the result is a table built by
-        /// CreateDataTable, so the projection must keep that column order.
+        /// CreateDataTable and cut down to the selected columns.
         /// </summary>
         public virtual DataTable GetAsDataTable(string selectSql, string whereSql, string orderBySql, int startIndex, int length, ref int totalRecordCount)
         {
@@ -317,9 +316,8 @@ namespace RallaVel.iQBNet.DataController
         }
 
         /// <summary>
-        /// A null or empty FieldSelect means all columns. A projection passed here must still
-        /// contain every TSTList column, because MapRecords looks up each one by name and fails on
-        /// the first one missing.
+        /// A null or empty FieldSelect means all columns. MapRecords looks up each TSTList column
+        /// of a projection by name and skips the ones it leaves out.
         /// </summary>
         protected virtual IDbCommand CreateGetCommand(string FieldSelect, string whereSql, string orderBySql)
         {
@@ -751,52 +749,52 @@ namespace RallaVel.iQBNet.DataController
 			// read.
 			if (startIndex < 0) throw new ArgumentOutOfRangeException("startIndex", startIndex, "StartIndex cannot be less than zero.");
 			if (length < 0) throw new ArgumentOutOfRangeException("length", length, "Length cannot be less than zero.");
-			// Every column must be in the result, or GetOrdinal fails before any row is read. The
-			// ordinals are looked up once, outside the loop.
-			int tstidColumnIndex = reader.GetOrdinal(TSTIDColumnName);
-			int tstNameColumnIndex = reader.GetOrdinal(TSTNameColumnName);
-			int tstCodeColumnIndex = reader.GetOrdinal(TSTCodeColumnName);
-			int tstTypeColumnIndex = reader.GetOrdinal(TSTTypeColumnName);
-			int groupIDColumnIndex = reader.GetOrdinal(GroupIDColumnName);
-			int tVersionColumnIndex = reader.GetOrdinal(TVersionColumnName);
-			int qVersionColumnIndex = reader.GetOrdinal(QVersionColumnName);
-			int objectiveColumnIndex = reader.GetOrdinal(ObjectiveColumnName);
-			int descriptionColumnIndex = reader.GetOrdinal(DescriptionColumnName);
-			int headerTextColumnIndex = reader.GetOrdinal(HeaderTextColumnName);
-			int footerTextColumnIndex = reader.GetOrdinal(FooterTextColumnName);
-			int schoolNameColumnIndex = reader.GetOrdinal(SchoolNameColumnName);
-			int testTypeColumnIndex = reader.GetOrdinal(TestTypeColumnName);
-			int numberOfItemColumnIndex = reader.GetOrdinal(NumberOfItemColumnName);
-			int numberOfTheoryColumnIndex = reader.GetOrdinal(NumberOfTheoryColumnName);
-			int simpleNumberColumnIndex = reader.GetOrdinal(SimpleNumberColumnName);
-			int complexNumberColumnIndex = reader.GetOrdinal(ComplexNumberColumnName);
-			int mCPercentColumnIndex = reader.GetOrdinal(MCPercentColumnName);
-			int mCNumberColumnIndex = reader.GetOrdinal(MCNumberColumnName);
-			int kNIDColumnIndex = reader.GetOrdinal(KNIDColumnName);
-			int difficultyColumnIndex = reader.GetOrdinal(DifficultyColumnName);
-			int gradeMaxColumnIndex = reader.GetOrdinal(GradeMaxColumnName);
-			int durationColumnIndex = reader.GetOrdinal(DurationColumnName);
-			int equalGradingColumnIndex = reader.GetOrdinal(EqualGradingColumnName);
-			int gradeMethodColumnIndex = reader.GetOrdinal(GradeMethodColumnName);
-			int enablePasswordColumnIndex = reader.GetOrdinal(EnablePasswordColumnName);
-			int wPasswordColumnIndex = reader.GetOrdinal(WPasswordColumnName);
-			int xPasswordColumnIndex = reader.GetOrdinal(XPasswordColumnName);
-			int testFormPrintColumnIndex = reader.GetOrdinal(TestFormPrintColumnName);
-			int systemHeadingColumnIndex = reader.GetOrdinal(SystemHeadingColumnName);
-			int enableLogColumnIndex = reader.GetOrdinal(EnableLogColumnName);
-			int nonBreakColumnIndex = reader.GetOrdinal(NonBreakColumnName);
-			int logFileNameColumnIndex = reader.GetOrdinal(LogFileNameColumnName);
-			int teacherNameColumnIndex = reader.GetOrdinal(TeacherNameColumnName);
-			int gradePrintColumnIndex = reader.GetOrdinal(GradePrintColumnName);
-			int notesPrintColumnIndex = reader.GetOrdinal(NotesPrintColumnName);
-			int teacherPrintColumnIndex = reader.GetOrdinal(TeacherPrintColumnName);
-			int headerPrintColumnIndex = reader.GetOrdinal(HeaderPrintColumnName);
-			int footerPrintColumnIndex = reader.GetOrdinal(FooterPrintColumnName);
-			int schoolNamePrintColumnIndex = reader.GetOrdinal(SchoolNamePrintColumnName);
-			int indexColumnIndex = reader.GetOrdinal(IndexColumnName);
-			int num_m_questionColumnIndex = reader.GetOrdinal(Num_m_questionColumnName);
-			int num_d_questionColumnIndex = reader.GetOrdinal(Num_d_questionColumnName);
-			int num_p_questionColumnIndex = reader.GetOrdinal(Num_p_questionColumnName);
+			// A column missing from the result gets -1 and is skipped. The ordinals are looked up
+			// once, outside the loop.
+			int tstidColumnIndex = iQBDB.FindOrdinal(reader, TSTIDColumnName);
+			int tstNameColumnIndex = iQBDB.FindOrdinal(reader, TSTNameColumnName);
+			int tstCodeColumnIndex = iQBDB.FindOrdinal(reader, TSTCodeColumnName);
+			int tstTypeColumnIndex = iQBDB.FindOrdinal(reader, TSTTypeColumnName);
+			int groupIDColumnIndex = iQBDB.FindOrdinal(reader, GroupIDColumnName);
+			int tVersionColumnIndex = iQBDB.FindOrdinal(reader, TVersionColumnName);
+			int qVersionColumnIndex = iQBDB.FindOrdinal(reader, QVersionColumnName);
+			int objectiveColumnIndex = iQBDB.FindOrdinal(reader, ObjectiveColumnName);
+			int descriptionColumnIndex = iQBDB.FindOrdinal(reader, DescriptionColumnName);
+			int headerTextColumnIndex = iQBDB.FindOrdinal(reader, HeaderTextColumnName);
+			int footerTextColumnIndex = iQBDB.FindOrdinal(reader, FooterTextColumnName);
+			int schoolNameColumnIndex = iQBDB.FindOrdinal(reader, SchoolNameColumnName);
+			int testTypeColumnIndex = iQBDB.FindOrdinal(reader, TestTypeColumnName);
+			int numberOfItemColumnIndex = iQBDB.FindOrdinal(reader, NumberOfItemColumnName);
+			int numberOfTheoryColumnIndex = iQBDB.FindOrdinal(reader, NumberOfTheoryColumnName);
+			int simpleNumberColumnIndex = iQBDB.FindOrdinal(reader, SimpleNumberColumnName);
+			int complexNumberColumnIndex = iQBDB.FindOrdinal(reader, ComplexNumberColumnName);
+			int mCPercentColumnIndex = iQBDB.FindOrdinal(reader, MCPercentColumnName);
+			int mCNumberColumnIndex = iQBDB.FindOrdinal(reader, MCNumberColumnName);
+			int kNIDColumnIndex = iQBDB.FindOrdinal(reader, KNIDColumnName);
+			int difficultyColumnIndex = iQBDB.FindOrdinal(reader, DifficultyColumnName);
+			int gradeMaxColumnIndex = iQBDB.FindOrdinal(reader, GradeMaxColumnName);
+			int durationColumnIndex = iQBDB.FindOrdinal(reader, DurationColumnName);
+			int equalGradingColumnIndex = iQBDB.FindOrdinal(reader, EqualGradingColumnName);
+			int gradeMethodColumnIndex = iQBDB.FindOrdinal(reader, GradeMethodColumnName);
+			int enablePasswordColumnIndex = iQBDB.FindOrdinal(reader, EnablePasswordColumnName);
+			int wPasswordColumnIndex = iQBDB.FindOrdinal(reader, WPasswordColumnName);
+			int xPasswordColumnIndex = iQBDB.FindOrdinal(reader, XPasswordColumnName);
+			int testFormPrintColumnIndex = iQBDB.FindOrdinal(reader, TestFormPrintColumnName);
+			int systemHeadingColumnIndex = iQBDB.FindOrdinal(reader, SystemHeadingColumnName);
+			int enableLogColumnIndex = iQBDB.FindOrdinal(reader, EnableLogColumnName);
+			int nonBreakColumnIndex = iQBDB.FindOrdinal(reader, NonBreakColumnName);
+			int logFileNameColumnIndex = iQBDB.FindOrdinal(reader, LogFileNameColumnName);
+			int teacherNameColumnIndex = iQBDB.FindOrdinal(reader, TeacherNameColumnName);
+			int gradePrintColumnIndex = iQBDB.FindOrdinal(reader, GradePrintColumnName);
+			int notesPrintColumnIndex = iQBDB.FindOrdinal(reader, NotesPrintColumnName);
+			int teacherPrintColumnIndex = iQBDB.FindOrdinal(reader, TeacherPrintColumnName);
+			int headerPrintColumnIndex = iQBDB.FindOrdinal(reader, HeaderPrintColumnName);
+			int footerPrintColumnIndex = iQBDB.FindOrdinal(reader, FooterPrintColumnName);
+			int schoolNamePrintColumnIndex = iQBDB.FindOrdinal(reader, SchoolNamePrintColumnName);
+			int indexColumnIndex = iQBDB.FindOrdinal(reader, IndexColumnName);
+			int num_m_questionColumnIndex = iQBDB.FindOrdinal(reader, Num_m_questionColumnName);
+			int num_d_questionColumnIndex = iQBDB.FindOrdinal(reader, Num_d_questionColumnName);
+			int num_p_questionColumnIndex = iQBDB.FindOrdinal(reader, Num_p_questionColumnName);
 
 			// Holds only the rows inside the page, so at most length entries.
 			ArrayList recordList = new ArrayList();
@@ -815,55 +813,55 @@ namespace RallaVel.iQBNet.DataController
 					// Columns read without an IsDBNull check are treated as never null. A null in
 					// one of them makes the Convert call throw. These are the same columns that
 					// CreateDataTable marks AllowDBNull = false.
-					_newobj.TSTID = Convert.ToInt32(reader.GetValue(tstidColumnIndex));
+					if (0 <= tstidColumnIndex) _newobj.TSTID = Convert.ToInt32(reader.GetValue(tstidColumnIndex));
 					// Nullable text and number columns are only assigned when a value is present,
 					// so otherwise the property keeps its default.
-					if (!reader.IsDBNull(tstNameColumnIndex)) _newobj.TSTName = Convert.ToString(reader.GetValue(tstNameColumnIndex));
-					if (!reader.IsDBNull(tstCodeColumnIndex)) _newobj.TSTCode = Convert.ToString(reader.GetValue(tstCodeColumnIndex));
+					if (0 <= tstNameColumnIndex && !reader.IsDBNull(tstNameColumnIndex)) _newobj.TSTName = Convert.ToString(reader.GetValue(tstNameColumnIndex));
+					if (0 <= tstCodeColumnIndex && !reader.IsDBNull(tstCodeColumnIndex)) _newobj.TSTCode = Convert.ToString(reader.GetValue(tstCodeColumnIndex));
 					// Each value is narrowed to the property's type. A stored value outside that
 					// type's range, such as a byte column holding 300, makes Convert throw
 					// OverflowException.
-					_newobj.TSTType = Convert.ToByte(reader.GetValue(tstTypeColumnIndex));
-					_newobj.GroupID = Convert.ToInt32(reader.GetValue(groupIDColumnIndex));
-					if (!reader.IsDBNull(tVersionColumnIndex)) _newobj.TVersion = Convert.ToString(reader.GetValue(tVersionColumnIndex));
-					if (!reader.IsDBNull(qVersionColumnIndex)) _newobj.QVersion = Convert.ToString(reader.GetValue(qVersionColumnIndex));
-					if (!reader.IsDBNull(objectiveColumnIndex)) _newobj.Objective = Convert.ToString(reader.GetValue(objectiveColumnIndex));
-					if (!reader.IsDBNull(descriptionColumnIndex)) _newobj.Description = Convert.ToString(reader.GetValue(descriptionColumnIndex));
-					if (!reader.IsDBNull(headerTextColumnIndex)) _newobj.HeaderText = Convert.ToString(reader.GetValue(headerTextColumnIndex));
-					if (!reader.IsDBNull(footerTextColumnIndex)) _newobj.FooterText = Convert.ToString(reader.GetValue(footerTextColumnIndex));
-					if (!reader.IsDBNull(schoolNameColumnIndex)) _newobj.SchoolName = Convert.ToString(reader.GetValue(schoolNameColumnIndex));
-					_newobj.TestType = Convert.ToByte(reader.GetValue(testTypeColumnIndex));
-					_newobj.NumberOfItem = Convert.ToInt16(reader.GetValue(numberOfItemColumnIndex));
-					_newobj.NumberOfTheory = Convert.ToInt16(reader.GetValue(numberOfTheoryColumnIndex));
-					_newobj.SimpleNumber = Convert.ToInt16(reader.GetValue(simpleNumberColumnIndex));
-					_newobj.ComplexNumber = Convert.ToInt16(reader.GetValue(complexNumberColumnIndex));
-					_newobj.MCPercent = Convert.ToByte(reader.GetValue(mCPercentColumnIndex));
-					_newobj.MCNumber = Convert.ToInt16(reader.GetValue(mCNumberColumnIndex));
-					if (!reader.IsDBNull(kNIDColumnIndex)) _newobj.KNID = Convert.ToInt32(reader.GetValue(kNIDColumnIndex));
-					_newobj.Difficulty = Convert.ToByte(reader.GetValue(difficultyColumnIndex));
-					_newobj.GradeMax = Convert.ToInt16(reader.GetValue(gradeMaxColumnIndex));
-					_newobj.Duration = Convert.ToInt16(reader.GetValue(durationColumnIndex));
-					_newobj.EqualGrading = Convert.ToBoolean(reader.GetValue(equalGradingColumnIndex));
-					_newobj.GradeMethod = Convert.ToByte(reader.GetValue(gradeMethodColumnIndex));
-					_newobj.EnablePassword = Convert.ToBoolean(reader.GetValue(enablePasswordColumnIndex));
-					if (!reader.IsDBNull(wPasswordColumnIndex)) _newobj.WPassword = Convert.ToString(reader.GetValue(wPasswordColumnIndex));
-					if (!reader.IsDBNull(xPasswordColumnIndex)) _newobj.XPassword = Convert.ToString(reader.GetValue(xPasswordColumnIndex));
-					_newobj.TestFormPrint = Convert.ToByte(reader.GetValue(testFormPrintColumnIndex));
-					_newobj.SystemHeading = Convert.ToBoolean(reader.GetValue(systemHeadingColumnIndex));
-					_newobj.EnableLog = Convert.ToBoolean(reader.GetValue(enableLogColumnIndex));
-					_newobj.NonBreak = Convert.ToBoolean(reader.GetValue(nonBreakColumnIndex));
-					if (!reader.IsDBNull(logFileNameColumnIndex)) _newobj.LogFileName = Convert.ToString(reader.GetValue(logFileNameColumnIndex));
-					if (!reader.IsDBNull(teacherNameColumnIndex)) _newobj.TeacherName = Convert.ToString(reader.GetValue(teacherNameColumnIndex));
-					_newobj.GradePrint = Convert.ToBoolean(reader.GetValue(gradePrintColumnIndex));
-					_newobj.NotesPrint = Convert.ToBoolean(reader.GetValue(notesPrintColumnIndex));
-					_newobj.TeacherPrint = Convert.ToBoolean(reader.GetValue(teacherPrintColumnIndex));
-					_newobj.HeaderPrint = Convert.ToBoolean(reader.GetValue(headerPrintColumnIndex));
-					_newobj.FooterPrint = Convert.ToBoolean(reader.GetValue(footerPrintColumnIndex));
-					_newobj.SchoolNamePrint = Convert.ToBoolean(reader.GetValue(schoolNamePrintColumnIndex));
-					if (!reader.IsDBNull(indexColumnIndex)) _newobj.Index = Convert.ToInt16(reader.GetValue(indexColumnIndex));
-					if (!reader.IsDBNull(num_m_questionColumnIndex)) _newobj.Num_m_question = Convert.ToInt16(reader.GetValue(num_m_questionColumnIndex));
-					if (!reader.IsDBNull(num_d_questionColumnIndex)) _newobj.Num_d_question = Convert.ToInt16(reader.GetValue(num_d_questionColumnIndex));
-					if (!reader.IsDBNull(num_p_questionColumnIndex)) _newobj.Num_p_question = Convert.ToInt16(reader.GetValue(num_p_questionColumnIndex));
+					if (0 <= tstTypeColumnIndex) _newobj.TSTType = Convert.ToByte(reader.GetValue(tstTypeColumnIndex));
+					if (0 <= groupIDColumnIndex) _newobj.GroupID = Convert.ToInt32(reader.GetValue(groupIDColumnIndex));
+					if (0 <= tVersionColumnIndex && !reader.IsDBNull(tVersionColumnIndex)) _newobj.TVersion = Convert.ToString(reader.GetValue(tVersionColumnIndex));
+					if (0 <= qVersionColumnIndex && !reader.IsDBNull(qVersionColumnIndex)) _newobj.QVersion = Convert.ToString(reader.GetValue(qVersionColumnIndex));
+					if (0 <= objectiveColumnIndex && !reader.IsDBNull(objectiveColumnIndex)) _newobj.Objective = Convert.ToString(reader.GetValue(objectiveColumnIndex));
+					if (0 <= descriptionColumnIndex && !reader.IsDBNull(descriptionColumnIndex)) _newobj.Description = Convert.ToString(reader.GetValue(descriptionColumnIndex));
+					if (0 <= headerTextColumnIndex && !reader.IsDBNull(headerTextColumnIndex)) _newobj.HeaderText = Convert.ToString(reader.GetValue(headerTextColumnIndex));
+					if (0 <= footerTextColumnIndex && !reader.IsDBNull(footerTextColumnIndex)) _newobj.FooterText = Convert.ToString(reader.GetValue(footerTextColumnIndex));
+					if (0 <= schoolNameColumnIndex && !reader.IsDBNull(schoolNameColumnIndex)) _newobj.SchoolName = Convert.ToString(reader.GetValue(schoolNameColumnIndex));
+					if (0 <= testTypeColumnIndex) _newobj.TestType = Convert.ToByte(reader.GetValue(testTypeColumnIndex));
+					if (0 <= numberOfItemColumnIndex) _newobj.NumberOfItem = Convert.ToInt16(reader.GetValue(numberOfItemColumnIndex));
+					if (0 <= numberOfTheoryColumnIndex) _newobj.NumberOfTheory = Convert.ToInt16(reader.GetValue(numberOfTheoryColumnIndex));
+					if (0 <= simpleNumberColumnIndex) _newobj.SimpleNumber = Convert.ToInt16(reader.GetValue(simpleNumberColumnIndex));
+					if (0 <= complexNumberColumnIndex) _newobj.ComplexNumber = Convert.ToInt16(reader.GetValue(complexNumberColumnIndex));
+					if (0 <= mCPercentColumnIndex) _newobj.MCPercent = Convert.ToByte(reader.GetValue(mCPercentColumnIndex));
+					if (0 <= mCNumberColumnIndex) _newobj.MCNumber = Convert.ToInt16(reader.GetValue(mCNumberColumnIndex));
+					if (0 <= kNIDColumnIndex && !reader.IsDBNull(kNIDColumnIndex)) _newobj.KNID = Convert.ToInt32(reader.GetValue(kNIDColumnIndex));
+					if (0 <= difficultyColumnIndex) _newobj.Difficulty = Convert.ToByte(reader.GetValue(difficultyColumnIndex));
+					if (0 <= gradeMaxColumnIndex) _newobj.GradeMax = Convert.ToInt16(reader.GetValue(gradeMaxColumnIndex));
+					if (0 <= durationColumnIndex) _newobj.Duration = Convert.ToInt16(reader.GetValue(durationColumnIndex));
+					if (0 <= equalGradingColumnIndex) _newobj.EqualGrading = Convert.ToBoolean(reader.GetValue(equalGradingColumnIndex));
+					if (0 <= gradeMethodColumnIndex) _newobj.GradeMethod = Convert.ToByte(reader.GetValue(gradeMethodColumnIndex));
+					if (0 <= enablePasswordColumnIndex) _newobj.EnablePassword = Convert.ToBoolean(reader.GetValue(enablePasswordColumnIndex));
+					if (0 <= wPasswordColumnIndex && !reader.IsDBNull(wPasswordColumnIndex)) _newobj.WPassword = Convert.ToString(reader.GetValue(wPasswordColumnIndex));
+					if (0 <= xPasswordColumnIndex && !reader.IsDBNull(xPasswordColumnIndex)) _newobj.XPassword = Convert.ToString(reader.GetValue(xPasswordColumnIndex));
+					if (0 <= testFormPrintColumnIndex) _newobj.TestFormPrint = Convert.ToByte(reader.GetValue(testFormPrintColumnIndex));
+					if (0 <= systemHeadingColumnIndex) _newobj.SystemHeading = Convert.ToBoolean(reader.GetValue(systemHeadingColumnIndex));
+					if (0 <= enableLogColumnIndex) _newobj.EnableLog = Convert.ToBoolean(reader.GetValue(enableLogColumnIndex));
+					if (0 <= nonBreakColumnIndex) _newobj.NonBreak = Convert.ToBoolean(reader.GetValue(nonBreakColumnIndex));
+					if (0 <= logFileNameColumnIndex && !reader.IsDBNull(logFileNameColumnIndex)) _newobj.LogFileName = Convert.ToString(reader.GetValue(logFileNameColumnIndex));
+					if (0 <= teacherNameColumnIndex && !reader.IsDBNull(teacherNameColumnIndex)) _newobj.TeacherName = Convert.ToString(reader.GetValue(teacherNameColumnIndex));
+					if (0 <= gradePrintColumnIndex) _newobj.GradePrint = Convert.ToBoolean(reader.GetValue(gradePrintColumnIndex));
+					if (0 <= notesPrintColumnIndex) _newobj.NotesPrint = Convert.ToBoolean(reader.GetValue(notesPrintColumnIndex));
+					if (0 <= teacherPrintColumnIndex) _newobj.TeacherPrint = Convert.ToBoolean(reader.GetValue(teacherPrintColumnIndex));
+					if (0 <= headerPrintColumnIndex) _newobj.HeaderPrint = Convert.ToBoolean(reader.GetValue(headerPrintColumnIndex));
+					if (0 <= footerPrintColumnIndex) _newobj.FooterPrint = Convert.ToBoolean(reader.GetValue(footerPrintColumnIndex));
+					if (0 <= schoolNamePrintColumnIndex) _newobj.SchoolNamePrint = Convert.ToBoolean(reader.GetValue(schoolNamePrintColumnIndex));
+					if (0 <= indexColumnIndex && !reader.IsDBNull(indexColumnIndex)) _newobj.Index = Convert.ToInt16(reader.GetValue(indexColumnIndex));
+					if (0 <= num_m_questionColumnIndex && !reader.IsDBNull(num_m_questionColumnIndex)) _newobj.Num_m_question = Convert.ToInt16(reader.GetValue(num_m_questionColumnIndex));
+					if (0 <= num_d_questionColumnIndex && !reader.IsDBNull(num_d_questionColumnIndex)) _newobj.Num_d_question = Convert.ToInt16(reader.GetValue(num_d_questionColumnIndex));
+					if (0 <= num_p_questionColumnIndex && !reader.IsDBNull(num_p_questionColumnIndex)) _newobj.Num_p_question = Convert.ToInt16(reader.GetValue(num_p_questionColumnIndex));
 					// Stops early only when the caller did not ask for a count. Otherwise the loop
 					// keeps reading, increments the counter without keeping rows, and so counts
 					// every remaining row.
@@ -901,8 +899,7 @@ namespace RallaVel.iQBNet.DataController
 
 		/// <summary>
 		/// Fills a table built by CreateDataTable. GetValues and LoadDataRow both work by position,
-		/// so the reader's columns must come in the same order as the columns added in
-		/// CreateDataTable. SELECT * relies on the stored column order matching it.
+		/// so the table's columns are first put in the reader's order, matched by name.
 		/// </summary>
 		protected virtual DataTable MapRecordsToDataTable(IDataReader reader, int startIndex, int length, ref int totalRecordCount)
 		{
@@ -912,6 +909,7 @@ namespace RallaVel.iQBNet.DataController
 			int _fieldCount = reader.FieldCount;
 			int _current = -startIndex;
 			DataTable _table = this.CreateDataTable();
+			iQBDB.MatchColumns(_table, reader);
 			// Loading mode is started here before rows are added.
 			_table.BeginLoadData();
 			// One buffer is reused for every row, because LoadDataRow copies the values into the
@@ -1046,8 +1044,7 @@ namespace RallaVel.iQBNet.DataController
 		}
 
 		/// <summary>
-		/// Defines the schema shared by the DataTable methods. Column order matters, because
-		/// MapRecordsToDataTable loads rows by position.
+		/// Defines the schema shared by the DataTable methods.
 		/// </summary>
 		protected virtual DataTable CreateDataTable()
 		{

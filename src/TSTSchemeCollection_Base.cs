@@ -356,13 +356,13 @@ namespace RallaVel.iQBNet.DataController
 			int currentRowIndex = -startIndex;
 			
 			#region 欄位名稱變數宣告區
-			int orTSTID = reader.GetOrdinal(TSTIDColumnName);
-			int orSTT = reader.GetOrdinal(STTColumnName);
-			int orContentType = reader.GetOrdinal(ContentTypeColumnName);
-			int orQType = reader.GetOrdinal(QTypeColumnName);
-			int orType = reader.GetOrdinal(TypeColumnName);
-			int orDlevel = reader.GetOrdinal(DlevelColumnName);
-			int orCCMID = reader.GetOrdinal(CCMIDColumnName);
+			int orTSTID = iQBDB.FindOrdinal(reader, TSTIDColumnName);
+			int orSTT = iQBDB.FindOrdinal(reader, STTColumnName);
+			int orContentType = iQBDB.FindOrdinal(reader, ContentTypeColumnName);
+			int orQType = iQBDB.FindOrdinal(reader, QTypeColumnName);
+			int orType = iQBDB.FindOrdinal(reader, TypeColumnName);
+			int orDlevel = iQBDB.FindOrdinal(reader, DlevelColumnName);
+			int orCCMID = iQBDB.FindOrdinal(reader, CCMIDColumnName);
 			#endregion
 			
 			ArrayList retVal = new ArrayList();
@@ -376,15 +376,15 @@ namespace RallaVel.iQBNet.DataController
 					TSTSchemeRow newRow = new TSTSchemeRow();
 					retVal.Add(newRow);
 					
-					newRow.TSTID = Convert.ToInt32( reader.GetValue(orTSTID) );
-					newRow.STT = Convert.ToInt32( reader.GetValue(orSTT) );
-					newRow.ContentType = Convert.ToByte( reader.GetValue(orContentType) );
-					newRow.QType = Convert.ToByte( reader.GetValue(orQType) );
-					newRow.Type = Convert.ToByte( reader.GetValue(orType) );
+					if (0 <= orTSTID) newRow.TSTID = Convert.ToInt32( reader.GetValue(orTSTID) );
+					if (0 <= orSTT) newRow.STT = Convert.ToInt32( reader.GetValue(orSTT) );
+					if (0 <= orContentType) newRow.ContentType = Convert.ToByte( reader.GetValue(orContentType) );
+					if (0 <= orQType) newRow.QType = Convert.ToByte( reader.GetValue(orQType) );
+					if (0 <= orType) newRow.Type = Convert.ToByte( reader.GetValue(orType) );
 					
-					if(!reader.IsDBNull(orDlevel)) newRow.Dlevel = Convert.ToByte( reader.GetValue(orDlevel) );
+					if(0 <= orDlevel && !reader.IsDBNull(orDlevel)) newRow.Dlevel = Convert.ToByte( reader.GetValue(orDlevel) );
 					
-					if(!reader.IsDBNull(orCCMID)) newRow.CCMID = Convert.ToInt32( reader.GetValue(orCCMID) );
+					if(0 <= orCCMID && !reader.IsDBNull(orCCMID)) newRow.CCMID = Convert.ToInt32( reader.GetValue(orCCMID) );
 					
 										
 					if(currentRowIndex == length && 0 != totalRecordCount) {
@@ -420,6 +420,7 @@ namespace RallaVel.iQBNet.DataController
 			int fieldCount = reader.FieldCount;
 			int currentRowIndex = -startIndex;
 			DataTable retVal = CreateDataTable();
+			iQBDB.MatchColumns(retVal, reader);
 			retVal.BeginLoadData();
 			object[] values = new object[fieldCount];
 			

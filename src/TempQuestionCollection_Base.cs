@@ -1058,80 +1058,80 @@ namespace RallaVel.iQBNet.DataController
             if (0 > startIndex) throw new ArgumentOutOfRangeException("startIndex", startIndex, "StartIndex cannot be less than zero.");
             if (0 > length) throw new ArgumentOutOfRangeException("length", length, "Length cannot be less than zero.");
             
-            int qidColumnIndex = reader.GetOrdinal(QIDColumnName);
-            int qNameColumnIndex = reader.GetOrdinal(QNameColumnName);
-            int complexityColumnIndex = reader.GetOrdinal(ComplexityColumnName);
-            int nSubtaskColumnIndex = reader.GetOrdinal(NSubtaskColumnName);
-            int contentTypeColumnIndex = reader.GetOrdinal(ContentTypeColumnName);
-            int contentColumnIndex = reader.GetOrdinal(ContentColumnName);
-            int mCTypeColumnIndex = reader.GetOrdinal(MCTypeColumnName);
-            int aTypeColumnIndex = reader.GetOrdinal(ATypeColumnName);
-            int nAnswerColumnIndex = reader.GetOrdinal(NAnswerColumnName);
-            int avalue1ColumnIndex = reader.GetOrdinal(Avalue1ColumnName);
-            int avalue2ColumnIndex = reader.GetOrdinal(Avalue2ColumnName);
-            int avalue3ColumnIndex = reader.GetOrdinal(Avalue3ColumnName);
-            int avalue4ColumnIndex = reader.GetOrdinal(Avalue4ColumnName);
-            int avalue5ColumnIndex = reader.GetOrdinal(Avalue5ColumnName);
-            int avalue6ColumnIndex = reader.GetOrdinal(Avalue6ColumnName);
-            int avalue7ColumnIndex = reader.GetOrdinal(Avalue7ColumnName);
-            int avalue8ColumnIndex = reader.GetOrdinal(Avalue8ColumnName);
-            int avalue9ColumnIndex = reader.GetOrdinal(Avalue9ColumnName);
-            int acorrect1ColumnIndex = reader.GetOrdinal(Acorrect1ColumnName);
-            int acorrect2ColumnIndex = reader.GetOrdinal(Acorrect2ColumnName);
-            int acorrect3ColumnIndex = reader.GetOrdinal(Acorrect3ColumnName);
-            int acorrect4ColumnIndex = reader.GetOrdinal(Acorrect4ColumnName);
-            int acorrect5ColumnIndex = reader.GetOrdinal(Acorrect5ColumnName);
-            int acorrect6ColumnIndex = reader.GetOrdinal(Acorrect6ColumnName);
-            int acorrect7ColumnIndex = reader.GetOrdinal(Acorrect7ColumnName);
-            int acorrect8ColumnIndex = reader.GetOrdinal(Acorrect8ColumnName);
-            int acorrect9ColumnIndex = reader.GetOrdinal(Acorrect9ColumnName);
-            int storeTypeColumnIndex = reader.GetOrdinal(StoreTypeColumnName);
-            int mCAnswerColumnIndex = reader.GetOrdinal(MCAnswerColumnName);
-            int choiceNumberColumnIndex = reader.GetOrdinal(ChoiceNumberColumnName);
-            int correctPosColumnIndex = reader.GetOrdinal(CorrectPosColumnName);
-            int isGraphColumnIndex = reader.GetOrdinal(IsGraphColumnName);
-            int contentPathColumnIndex = reader.GetOrdinal(ContentPathColumnName);
-            int contentFileNameColumnIndex = reader.GetOrdinal(ContentFileNameColumnName);
-            int imagePathColumnIndex = reader.GetOrdinal(ImagePathColumnName);
-            int imageFileNameColumnIndex = reader.GetOrdinal(ImageFileNameColumnName);
-            int questionTypeColumnIndex = reader.GetOrdinal(QuestionTypeColumnName);
-            int cCMIDColumnIndex = reader.GetOrdinal(CCMIDColumnName);
-            int skillIDColumnIndex = reader.GetOrdinal(SkillIDColumnName);
-            int timerColumnIndex = reader.GetOrdinal(TimerColumnName);
-            int dLevelColumnIndex = reader.GetOrdinal(DLevelColumnName);
-            int gLevelColumnIndex = reader.GetOrdinal(GLevelColumnName);
-            int diLevelColumnIndex = reader.GetOrdinal(DiLevelColumnName);
-            int aparamColumnIndex = reader.GetOrdinal(AparamColumnName);
-            int bparamColumnIndex = reader.GetOrdinal(BparamColumnName);
-            int cparamColumnIndex = reader.GetOrdinal(CparamColumnName);
-            int iRTmodelColumnIndex = reader.GetOrdinal(IRTmodelColumnName);
-            int answerColumnIndex = reader.GetOrdinal(AnswerColumnName);
-            int hint1ColumnIndex = reader.GetOrdinal(Hint1ColumnName);
-            int hint2ColumnIndex = reader.GetOrdinal(Hint2ColumnName);
-            int solutionColumnIndex = reader.GetOrdinal(SolutionColumnName);
-            int markAllocationColumnIndex = reader.GetOrdinal(MarkAllocationColumnName);
-            int fixApos1ColumnIndex = reader.GetOrdinal(FixApos1ColumnName);
-            int fixApos2ColumnIndex = reader.GetOrdinal(FixApos2ColumnName);
-            int fixApos3ColumnIndex = reader.GetOrdinal(FixApos3ColumnName);
-            int fixApos4ColumnIndex = reader.GetOrdinal(FixApos4ColumnName);
-            int fixApos5ColumnIndex = reader.GetOrdinal(FixApos5ColumnName);
-            int fixApos6ColumnIndex = reader.GetOrdinal(FixApos6ColumnName);
-            int fixApos7ColumnIndex = reader.GetOrdinal(FixApos7ColumnName);
-            int fixApos8ColumnIndex = reader.GetOrdinal(FixApos8ColumnName);
-            int fixApos9ColumnIndex = reader.GetOrdinal(FixApos9ColumnName);
-            int isMediaColumnIndex = reader.GetOrdinal(IsMediaColumnName);
-            int mediaFileNameColumnIndex = reader.GetOrdinal(MediaFileNameColumnName);
-            int fixSubQuestionColumnIndex = reader.GetOrdinal(FixSubQuestionColumnName);
-            int pvalue1ColumnIndex = reader.GetOrdinal(Pvalue1ColumnName);
-            int pvalue2ColumnIndex = reader.GetOrdinal(Pvalue2ColumnName);
-            int pvalue3ColumnIndex = reader.GetOrdinal(Pvalue3ColumnName);
-            int pvalue4ColumnIndex = reader.GetOrdinal(Pvalue4ColumnName);
-            int pvalue5ColumnIndex = reader.GetOrdinal(Pvalue5ColumnName);
-            int pvalue6ColumnIndex = reader.GetOrdinal(Pvalue6ColumnName);
-            int pvalue7ColumnIndex = reader.GetOrdinal(Pvalue7ColumnName);
-            int pvalue8ColumnIndex = reader.GetOrdinal(Pvalue8ColumnName);
-            int pvalue9ColumnIndex = reader.GetOrdinal(Pvalue9ColumnName);
-            int fixPairValueColumnIndex = reader.GetOrdinal(FixPairValueColumnName);
+            int qidColumnIndex = iQBDB.FindOrdinal(reader, QIDColumnName);
+            int qNameColumnIndex = iQBDB.FindOrdinal(reader, QNameColumnName);
+            int complexityColumnIndex = iQBDB.FindOrdinal(reader, ComplexityColumnName);
+            int nSubtaskColumnIndex = iQBDB.FindOrdinal(reader, NSubtaskColumnName);
+            int contentTypeColumnIndex = iQBDB.FindOrdinal(reader, ContentTypeColumnName);
+            int contentColumnIndex = iQBDB.FindOrdinal(reader, ContentColumnName);
+            int mCTypeColumnIndex = iQBDB.FindOrdinal(reader, MCTypeColumnName);
+            int aTypeColumnIndex = iQBDB.FindOrdinal(reader, ATypeColumnName);
+            int nAnswerColumnIndex = iQBDB.FindOrdinal(reader, NAnswerColumnName);
+            int avalue1ColumnIndex = iQBDB.FindOrdinal(reader, Avalue1ColumnName);
+            int avalue2ColumnIndex = iQBDB.FindOrdinal(reader, Avalue2ColumnName);
+            int avalue3ColumnIndex = iQBDB.FindOrdinal(reader, Avalue3ColumnName);
+            int avalue4ColumnIndex = iQBDB.FindOrdinal(reader, Avalue4ColumnName);
+            int avalue5ColumnIndex = iQBDB.FindOrdinal(reader, Avalue5ColumnName);
+            int avalue6ColumnIndex = iQBDB.FindOrdinal(reader, Avalue6ColumnName);
+            int avalue7ColumnIndex = iQBDB.FindOrdinal(reader, Avalue7ColumnName);
+            int avalue8ColumnIndex = iQBDB.FindOrdinal(reader, Avalue8ColumnName);
+            int avalue9ColumnIndex = iQBDB.FindOrdinal(reader, Avalue9ColumnName);
+            int acorrect1ColumnIndex = iQBDB.FindOrdinal(reader, Acorrect1ColumnName);
+            int acorrect2ColumnIndex = iQBDB.FindOrdinal(reader, Acorrect2ColumnName);
+            int acorrect3ColumnIndex = iQBDB.FindOrdinal(reader, Acorrect3ColumnName);
+            int acorrect4ColumnIndex = iQBDB.FindOrdinal(reader, Acorrect4ColumnName);
+            int acorrect5ColumnIndex = iQBDB.FindOrdinal(reader, Acorrect5ColumnName);
+            int acorrect6ColumnIndex = iQBDB.FindOrdinal(reader, Acorrect6ColumnName);
+            int acorrect7ColumnIndex = iQBDB.FindOrdinal(reader, Acorrect7ColumnName);
+            int acorrect8ColumnIndex = iQBDB.FindOrdinal(reader, Acorrect8ColumnName);
+            int acorrect9ColumnIndex = iQBDB.FindOrdinal(reader, Acorrect9ColumnName);
+            int storeTypeColumnIndex = iQBDB.FindOrdinal(reader, StoreTypeColumnName);
+            int mCAnswerColumnIndex = iQBDB.FindOrdinal(reader, MCAnswerColumnName);
+            int choiceNumberColumnIndex = iQBDB.FindOrdinal(reader, ChoiceNumberColumnName);
+            int correctPosColumnIndex = iQBDB.FindOrdinal(reader, CorrectPosColumnName);
+            int isGraphColumnIndex = iQBDB.FindOrdinal(reader, IsGraphColumnName);
+            int contentPathColumnIndex = iQBDB.FindOrdinal(reader, ContentPathColumnName);
+            int contentFileNameColumnIndex = iQBDB.FindOrdinal(reader, ContentFileNameColumnName);
+            int imagePathColumnIndex = iQBDB.FindOrdinal(reader, ImagePathColumnName);
+            int imageFileNameColumnIndex = iQBDB.FindOrdinal(reader, ImageFileNameColumnName);
+            int questionTypeColumnIndex = iQBDB.FindOrdinal(reader, QuestionTypeColumnName);
+            int cCMIDColumnIndex = iQBDB.FindOrdinal(reader, CCMIDColumnName);
+            int skillIDColumnIndex = iQBDB.FindOrdinal(reader, SkillIDColumnName);
+            int timerColumnIndex = iQBDB.FindOrdinal(reader, TimerColumnName);
+            int dLevelColumnIndex = iQBDB.FindOrdinal(reader, DLevelColumnName);
+            int gLevelColumnIndex = iQBDB.FindOrdinal(reader, GLevelColumnName);
+            int diLevelColumnIndex = iQBDB.FindOrdinal(reader, DiLevelColumnName);
+            int aparamColumnIndex = iQBDB.FindOrdinal(reader, AparamColumnName);
+            int bparamColumnIndex = iQBDB.FindOrdinal(reader, BparamColumnName);
+            int cparamColumnIndex = iQBDB.FindOrdinal(reader, CparamColumnName);
+            int iRTmodelColumnIndex = iQBDB.FindOrdinal(reader, IRTmodelColumnName);
+            int answerColumnIndex = iQBDB.FindOrdinal(reader, AnswerColumnName);
+            int hint1ColumnIndex = iQBDB.FindOrdinal(reader, Hint1ColumnName);
+            int hint2ColumnIndex = iQBDB.FindOrdinal(reader, Hint2ColumnName);
+            int solutionColumnIndex = iQBDB.FindOrdinal(reader, SolutionColumnName);
+            int markAllocationColumnIndex = iQBDB.FindOrdinal(reader, MarkAllocationColumnName);
+            int fixApos1ColumnIndex = iQBDB.FindOrdinal(reader, FixApos1ColumnName);
+            int fixApos2ColumnIndex = iQBDB.FindOrdinal(reader, FixApos2ColumnName);
+            int fixApos3ColumnIndex = iQBDB.FindOrdinal(reader, FixApos3ColumnName);
+            int fixApos4ColumnIndex = iQBDB.FindOrdinal(reader, FixApos4ColumnName);
+            int fixApos5ColumnIndex = iQBDB.FindOrdinal(reader, FixApos5ColumnName);
+            int fixApos6ColumnIndex = iQBDB.FindOrdinal(reader, FixApos6ColumnName);
+            int fixApos7ColumnIndex = iQBDB.FindOrdinal(reader, FixApos7ColumnName);
+            int fixApos8ColumnIndex = iQBDB.FindOrdinal(reader, FixApos8ColumnName);
+            int fixApos9ColumnIndex = iQBDB.FindOrdinal(reader, FixApos9ColumnName);
+            int isMediaColumnIndex = iQBDB.FindOrdinal(reader, IsMediaColumnName);
+            int mediaFileNameColumnIndex = iQBDB.FindOrdinal(reader, MediaFileNameColumnName);
+            int fixSubQuestionColumnIndex = iQBDB.FindOrdinal(reader, FixSubQuestionColumnName);
+            int pvalue1ColumnIndex = iQBDB.FindOrdinal(reader, Pvalue1ColumnName);
+            int pvalue2ColumnIndex = iQBDB.FindOrdinal(reader, Pvalue2ColumnName);
+            int pvalue3ColumnIndex = iQBDB.FindOrdinal(reader, Pvalue3ColumnName);
+            int pvalue4ColumnIndex = iQBDB.FindOrdinal(reader, Pvalue4ColumnName);
+            int pvalue5ColumnIndex = iQBDB.FindOrdinal(reader, Pvalue5ColumnName);
+            int pvalue6ColumnIndex = iQBDB.FindOrdinal(reader, Pvalue6ColumnName);
+            int pvalue7ColumnIndex = iQBDB.FindOrdinal(reader, Pvalue7ColumnName);
+            int pvalue8ColumnIndex = iQBDB.FindOrdinal(reader, Pvalue8ColumnName);
+            int pvalue9ColumnIndex = iQBDB.FindOrdinal(reader, Pvalue9ColumnName);
+            int fixPairValueColumnIndex = iQBDB.FindOrdinal(reader, FixPairValueColumnName);
             
             ArrayList results = new ArrayList();
             int count = -startIndex;
@@ -1142,132 +1142,132 @@ namespace RallaVel.iQBNet.DataController
                 {
                     TempQuestionRow newObject = new TempQuestionRow();
                     results.Add(newObject);
-                    if (!reader.IsDBNull(qidColumnIndex))
+                    if (0 <= qidColumnIndex && !reader.IsDBNull(qidColumnIndex))
                        newObject.QID = Convert.ToInt32(reader.GetValue(qidColumnIndex));
-                    if (!reader.IsDBNull(qNameColumnIndex))
+                    if (0 <= qNameColumnIndex && !reader.IsDBNull(qNameColumnIndex))
                        newObject.QName = Convert.ToString(reader.GetValue(qNameColumnIndex));
-                    if (!reader.IsDBNull(complexityColumnIndex))
+                    if (0 <= complexityColumnIndex && !reader.IsDBNull(complexityColumnIndex))
                        newObject.Complexity = Convert.ToByte(reader.GetValue(complexityColumnIndex));
-                    if (!reader.IsDBNull(nSubtaskColumnIndex))
+                    if (0 <= nSubtaskColumnIndex && !reader.IsDBNull(nSubtaskColumnIndex))
                        newObject.NSubtask = Convert.ToByte(reader.GetValue(nSubtaskColumnIndex));
-                    if (!reader.IsDBNull(contentTypeColumnIndex))
+                    if (0 <= contentTypeColumnIndex && !reader.IsDBNull(contentTypeColumnIndex))
                        newObject.ContentType = Convert.ToByte(reader.GetValue(contentTypeColumnIndex));
-                    if (!reader.IsDBNull(contentColumnIndex))
+                    if (0 <= contentColumnIndex && !reader.IsDBNull(contentColumnIndex))
                        newObject.Content = Convert.ToString(reader.GetValue(contentColumnIndex));
-                    if (!reader.IsDBNull(mCTypeColumnIndex))
+                    if (0 <= mCTypeColumnIndex && !reader.IsDBNull(mCTypeColumnIndex))
                        newObject.MCType = Convert.ToByte(reader.GetValue(mCTypeColumnIndex));
-                    if (!reader.IsDBNull(aTypeColumnIndex))
+                    if (0 <= aTypeColumnIndex && !reader.IsDBNull(aTypeColumnIndex))
                        newObject.AType = Convert.ToByte(reader.GetValue(aTypeColumnIndex));
-                    if (!reader.IsDBNull(nAnswerColumnIndex))
+                    if (0 <= nAnswerColumnIndex && !reader.IsDBNull(nAnswerColumnIndex))
                        newObject.NAnswer = Convert.ToByte(reader.GetValue(nAnswerColumnIndex));
-                    if (!reader.IsDBNull(avalue1ColumnIndex))
+                    if (0 <= avalue1ColumnIndex && !reader.IsDBNull(avalue1ColumnIndex))
                        newObject.Avalue1 = Convert.ToString(reader.GetValue(avalue1ColumnIndex));
-                    if (!reader.IsDBNull(avalue2ColumnIndex))
+                    if (0 <= avalue2ColumnIndex && !reader.IsDBNull(avalue2ColumnIndex))
                        newObject.Avalue2 = Convert.ToString(reader.GetValue(avalue2ColumnIndex));
-                    if (!reader.IsDBNull(avalue3ColumnIndex))
+                    if (0 <= avalue3ColumnIndex && !reader.IsDBNull(avalue3ColumnIndex))
                        newObject.Avalue3 = Convert.ToString(reader.GetValue(avalue3ColumnIndex));
-                    if (!reader.IsDBNull(avalue4ColumnIndex))
+                    if (0 <= avalue4ColumnIndex && !reader.IsDBNull(avalue4ColumnIndex))
                        newObject.Avalue4 = Convert.ToString(reader.GetValue(avalue4ColumnIndex));
-                    if (!reader.IsDBNull(avalue5ColumnIndex))
+                    if (0 <= avalue5ColumnIndex && !reader.IsDBNull(avalue5ColumnIndex))
                        newObject.Avalue5 = Convert.ToString(reader.GetValue(avalue5ColumnIndex));
-                    if (!reader.IsDBNull(avalue6ColumnIndex))
+                    if (0 <= avalue6ColumnIndex && !reader.IsDBNull(avalue6ColumnIndex))
                        newObject.Avalue6 = Convert.ToString(reader.GetValue(avalue6ColumnIndex));
-                    if (!reader.IsDBNull(avalue7ColumnIndex))
+                    if (0 <= avalue7ColumnIndex && !reader.IsDBNull(avalue7ColumnIndex))
                        newObject.Avalue7 = Convert.ToString(reader.GetValue(avalue7ColumnIndex));
-                    if (!reader.IsDBNull(avalue8ColumnIndex))
+                    if (0 <= avalue8ColumnIndex && !reader.IsDBNull(avalue8ColumnIndex))
                        newObject.Avalue8 = Convert.ToString(reader.GetValue(avalue8ColumnIndex));
-                    if (!reader.IsDBNull(avalue9ColumnIndex))
+                    if (0 <= avalue9ColumnIndex && !reader.IsDBNull(avalue9ColumnIndex))
                        newObject.Avalue9 = Convert.ToString(reader.GetValue(avalue9ColumnIndex));
-                       newObject.Acorrect1 = Convert.ToBoolean(reader.GetValue(acorrect1ColumnIndex));
-                       newObject.Acorrect2 = Convert.ToBoolean(reader.GetValue(acorrect2ColumnIndex));
-                       newObject.Acorrect3 = Convert.ToBoolean(reader.GetValue(acorrect3ColumnIndex));
-                       newObject.Acorrect4 = Convert.ToBoolean(reader.GetValue(acorrect4ColumnIndex));
-                       newObject.Acorrect5 = Convert.ToBoolean(reader.GetValue(acorrect5ColumnIndex));
-                       newObject.Acorrect6 = Convert.ToBoolean(reader.GetValue(acorrect6ColumnIndex));
-                       newObject.Acorrect7 = Convert.ToBoolean(reader.GetValue(acorrect7ColumnIndex));
-                       newObject.Acorrect8 = Convert.ToBoolean(reader.GetValue(acorrect8ColumnIndex));
-                       newObject.Acorrect9 = Convert.ToBoolean(reader.GetValue(acorrect9ColumnIndex));
-                    if (!reader.IsDBNull(storeTypeColumnIndex))
+                       if (0 <= acorrect1ColumnIndex) newObject.Acorrect1 = Convert.ToBoolean(reader.GetValue(acorrect1ColumnIndex));
+                       if (0 <= acorrect2ColumnIndex) newObject.Acorrect2 = Convert.ToBoolean(reader.GetValue(acorrect2ColumnIndex));
+                       if (0 <= acorrect3ColumnIndex) newObject.Acorrect3 = Convert.ToBoolean(reader.GetValue(acorrect3ColumnIndex));
+                       if (0 <= acorrect4ColumnIndex) newObject.Acorrect4 = Convert.ToBoolean(reader.GetValue(acorrect4ColumnIndex));
+                       if (0 <= acorrect5ColumnIndex) newObject.Acorrect5 = Convert.ToBoolean(reader.GetValue(acorrect5ColumnIndex));
+                       if (0 <= acorrect6ColumnIndex) newObject.Acorrect6 = Convert.ToBoolean(reader.GetValue(acorrect6ColumnIndex));
+                       if (0 <= acorrect7ColumnIndex) newObject.Acorrect7 = Convert.ToBoolean(reader.GetValue(acorrect7ColumnIndex));
+                       if (0 <= acorrect8ColumnIndex) newObject.Acorrect8 = Convert.ToBoolean(reader.GetValue(acorrect8ColumnIndex));
+                       if (0 <= acorrect9ColumnIndex) newObject.Acorrect9 = Convert.ToBoolean(reader.GetValue(acorrect9ColumnIndex));
+                    if (0 <= storeTypeColumnIndex && !reader.IsDBNull(storeTypeColumnIndex))
                        newObject.StoreType = Convert.ToByte(reader.GetValue(storeTypeColumnIndex));
-                    if (!reader.IsDBNull(mCAnswerColumnIndex))
+                    if (0 <= mCAnswerColumnIndex && !reader.IsDBNull(mCAnswerColumnIndex))
                        newObject.MCAnswer = Convert.ToByte(reader.GetValue(mCAnswerColumnIndex));
-                    if (!reader.IsDBNull(choiceNumberColumnIndex))
+                    if (0 <= choiceNumberColumnIndex && !reader.IsDBNull(choiceNumberColumnIndex))
                        newObject.ChoiceNumber = Convert.ToInt16(reader.GetValue(choiceNumberColumnIndex));
-                    if (!reader.IsDBNull(correctPosColumnIndex))
+                    if (0 <= correctPosColumnIndex && !reader.IsDBNull(correctPosColumnIndex))
                        newObject.CorrectPos = Convert.ToString(reader.GetValue(correctPosColumnIndex));
-                       newObject.IsGraph = Convert.ToBoolean(reader.GetValue(isGraphColumnIndex));
-                    if (!reader.IsDBNull(contentPathColumnIndex))
+                       if (0 <= isGraphColumnIndex) newObject.IsGraph = Convert.ToBoolean(reader.GetValue(isGraphColumnIndex));
+                    if (0 <= contentPathColumnIndex && !reader.IsDBNull(contentPathColumnIndex))
                        newObject.ContentPath = Convert.ToString(reader.GetValue(contentPathColumnIndex));
-                    if (!reader.IsDBNull(contentFileNameColumnIndex))
+                    if (0 <= contentFileNameColumnIndex && !reader.IsDBNull(contentFileNameColumnIndex))
                        newObject.ContentFileName = Convert.ToString(reader.GetValue(contentFileNameColumnIndex));
-                    if (!reader.IsDBNull(imagePathColumnIndex))
+                    if (0 <= imagePathColumnIndex && !reader.IsDBNull(imagePathColumnIndex))
                        newObject.ImagePath = Convert.ToString(reader.GetValue(imagePathColumnIndex));
-                    if (!reader.IsDBNull(imageFileNameColumnIndex))
+                    if (0 <= imageFileNameColumnIndex && !reader.IsDBNull(imageFileNameColumnIndex))
                        newObject.ImageFileName = Convert.ToString(reader.GetValue(imageFileNameColumnIndex));
-                    if (!reader.IsDBNull(questionTypeColumnIndex))
+                    if (0 <= questionTypeColumnIndex && !reader.IsDBNull(questionTypeColumnIndex))
                        newObject.QuestionType = Convert.ToByte(reader.GetValue(questionTypeColumnIndex));
-                    if (!reader.IsDBNull(cCMIDColumnIndex))
+                    if (0 <= cCMIDColumnIndex && !reader.IsDBNull(cCMIDColumnIndex))
                        newObject.CCMID = Convert.ToInt32(reader.GetValue(cCMIDColumnIndex));
-                    if (!reader.IsDBNull(skillIDColumnIndex))
+                    if (0 <= skillIDColumnIndex && !reader.IsDBNull(skillIDColumnIndex))
                        newObject.SkillID = Convert.ToInt32(reader.GetValue(skillIDColumnIndex));
-                    if (!reader.IsDBNull(timerColumnIndex))
+                    if (0 <= timerColumnIndex && !reader.IsDBNull(timerColumnIndex))
                        newObject.Timer = Convert.ToDecimal(reader.GetValue(timerColumnIndex));
-                    if (!reader.IsDBNull(dLevelColumnIndex))
+                    if (0 <= dLevelColumnIndex && !reader.IsDBNull(dLevelColumnIndex))
                        newObject.DLevel = Convert.ToByte(reader.GetValue(dLevelColumnIndex));
-                    if (!reader.IsDBNull(gLevelColumnIndex))
+                    if (0 <= gLevelColumnIndex && !reader.IsDBNull(gLevelColumnIndex))
                        newObject.GLevel = Convert.ToByte(reader.GetValue(gLevelColumnIndex));
-                    if (!reader.IsDBNull(diLevelColumnIndex))
+                    if (0 <= diLevelColumnIndex && !reader.IsDBNull(diLevelColumnIndex))
                        newObject.DiLevel = Convert.ToByte(reader.GetValue(diLevelColumnIndex));
-                    if (!reader.IsDBNull(aparamColumnIndex))
+                    if (0 <= aparamColumnIndex && !reader.IsDBNull(aparamColumnIndex))
                        newObject.Aparam = Convert.ToDecimal(reader.GetValue(aparamColumnIndex));
-                    if (!reader.IsDBNull(bparamColumnIndex))
+                    if (0 <= bparamColumnIndex && !reader.IsDBNull(bparamColumnIndex))
                        newObject.Bparam = Convert.ToDecimal(reader.GetValue(bparamColumnIndex));
-                    if (!reader.IsDBNull(cparamColumnIndex))
+                    if (0 <= cparamColumnIndex && !reader.IsDBNull(cparamColumnIndex))
                        newObject.Cparam = Convert.ToDecimal(reader.GetValue(cparamColumnIndex));
-                    if (!reader.IsDBNull(iRTmodelColumnIndex))
+                    if (0 <= iRTmodelColumnIndex && !reader.IsDBNull(iRTmodelColumnIndex))
                        newObject.IRTmodel = Convert.ToByte(reader.GetValue(iRTmodelColumnIndex));
-                    if (!reader.IsDBNull(answerColumnIndex))
+                    if (0 <= answerColumnIndex && !reader.IsDBNull(answerColumnIndex))
                        newObject.Answer = Convert.ToString(reader.GetValue(answerColumnIndex));
-                    if (!reader.IsDBNull(hint1ColumnIndex))
+                    if (0 <= hint1ColumnIndex && !reader.IsDBNull(hint1ColumnIndex))
                        newObject.Hint1 = Convert.ToString(reader.GetValue(hint1ColumnIndex));
-                    if (!reader.IsDBNull(hint2ColumnIndex))
+                    if (0 <= hint2ColumnIndex && !reader.IsDBNull(hint2ColumnIndex))
                        newObject.Hint2 = Convert.ToString(reader.GetValue(hint2ColumnIndex));
-                    if (!reader.IsDBNull(solutionColumnIndex))
+                    if (0 <= solutionColumnIndex && !reader.IsDBNull(solutionColumnIndex))
                        newObject.Solution = Convert.ToString(reader.GetValue(solutionColumnIndex));
-                    if (!reader.IsDBNull(markAllocationColumnIndex))
+                    if (0 <= markAllocationColumnIndex && !reader.IsDBNull(markAllocationColumnIndex))
                        newObject.MarkAllocation = Convert.ToString(reader.GetValue(markAllocationColumnIndex));
-                       newObject.FixApos1 = Convert.ToBoolean(reader.GetValue(fixApos1ColumnIndex));
-                       newObject.FixApos2 = Convert.ToBoolean(reader.GetValue(fixApos2ColumnIndex));
-                       newObject.FixApos3 = Convert.ToBoolean(reader.GetValue(fixApos3ColumnIndex));
-                       newObject.FixApos4 = Convert.ToBoolean(reader.GetValue(fixApos4ColumnIndex));
-                       newObject.FixApos5 = Convert.ToBoolean(reader.GetValue(fixApos5ColumnIndex));
-                       newObject.FixApos6 = Convert.ToBoolean(reader.GetValue(fixApos6ColumnIndex));
-                       newObject.FixApos7 = Convert.ToBoolean(reader.GetValue(fixApos7ColumnIndex));
-                       newObject.FixApos8 = Convert.ToBoolean(reader.GetValue(fixApos8ColumnIndex));
-                       newObject.FixApos9 = Convert.ToBoolean(reader.GetValue(fixApos9ColumnIndex));
-                       newObject.IsMedia = Convert.ToInt16(reader.GetValue(isMediaColumnIndex));
-                    if (!reader.IsDBNull(mediaFileNameColumnIndex))
+                       if (0 <= fixApos1ColumnIndex) newObject.FixApos1 = Convert.ToBoolean(reader.GetValue(fixApos1ColumnIndex));
+                       if (0 <= fixApos2ColumnIndex) newObject.FixApos2 = Convert.ToBoolean(reader.GetValue(fixApos2ColumnIndex));
+                       if (0 <= fixApos3ColumnIndex) newObject.FixApos3 = Convert.ToBoolean(reader.GetValue(fixApos3ColumnIndex));
+                       if (0 <= fixApos4ColumnIndex) newObject.FixApos4 = Convert.ToBoolean(reader.GetValue(fixApos4ColumnIndex));
+                       if (0 <= fixApos5ColumnIndex) newObject.FixApos5 = Convert.ToBoolean(reader.GetValue(fixApos5ColumnIndex));
+                       if (0 <= fixApos6ColumnIndex) newObject.FixApos6 = Convert.ToBoolean(reader.GetValue(fixApos6ColumnIndex));
+                       if (0 <= fixApos7ColumnIndex) newObject.FixApos7 = Convert.ToBoolean(reader.GetValue(fixApos7ColumnIndex));
+                       if (0 <= fixApos8ColumnIndex) newObject.FixApos8 = Convert.ToBoolean(reader.GetValue(fixApos8ColumnIndex));
+                       if (0 <= fixApos9ColumnIndex) newObject.FixApos9 = Convert.ToBoolean(reader.GetValue(fixApos9ColumnIndex));
+                       if (0 <= isMediaColumnIndex) newObject.IsMedia = Convert.ToInt16(reader.GetValue(isMediaColumnIndex));
+                    if (0 <= mediaFileNameColumnIndex && !reader.IsDBNull(mediaFileNameColumnIndex))
                        newObject.MediaFileName = Convert.ToString(reader.GetValue(mediaFileNameColumnIndex));
-                       newObject.FixSubQuestion = Convert.ToBoolean(reader.GetValue(fixSubQuestionColumnIndex));
-                    if (!reader.IsDBNull(pvalue1ColumnIndex))
+                       if (0 <= fixSubQuestionColumnIndex) newObject.FixSubQuestion = Convert.ToBoolean(reader.GetValue(fixSubQuestionColumnIndex));
+                    if (0 <= pvalue1ColumnIndex && !reader.IsDBNull(pvalue1ColumnIndex))
                        newObject.Pvalue1 = Convert.ToString(reader.GetValue(pvalue1ColumnIndex));
-                    if (!reader.IsDBNull(pvalue2ColumnIndex))
+                    if (0 <= pvalue2ColumnIndex && !reader.IsDBNull(pvalue2ColumnIndex))
                        newObject.Pvalue2 = Convert.ToString(reader.GetValue(pvalue2ColumnIndex));
-                    if (!reader.IsDBNull(pvalue3ColumnIndex))
+                    if (0 <= pvalue3ColumnIndex && !reader.IsDBNull(pvalue3ColumnIndex))
                        newObject.Pvalue3 = Convert.ToString(reader.GetValue(pvalue3ColumnIndex));
-                    if (!reader.IsDBNull(pvalue4ColumnIndex))
+                    if (0 <= pvalue4ColumnIndex && !reader.IsDBNull(pvalue4ColumnIndex))
                        newObject.Pvalue4 = Convert.ToString(reader.GetValue(pvalue4ColumnIndex));
-                    if (!reader.IsDBNull(pvalue5ColumnIndex))
+                    if (0 <= pvalue5ColumnIndex && !reader.IsDBNull(pvalue5ColumnIndex))
                        newObject.Pvalue5 = Convert.ToString(reader.GetValue(pvalue5ColumnIndex));
-                    if (!reader.IsDBNull(pvalue6ColumnIndex))
+                    if (0 <= pvalue6ColumnIndex && !reader.IsDBNull(pvalue6ColumnIndex))
                        newObject.Pvalue6 = Convert.ToString(reader.GetValue(pvalue6ColumnIndex));
-                    if (!reader.IsDBNull(pvalue7ColumnIndex))
+                    if (0 <= pvalue7ColumnIndex && !reader.IsDBNull(pvalue7ColumnIndex))
                        newObject.Pvalue7 = Convert.ToString(reader.GetValue(pvalue7ColumnIndex));
-                    if (!reader.IsDBNull(pvalue8ColumnIndex))
+                    if (0 <= pvalue8ColumnIndex && !reader.IsDBNull(pvalue8ColumnIndex))
                        newObject.Pvalue8 = Convert.ToString(reader.GetValue(pvalue8ColumnIndex));
-                    if (!reader.IsDBNull(pvalue9ColumnIndex))
+                    if (0 <= pvalue9ColumnIndex && !reader.IsDBNull(pvalue9ColumnIndex))
                        newObject.Pvalue9 = Convert.ToString(reader.GetValue(pvalue9ColumnIndex));
-                       newObject.FixPairValue = Convert.ToBoolean(reader.GetValue(fixPairValueColumnIndex));
+                       if (0 <= fixPairValueColumnIndex) newObject.FixPairValue = Convert.ToBoolean(reader.GetValue(fixPairValueColumnIndex));
                     if (count == length && 0 != totalRecordCount)
                     {
                         // No need to read more records if we are not calculating number of matching records.
@@ -1316,6 +1316,7 @@ namespace RallaVel.iQBNet.DataController
             int count = -startIndex;
             
             DataTable newTable = CreateDataTable();
+            iQBDB.MatchColumns(newTable, reader);
             newTable.BeginLoadData();
             object[] values = new object[fieldCount];
             while (reader.Read())

@@ -442,6 +442,31 @@ namespace RallaVel.iQBNet.DataController
 		}
 		// --------------------------------------------------------------------------------------
 
+		// --------------------------------------------------------------------------------------
+		// The position of a column in the reader, or -1 when a custom select list left it out.
+		internal static int FindOrdinal(IDataReader reader, string columnName)
+		{
+			for (int i = 0; i < reader.FieldCount; i++)
+				if (0 == string.Compare(reader.GetName(i), columnName, StringComparison.OrdinalIgnoreCase)) return i;
+			return -1;
+		}
+
+		// Orders the table's columns as the reader's fields, matched by name or caption, and drops
+		// the columns that a custom select list left out, so that rows load by position.
+		internal static void MatchColumns(DataTable table, IDataReader reader)
+		{
+			for (int i = 0; i < reader.FieldCount; i++)
+				for (int j = i; j < table.Columns.Count; j++)
+					if (0 == string.Compare(table.Columns[j].ColumnName, reader.GetName(i), StringComparison.OrdinalIgnoreCase)
+						|| 0 == string.Compare(table.Columns[j].Caption, reader.GetName(i), StringComparison.OrdinalIgnoreCase))
+					{
+						table.Columns[j].SetOrdinal(i);
+						break;
+					}
+			while (table.Columns.Count > reader.FieldCount) table.Columns.RemoveAt(reader.FieldCount);
+		}
+		// --------------------------------------------------------------------------------------
+
 		public virtual void Close()
 		{
 			if(null != _connection) _connection.Close();

@@ -340,9 +340,9 @@ namespace RallaVel.iQBNet.DataController
 		{
 			if (startIndex < 0) throw new ArgumentOutOfRangeException("startIndex", startIndex, "StartIndex cannot be less than zero.");
 			if (length < 0) throw new ArgumentOutOfRangeException("length", length, "Length cannot be less than zero.");
-			int indexCorrectID = reader.GetOrdinal(CorrectIDColumnName);
-			int indexQID = reader.GetOrdinal(QIDColumnName);
-			int indexCAOption = reader.GetOrdinal(CAOptionColumnName);
+			int indexCorrectID = iQBDB.FindOrdinal(reader, CorrectIDColumnName);
+			int indexQID = iQBDB.FindOrdinal(reader, QIDColumnName);
+			int indexCAOption = iQBDB.FindOrdinal(reader, CAOptionColumnName);
 			System.Collections.ArrayList recordList = new System.Collections.ArrayList();
 			// Skip unused records.
 			int count = -startIndex;
@@ -354,9 +354,9 @@ namespace RallaVel.iQBNet.DataController
 					mCorrectOptionsRow record = new mCorrectOptionsRow();
 					recordList.Add(record);
 					
-					record.CorrectID = Convert.ToInt32(reader.GetValue(indexCorrectID));
-					record.QID = Convert.ToInt32(reader.GetValue(indexQID));
-					if (!reader.IsDBNull(indexCAOption))
+					if (0 <= indexCorrectID) record.CorrectID = Convert.ToInt32(reader.GetValue(indexCorrectID));
+					if (0 <= indexQID) record.QID = Convert.ToInt32(reader.GetValue(indexQID));
+					if (0 <= indexCAOption && !reader.IsDBNull(indexCAOption))
 					record.CAOption = Convert.ToString(reader.GetValue(indexCAOption));
 
 					// If no totalRecordCount requested, we can break once we've reached the 
@@ -393,6 +393,7 @@ namespace RallaVel.iQBNet.DataController
 			// Skip unused records.
 			int count = -startIndex;
 			System.Data.DataTable table = CreateDataTable();
+			iQBDB.MatchColumns(table, reader);
 			table.BeginLoadData();
 			object[] values = new object[fieldCount];
 			while (reader.Read())

@@ -149,8 +149,8 @@ namespace RallaVel.iQBNet.DataController
 		// Select by Select xxx,xxx etc. with WHERE with ORDER BY with start index & length.
 		public virtual mInfoRow[] GetAsArray( string selectSql, string whereSql, string orderBySql, int startIndex, int length, ref int totalRecordCount )
 		{
-			// MapRecords looks up all thirteen columns by name, so selectSql must include every
-			// one of them, or GetOrdinal throws.
+			// MapRecords looks up the thirteen columns by name; those that selectSql leaves out
+			// keep their defaults.
 			using (IDataReader reader = _db.ExecuteReader(CreateGetCommand(selectSql, whereSql, orderBySql)))
 			{
 				return MapRecords(reader, startIndex, length, ref totalRecordCount);
@@ -477,19 +477,19 @@ namespace RallaVel.iQBNet.DataController
 					
 			// Ordinals are looked up once, before the loop. A column missing from the select
 			// throws here, before any row is read.
-			int indexQBID = reader.GetOrdinal(QBIDColumnName);
-			int indexQBName = reader.GetOrdinal(QBNameColumnName);
-			int indexPackageName = reader.GetOrdinal(PackageNameColumnName);
-			int indexBVersion = reader.GetOrdinal(BVersionColumnName);
-			int indexTVersion = reader.GetOrdinal(TVersionColumnName);
-			int indexQVersion = reader.GetOrdinal(QVersionColumnName);
-			int indexDataBuilDate = reader.GetOrdinal(DataBuilDateColumnName);
-			int indexSubject = reader.GetOrdinal(SubjectColumnName);
-			int indexScopeLevel = reader.GetOrdinal(ScopeLevelColumnName);
-			int indexMathPlugin = reader.GetOrdinal(MathPluginColumnName);
-			int indexCharset = reader.GetOrdinal(CharsetColumnName);
-			int indexFontName = reader.GetOrdinal(FontNameColumnName);
-			int indexDescription = reader.GetOrdinal(DescriptionColumnName);
+			int indexQBID = iQBDB.FindOrdinal(reader, QBIDColumnName);
+			int indexQBName = iQBDB.FindOrdinal(reader, QBNameColumnName);
+			int indexPackageName = iQBDB.FindOrdinal(reader, PackageNameColumnName);
+			int indexBVersion = iQBDB.FindOrdinal(reader, BVersionColumnName);
+			int indexTVersion = iQBDB.FindOrdinal(reader, TVersionColumnName);
+			int indexQVersion = iQBDB.FindOrdinal(reader, QVersionColumnName);
+			int indexDataBuilDate = iQBDB.FindOrdinal(reader, DataBuilDateColumnName);
+			int indexSubject = iQBDB.FindOrdinal(reader, SubjectColumnName);
+			int indexScopeLevel = iQBDB.FindOrdinal(reader, ScopeLevelColumnName);
+			int indexMathPlugin = iQBDB.FindOrdinal(reader, MathPluginColumnName);
+			int indexCharset = iQBDB.FindOrdinal(reader, CharsetColumnName);
+			int indexFontName = iQBDB.FindOrdinal(reader, FontNameColumnName);
+			int indexDescription = iQBDB.FindOrdinal(reader, DescriptionColumnName);
 
 			
 			System.Collections.ArrayList array = new System.Collections.ArrayList();
@@ -504,31 +504,31 @@ namespace RallaVel.iQBNet.DataController
 					mInfoRow record = new mInfoRow();
 					array.Add(record);
 	
-					if (!reader.IsDBNull(indexQBID))
+					if (0 <= indexQBID && !reader.IsDBNull(indexQBID))
 						record.QBID = System.Convert.ToString(reader.GetValue(indexQBID));
-					if (!reader.IsDBNull(indexQBName))
+					if (0 <= indexQBName && !reader.IsDBNull(indexQBName))
 						record.QBName = System.Convert.ToString(reader.GetValue(indexQBName));
-					if (!reader.IsDBNull(indexPackageName))
+					if (0 <= indexPackageName && !reader.IsDBNull(indexPackageName))
 						record.PackageName = System.Convert.ToString(reader.GetValue(indexPackageName));
-					if (!reader.IsDBNull(indexBVersion))
+					if (0 <= indexBVersion && !reader.IsDBNull(indexBVersion))
 						record.BVersion = System.Convert.ToString(reader.GetValue(indexBVersion));
-					if (!reader.IsDBNull(indexTVersion))
+					if (0 <= indexTVersion && !reader.IsDBNull(indexTVersion))
 						record.TVersion = System.Convert.ToString(reader.GetValue(indexTVersion));
-					if (!reader.IsDBNull(indexQVersion))
+					if (0 <= indexQVersion && !reader.IsDBNull(indexQVersion))
 						record.QVersion = System.Convert.ToString(reader.GetValue(indexQVersion));
-					if (!reader.IsDBNull(indexDataBuilDate))
+					if (0 <= indexDataBuilDate && !reader.IsDBNull(indexDataBuilDate))
 						record.DataBuilDate = System.Convert.ToDateTime(reader.GetValue(indexDataBuilDate));
-					if (!reader.IsDBNull(indexSubject))
+					if (0 <= indexSubject && !reader.IsDBNull(indexSubject))
 						record.Subject = System.Convert.ToString(reader.GetValue(indexSubject));
 					// These three columns are read without a null check. A DBNull here makes
 					// Convert.ToByte throw, which matches AllowDBNull being false in
 					// CreateDataTable.
-					record.ScopeLevel = System.Convert.ToByte(reader.GetValue(indexScopeLevel));
-					record.MathPlugin = System.Convert.ToByte(reader.GetValue(indexMathPlugin));
-					record.Charset = System.Convert.ToByte(reader.GetValue(indexCharset));
-					if (!reader.IsDBNull(indexFontName))
+					if (0 <= indexScopeLevel) record.ScopeLevel = System.Convert.ToByte(reader.GetValue(indexScopeLevel));
+					if (0 <= indexMathPlugin) record.MathPlugin = System.Convert.ToByte(reader.GetValue(indexMathPlugin));
+					if (0 <= indexCharset) record.Charset = System.Convert.ToByte(reader.GetValue(indexCharset));
+					if (0 <= indexFontName && !reader.IsDBNull(indexFontName))
 						record.FontName = System.Convert.ToString(reader.GetValue(indexFontName));
-					if (!reader.IsDBNull(indexDescription))
+					if (0 <= indexDescription && !reader.IsDBNull(indexDescription))
 						record.Description = System.Convert.ToString(reader.GetValue(indexDescription));
 
 					
@@ -588,6 +588,7 @@ namespace RallaVel.iQBNet.DataController
 			int totalRecords = -startIndex;
 			
 			System.Data.DataTable table = CreateDataTable();
+			iQBDB.MatchColumns(table, reader);
 			table.BeginLoadData();
 			// One buffer is reused for every row. LoadDataRow copies the values, so overwriting
 			// the buffer on the next read does not change rows already loaded.
@@ -677,8 +678,7 @@ namespace RallaVel.iQBNet.DataController
 		protected virtual System.Data.DataTable CreateDataTable()
 		{
 			DataTable dataTable = new System.Data.DataTable();
-			// Columns are added in the same order as the INSERT column list. LoadDataRow fills
-			// values by position, so a SELECT * must return columns in this order.
+			// Columns are added in the same order as the INSERT column list.
 			dataTable.TableName = "mInfo";
 	
 			System.Data.DataColumn dataColumn;

@@ -586,14 +586,13 @@ namespace RallaVel.iQBNet.DataController
 				throw new ArgumentOutOfRangeException("startIndex", startIndex, "StartIndex cannot be less than zero.");
 			if(0 > length)
 				throw new ArgumentOutOfRangeException("length", length, "Length cannot be less than zero.");
-			// GetOrdinal throws if a column is absent from the result. Because of this, the
-			// overloads that take a custom SELECT list must include all five columns when they map
-			// to rows.
-			int sVarColumnIndex = reader.GetOrdinal(SVarColumnName);
-			int sTypeColumnIndex = reader.GetOrdinal(STypeColumnName);
-			int sEditableColumnIndex = reader.GetOrdinal(SEditableColumnName);
-			int sDefaultColumnIndex = reader.GetOrdinal(SDefaultColumnName);
-			int sNotesColumnIndex = reader.GetOrdinal(SNotesColumnName);
+			// A column absent from a custom SELECT list gets -1, and its property keeps its
+			// default.
+			int sVarColumnIndex = iQBDB.FindOrdinal(reader, SVarColumnName);
+			int sTypeColumnIndex = iQBDB.FindOrdinal(reader, STypeColumnName);
+			int sEditableColumnIndex = iQBDB.FindOrdinal(reader, SEditableColumnName);
+			int sDefaultColumnIndex = iQBDB.FindOrdinal(reader, SDefaultColumnName);
+			int sNotesColumnIndex = iQBDB.FindOrdinal(reader, SNotesColumnName);
 			ArrayList recordList = new ArrayList();
 			// Starting the counter at minus startIndex lets a single comparison both skip and
 			// page. Example: startIndex 3, length 2: reads one to three take current to -2, -1 and
@@ -610,17 +609,17 @@ namespace RallaVel.iQBNet.DataController
 					mOptionsRow record = new mOptionsRow();
 					recordList.Add(record);
 
-					if(!reader.IsDBNull(sVarColumnIndex))
+					if(0 <= sVarColumnIndex && !reader.IsDBNull(sVarColumnIndex))
 						record.SVar = Convert.ToString(reader.GetValue(sVarColumnIndex));
-					if(!reader.IsDBNull(sTypeColumnIndex))
+					if(0 <= sTypeColumnIndex && !reader.IsDBNull(sTypeColumnIndex))
 						record.SType = Convert.ToByte(reader.GetValue(sTypeColumnIndex));
 					// sEditable is read without a DBNull check, so a null in that column makes the
 					// Convert call throw. This agrees with the DataTable column, which is created
 					// with AllowDBNull set to false.
-					record.SEditable = Convert.ToBoolean(reader.GetValue(sEditableColumnIndex));
-					if(!reader.IsDBNull(sDefaultColumnIndex))
+					if (0 <= sEditableColumnIndex) record.SEditable = Convert.ToBoolean(reader.GetValue(sEditableColumnIndex));
+					if(0 <= sDefaultColumnIndex && !reader.IsDBNull(sDefaultColumnIndex))
 						record.SDefault = Convert.ToString(reader.GetValue(sDefaultColumnIndex));
-					if(!reader.IsDBNull(sNotesColumnIndex))
+					if(0 <= sNotesColumnIndex && !reader.IsDBNull(sNotesColumnIndex))
 						record.SNotes = Convert.ToString(reader.GetValue(sNotesColumnIndex));
 
 					// The early break fires only when no total was asked for. When a total was
@@ -685,6 +684,7 @@ namespace RallaVel.iQBNet.DataController
 			int fieldCount = reader.FieldCount;
 			int current = -startIndex;
 			DataTable dataTable = CreateDataTable();
+			iQBDB.MatchColumns(dataTable, reader);
 			// BeginLoadData suspends constraints and notifications while the rows load. No
 			// matching EndLoadData call is made here.
 			dataTable.BeginLoadData();
@@ -698,9 +698,8 @@ namespace RallaVel.iQBNet.DataController
 					// The values buffer is reused for every row. It is safe to reuse because
 					// LoadDataRow copies the values into the table's own row.
 					reader.GetValues(values);
-					// The values are loaded by position, so the reader's column order must match
-					// the five columns from CreateDataTable. SELECT * therefore relies on the
-					// table's physical column order. Passing true marks each loaded row as
+					// The values are loaded by position, into columns that MatchColumns has put
+					// in the reader's order. Passing true marks each loaded row as
 					// Unchanged, so a later Update(DataTable) does not write these rows back.
 					dataTable.LoadDataRow(values, true);
 

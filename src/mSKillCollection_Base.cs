@@ -627,8 +627,8 @@ namespace RallaVel.iQBNet.DataController
             if (0 > length) throw new ArgumentOutOfRangeException("length", length,
                                                                   "Length cannot be less than zero.");
 
-            var skillIDColumnOrdinal = reader.GetOrdinal(SkillIDColumnName);
-            var kNIDColumnOrdinal = reader.GetOrdinal(KNIDColumnName);
+            var skillIDColumnOrdinal = iQBDB.FindOrdinal(reader, SkillIDColumnName);
+            var kNIDColumnOrdinal = iQBDB.FindOrdinal(reader, KNIDColumnName);
 
             var arrayList = new ArrayList();
 
@@ -653,8 +653,8 @@ namespace RallaVel.iQBNet.DataController
 
                     arrayList.Add(newObject);
 
-                    newObject.SkillID = Convert.ToInt32(reader.GetValue(skillIDColumnOrdinal));
-                    newObject.KNID = Convert.ToInt32(reader.GetValue(kNIDColumnOrdinal));
+                    if (0 <= skillIDColumnOrdinal) newObject.SkillID = Convert.ToInt32(reader.GetValue(skillIDColumnOrdinal));
+                    if (0 <= kNIDColumnOrdinal) newObject.KNID = Convert.ToInt32(reader.GetValue(kNIDColumnOrdinal));
 					if (total == length && 0 != totalRecordCount)
 					{
 						break;
@@ -715,6 +715,7 @@ namespace RallaVel.iQBNet.DataController
             var fieldCount = reader.FieldCount;
             var total = -startIndex;
             var table = CreateDataTable();
+            iQBDB.MatchColumns(table, reader);
 
             table.BeginLoadData();
 

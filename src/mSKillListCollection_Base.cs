@@ -473,10 +473,10 @@ namespace RallaVel.iQBNet.DataController
 			if(0 > startIndex) throw new ArgumentOutOfRangeException("startIndex", startIndex, "StartIndex cannot be less than zero.");
 			if(0 > length) throw new ArgumentOutOfRangeException("length", length, "Length cannot be less than zero.");
 
-			int SKillIDColumnIndex = reader.GetOrdinal(SKillIDColumnName);
-			int SKillCodeColumnIndex = reader.GetOrdinal(SKillCodeColumnName);
-			int SKillNameColumnIndex = reader.GetOrdinal(SKillNameColumnName);
-			int NotesColumnIndex = reader.GetOrdinal(NotesColumnName);
+			int SKillIDColumnIndex = iQBDB.FindOrdinal(reader, SKillIDColumnName);
+			int SKillCodeColumnIndex = iQBDB.FindOrdinal(reader, SKillCodeColumnName);
+			int SKillNameColumnIndex = iQBDB.FindOrdinal(reader, SKillNameColumnName);
+			int NotesColumnIndex = iQBDB.FindOrdinal(reader, NotesColumnName);
 			ArrayList recordValuesList = new ArrayList();
 			
 			// Advance to the starting index
@@ -491,10 +491,10 @@ namespace RallaVel.iQBNet.DataController
 					mSKillListRow record = new mSKillListRow();
 					recordValuesList.Add(record);
 					
-					record.SKillID = Convert.ToInt32(reader.GetValue(SKillIDColumnIndex));
-					if(!reader.IsDBNull(SKillCodeColumnIndex)) record.SKillCode = Convert.ToString(reader.GetValue(SKillCodeColumnIndex));
-					if(!reader.IsDBNull(SKillNameColumnIndex)) record.SKillName = Convert.ToString(reader.GetValue(SKillNameColumnIndex));
-					if(!reader.IsDBNull(NotesColumnIndex)) record.Notes = Convert.ToString(reader.GetValue(NotesColumnIndex));
+					if (0 <= SKillIDColumnIndex) record.SKillID = Convert.ToInt32(reader.GetValue(SKillIDColumnIndex));
+					if(0 <= SKillCodeColumnIndex && !reader.IsDBNull(SKillCodeColumnIndex)) record.SKillCode = Convert.ToString(reader.GetValue(SKillCodeColumnIndex));
+					if(0 <= SKillNameColumnIndex && !reader.IsDBNull(SKillNameColumnIndex)) record.SKillName = Convert.ToString(reader.GetValue(SKillNameColumnIndex));
+					if(0 <= NotesColumnIndex && !reader.IsDBNull(NotesColumnIndex)) record.Notes = Convert.ToString(reader.GetValue(NotesColumnIndex));
 
 					// If the total record count was requested, then make sure to read all
 					// the records so that we have an accurate count.  Otherwise, we can stop
@@ -553,6 +553,7 @@ namespace RallaVel.iQBNet.DataController
 			int currentIndex = -startIndex;
 
 			DataTable table = CreateDataTable();
+			iQBDB.MatchColumns(table, reader);
 			table.BeginLoadData();
 			object[] values = new object[numColumns];
 			

@@ -385,9 +385,9 @@ namespace RallaVel.iQBNet.DataController
 				throw new ArgumentOutOfRangeException("startIndex", (object)startIndex, "StartIndex cannot be less than zero.");
 			if (0 > length)
 				throw new ArgumentOutOfRangeException("length", (object)length, "Length cannot be less than zero.");
-			int KNIDColumnIndex = reader.GetOrdinal(KNIDColumnName);
-			int KNNameColumnIndex = reader.GetOrdinal(KNNameColumnName);
-			int NotesColumnIndex = reader.GetOrdinal(NotesColumnName);
+			int KNIDColumnIndex = iQBDB.FindOrdinal(reader, KNIDColumnName);
+			int KNNameColumnIndex = iQBDB.FindOrdinal(reader, KNNameColumnName);
+			int NotesColumnIndex = iQBDB.FindOrdinal(reader, NotesColumnName);
 			ArrayList resultKeys = new ArrayList();
 			int rowIndex = -startIndex;
 			while(reader.Read()) {
@@ -395,10 +395,10 @@ namespace RallaVel.iQBNet.DataController
 				if ((0 < rowIndex) && (rowIndex <= length)) {
 					mSKillNameRow newObject = new mSKillNameRow();
 					resultKeys.Add(newObject);
-					newObject.KNID = Convert.ToInt32(reader.GetValue(KNIDColumnIndex));
-					if (!reader.IsDBNull(KNNameColumnIndex))
+					if (0 <= KNIDColumnIndex) newObject.KNID = Convert.ToInt32(reader.GetValue(KNIDColumnIndex));
+					if (0 <= KNNameColumnIndex && !reader.IsDBNull(KNNameColumnIndex))
 						newObject.KNName = Convert.ToString(reader.GetValue(KNNameColumnIndex));
-					if (!reader.IsDBNull(NotesColumnIndex))
+					if (0 <= NotesColumnIndex && !reader.IsDBNull(NotesColumnIndex))
 						newObject.Notes = Convert.ToString(reader.GetValue(NotesColumnIndex));
 					if ((rowIndex == length) && (0 != totalRecordCount)) {
 						break;
@@ -454,6 +454,7 @@ namespace RallaVel.iQBNet.DataController
             int fieldCount = reader.FieldCount;
             int rowIndex = -startIndex;
             DataTable resultTable = CreateDataTable();
+            iQBDB.MatchColumns(resultTable, reader);
             resultTable.BeginLoadData();
             object[] rowValues = new object[fieldCount];
             while (reader.Read())

@@ -409,17 +409,17 @@ namespace RallaVel.iQBNet.DataController {
 			if (0 > startIndex) throw new ArgumentOutOfRangeException("startIndex", startIndex, "StartIndex cannot be less than zero.");
 			if (0 > length) throw new ArgumentOutOfRangeException("length", length, "Length cannot be less than zero.");
 			
-			// Looks up the column positions once, before the loop. GetOrdinal throws if a column
-			// is missing, so the select list must contain all nine columns.
-			int QIDColumn = reader.GetOrdinal(QIDColumnName);
-			int AnswerColumn = reader.GetOrdinal(AnswerColumnName);
-			int Hint1Column = reader.GetOrdinal(Hint1ColumnName);
-			int Hint2Column = reader.GetOrdinal(Hint2ColumnName);
-			int SolutionColumn = reader.GetOrdinal(SolutionColumnName);
-			int SolutionFileNameColumn = reader.GetOrdinal(SolutionFileNameColumnName);
-			int IsGraphColumn = reader.GetOrdinal(IsGraphColumnName);
-			int ImageFileNameColumn = reader.GetOrdinal(ImageFileNameColumnName);
-			int MarkAllocationColumn = reader.GetOrdinal(MarkAllocationColumnName);
+			// Looks up the column positions once, before the loop. A column missing from the
+			// select list gets -1 and is skipped.
+			int QIDColumn = iQBDB.FindOrdinal(reader, QIDColumnName);
+			int AnswerColumn = iQBDB.FindOrdinal(reader, AnswerColumnName);
+			int Hint1Column = iQBDB.FindOrdinal(reader, Hint1ColumnName);
+			int Hint2Column = iQBDB.FindOrdinal(reader, Hint2ColumnName);
+			int SolutionColumn = iQBDB.FindOrdinal(reader, SolutionColumnName);
+			int SolutionFileNameColumn = iQBDB.FindOrdinal(reader, SolutionFileNameColumnName);
+			int IsGraphColumn = iQBDB.FindOrdinal(reader, IsGraphColumnName);
+			int ImageFileNameColumn = iQBDB.FindOrdinal(reader, ImageFileNameColumnName);
+			int MarkAllocationColumn = iQBDB.FindOrdinal(reader, MarkAllocationColumnName);
 
 			ArrayList results = new ArrayList();
 			// count starts at -startIndex, so the row at startIndex becomes count 1. For example,
@@ -435,15 +435,15 @@ namespace RallaVel.iQBNet.DataController {
 					// QID and isGraph are converted without a DBNull check, so those columns are
 					// expected to be non-null. The other fields stay at their defaults when the
 					// database value is NULL.
-					newObject.QID = Convert.ToInt32(reader.GetValue(QIDColumn));
-					if (!reader.IsDBNull(AnswerColumn)) newObject.Answer = Convert.ToString(reader.GetValue(AnswerColumn));
-					if (!reader.IsDBNull(Hint1Column)) newObject.Hint1 = Convert.ToString(reader.GetValue(Hint1Column));
-					if (!reader.IsDBNull(Hint2Column)) newObject.Hint2 = Convert.ToString(reader.GetValue(Hint2Column));
-					if (!reader.IsDBNull(SolutionColumn)) newObject.Solution = Convert.ToString(reader.GetValue(SolutionColumn));
-					if (!reader.IsDBNull(SolutionFileNameColumn)) newObject.SolutionFileName = Convert.ToString(reader.GetValue(SolutionFileNameColumn));
-					newObject.IsGraph = Convert.ToBoolean(reader.GetValue(IsGraphColumn));
-					if (!reader.IsDBNull(ImageFileNameColumn)) newObject.ImageFileName = Convert.ToString(reader.GetValue(ImageFileNameColumn));
-					if (!reader.IsDBNull(MarkAllocationColumn)) newObject.MarkAllocation = Convert.ToString(reader.GetValue(MarkAllocationColumn));
+					if (0 <= QIDColumn) newObject.QID = Convert.ToInt32(reader.GetValue(QIDColumn));
+					if (0 <= AnswerColumn && !reader.IsDBNull(AnswerColumn)) newObject.Answer = Convert.ToString(reader.GetValue(AnswerColumn));
+					if (0 <= Hint1Column && !reader.IsDBNull(Hint1Column)) newObject.Hint1 = Convert.ToString(reader.GetValue(Hint1Column));
+					if (0 <= Hint2Column && !reader.IsDBNull(Hint2Column)) newObject.Hint2 = Convert.ToString(reader.GetValue(Hint2Column));
+					if (0 <= SolutionColumn && !reader.IsDBNull(SolutionColumn)) newObject.Solution = Convert.ToString(reader.GetValue(SolutionColumn));
+					if (0 <= SolutionFileNameColumn && !reader.IsDBNull(SolutionFileNameColumn)) newObject.SolutionFileName = Convert.ToString(reader.GetValue(SolutionFileNameColumn));
+					if (0 <= IsGraphColumn) newObject.IsGraph = Convert.ToBoolean(reader.GetValue(IsGraphColumn));
+					if (0 <= ImageFileNameColumn && !reader.IsDBNull(ImageFileNameColumn)) newObject.ImageFileName = Convert.ToString(reader.GetValue(ImageFileNameColumn));
+					if (0 <= MarkAllocationColumn && !reader.IsDBNull(MarkAllocationColumn)) newObject.MarkAllocation = Convert.ToString(reader.GetValue(MarkAllocationColumn));
 
 					// With a nonzero totalRecordCount the loop stops after the page is full. With
 					// 0 it reads to the end so every row gets counted.
@@ -477,11 +477,12 @@ namespace RallaVel.iQBNet.DataController {
 			if (0 > startIndex) throw new ArgumentOutOfRangeException("startIndex", startIndex, "StartIndex cannot be less than zero.");
 			if (0 > length) throw new ArgumentOutOfRangeException("length", length, "Length cannot be less than zero.");
 
-			// The reader's values are loaded by position, so the query's columns must line up with
-			// the order set in CreateDataTable. A SELECT * relies on the table's own column order.
+			// The reader's values are loaded by position, once MatchColumns has put the table's
+			// columns in the query's order.
 			int fieldCount = reader.FieldCount;
 			int count = -startIndex ;
 			DataTable dataTable = CreateDataTable();
+			iQBDB.MatchColumns(dataTable, reader);
 			dataTable.BeginLoadData();
 			object[] values = new object[fieldCount];
 			while (reader.Read()) {

@@ -144,8 +144,8 @@ namespace RallaVel.iQBNet.DataController
 			
 		}
 		/// <summary>
-		/// Overload with a custom select list. MapRecords still looks up every mSubQuestion column
-		/// by name, so the list must include all of them. A narrower list fails in GetOrdinal.
+		/// Overload with a custom select list. MapRecords looks up every mSubQuestion column by
+		/// name, and those that the list leaves out keep their defaults.
 		/// </summary>
 		public mSubQuestionRow[] GetAsArray(string selectSql, string whereSql, string orderBySql)
 		{
@@ -165,9 +165,8 @@ namespace RallaVel.iQBNet.DataController
 			return GetAsDataTable(selectSql, whereSql, orderBySql, 0, Int32.MaxValue, ref totalRecordCount);
 		}
 		/// <summary>
-		/// Paged DataTable read with a custom select list. The values are loaded by position into
-		/// the fixed CreateDataTable columns, so the select list must yield exactly those columns,
-		/// in that order and with matching types.
+		/// Paged DataTable read with a custom select list. The table holds the CreateDataTable
+		/// columns that the list names, in its order.
 		/// </summary>
 		public virtual DataTable GetAsDataTable(string selectSql, string whereSql, string orderBySql, int startIndex, int length, ref int totalRecordCount)
 		{
@@ -228,9 +227,7 @@ namespace RallaVel.iQBNet.DataController
 			} // using
 		}
 		/// <summary>
-		/// Builds SELECT * with optional WHERE and ORDER BY clauses taken verbatim. SELECT * must
-		/// return the columns in the same order as CreateDataTable, because the DataTable paths
-		/// load values by position.
+		/// Builds SELECT * with optional WHERE and ORDER BY clauses taken verbatim.
 		/// </summary>
 		protected virtual IDbCommand CreateGetCommand(string whereSql, string orderBySql)
 		{
@@ -522,7 +519,7 @@ namespace RallaVel.iQBNet.DataController
 		/// <summary>
 		/// Maps reader records to row objects, keeping the window [startIndex, startIndex +
 		/// length). Negative arguments throw ArgumentOutOfRangeException before any record is read.
-		/// Every mSubQuestion column must be present in the reader, or GetOrdinal throws.
+		/// A column missing from the reader is skipped, and the property keeps its default.
 		/// </summary>
 		protected virtual mSubQuestionRow[] MapRecords(IDataReader reader, int startIndex, int length, ref int totalRecordCount)
 		{
@@ -530,52 +527,52 @@ namespace RallaVel.iQBNet.DataController
 			if (0 > length) throw new ArgumentOutOfRangeException("length", length, "Length cannot be less than zero.");
 			// Ordinals are resolved once, before the loop, so each record is read by index rather
 			// than by name.
-			int orNumberID = reader.GetOrdinal(NumberIDColumnName);
-			int orQID = reader.GetOrdinal(QIDColumnName);
-			int orSttTask = reader.GetOrdinal(SttTaskColumnName);
-			int orContent = reader.GetOrdinal(ContentColumnName);
-			int orMCType = reader.GetOrdinal(MCTypeColumnName);
-			int orChoiceNumber = reader.GetOrdinal(ChoiceNumberColumnName);
-			int orMCAnswer = reader.GetOrdinal(MCAnswerColumnName);
-			int orCorrectPos = reader.GetOrdinal(CorrectPosColumnName);
-			int orNAnswer = reader.GetOrdinal(NAnswerColumnName);
-			int orAType = reader.GetOrdinal(ATypeColumnName);
-			int orAvalue1 = reader.GetOrdinal(Avalue1ColumnName);
-			int orAvalue2 = reader.GetOrdinal(Avalue2ColumnName);
-			int orAvalue3 = reader.GetOrdinal(Avalue3ColumnName);
-			int orAvalue4 = reader.GetOrdinal(Avalue4ColumnName);
-			int orAvalue5 = reader.GetOrdinal(Avalue5ColumnName);
-			int orAvalue6 = reader.GetOrdinal(Avalue6ColumnName);
-			int orAvalue7 = reader.GetOrdinal(Avalue7ColumnName);
-			int orAvalue8 = reader.GetOrdinal(Avalue8ColumnName);
-			int orAvalue9 = reader.GetOrdinal(Avalue9ColumnName);
-			int orAcorrect1 = reader.GetOrdinal(Acorrect1ColumnName);
-			int orAcorrect2 = reader.GetOrdinal(Acorrect2ColumnName);
-			int orAcorrect3 = reader.GetOrdinal(Acorrect3ColumnName);
-			int orAcorrect4 = reader.GetOrdinal(Acorrect4ColumnName);
-			int orAcorrect5 = reader.GetOrdinal(Acorrect5ColumnName);
-			int orAcorrect6 = reader.GetOrdinal(Acorrect6ColumnName);
-			int orAcorrect7 = reader.GetOrdinal(Acorrect7ColumnName);
-			int orAcorrect8 = reader.GetOrdinal(Acorrect8ColumnName);
-			int orAcorrect9 = reader.GetOrdinal(Acorrect9ColumnName);
-			int orAnswer = reader.GetOrdinal(AnswerColumnName);
-			int orTimer = reader.GetOrdinal(TimerColumnName);
-			int orDlevel = reader.GetOrdinal(DlevelColumnName);
-			int orGlevel = reader.GetOrdinal(GlevelColumnName);
-			int orDilevel = reader.GetOrdinal(DilevelColumnName);
-			int orA_param = reader.GetOrdinal(A_paramColumnName);
-			int orB_param = reader.GetOrdinal(B_paramColumnName);
-			int orC_param = reader.GetOrdinal(C_paramColumnName);
-			int orIRTmodel = reader.GetOrdinal(IRTmodelColumnName);
-			int orFixApos1 = reader.GetOrdinal(FixApos1ColumnName);
-			int orFixApos2 = reader.GetOrdinal(FixApos2ColumnName);
-			int orFixApos3 = reader.GetOrdinal(FixApos3ColumnName);
-			int orFixApos4 = reader.GetOrdinal(FixApos4ColumnName);
-			int orFixApos5 = reader.GetOrdinal(FixApos5ColumnName);
-			int orFixApos6 = reader.GetOrdinal(FixApos6ColumnName);
-			int orFixApos7 = reader.GetOrdinal(FixApos7ColumnName);
-			int orFixApos8 = reader.GetOrdinal(FixApos8ColumnName);
-			int orFixApos9 = reader.GetOrdinal(FixApos9ColumnName);
+			int orNumberID = iQBDB.FindOrdinal(reader, NumberIDColumnName);
+			int orQID = iQBDB.FindOrdinal(reader, QIDColumnName);
+			int orSttTask = iQBDB.FindOrdinal(reader, SttTaskColumnName);
+			int orContent = iQBDB.FindOrdinal(reader, ContentColumnName);
+			int orMCType = iQBDB.FindOrdinal(reader, MCTypeColumnName);
+			int orChoiceNumber = iQBDB.FindOrdinal(reader, ChoiceNumberColumnName);
+			int orMCAnswer = iQBDB.FindOrdinal(reader, MCAnswerColumnName);
+			int orCorrectPos = iQBDB.FindOrdinal(reader, CorrectPosColumnName);
+			int orNAnswer = iQBDB.FindOrdinal(reader, NAnswerColumnName);
+			int orAType = iQBDB.FindOrdinal(reader, ATypeColumnName);
+			int orAvalue1 = iQBDB.FindOrdinal(reader, Avalue1ColumnName);
+			int orAvalue2 = iQBDB.FindOrdinal(reader, Avalue2ColumnName);
+			int orAvalue3 = iQBDB.FindOrdinal(reader, Avalue3ColumnName);
+			int orAvalue4 = iQBDB.FindOrdinal(reader, Avalue4ColumnName);
+			int orAvalue5 = iQBDB.FindOrdinal(reader, Avalue5ColumnName);
+			int orAvalue6 = iQBDB.FindOrdinal(reader, Avalue6ColumnName);
+			int orAvalue7 = iQBDB.FindOrdinal(reader, Avalue7ColumnName);
+			int orAvalue8 = iQBDB.FindOrdinal(reader, Avalue8ColumnName);
+			int orAvalue9 = iQBDB.FindOrdinal(reader, Avalue9ColumnName);
+			int orAcorrect1 = iQBDB.FindOrdinal(reader, Acorrect1ColumnName);
+			int orAcorrect2 = iQBDB.FindOrdinal(reader, Acorrect2ColumnName);
+			int orAcorrect3 = iQBDB.FindOrdinal(reader, Acorrect3ColumnName);
+			int orAcorrect4 = iQBDB.FindOrdinal(reader, Acorrect4ColumnName);
+			int orAcorrect5 = iQBDB.FindOrdinal(reader, Acorrect5ColumnName);
+			int orAcorrect6 = iQBDB.FindOrdinal(reader, Acorrect6ColumnName);
+			int orAcorrect7 = iQBDB.FindOrdinal(reader, Acorrect7ColumnName);
+			int orAcorrect8 = iQBDB.FindOrdinal(reader, Acorrect8ColumnName);
+			int orAcorrect9 = iQBDB.FindOrdinal(reader, Acorrect9ColumnName);
+			int orAnswer = iQBDB.FindOrdinal(reader, AnswerColumnName);
+			int orTimer = iQBDB.FindOrdinal(reader, TimerColumnName);
+			int orDlevel = iQBDB.FindOrdinal(reader, DlevelColumnName);
+			int orGlevel = iQBDB.FindOrdinal(reader, GlevelColumnName);
+			int orDilevel = iQBDB.FindOrdinal(reader, DilevelColumnName);
+			int orA_param = iQBDB.FindOrdinal(reader, A_paramColumnName);
+			int orB_param = iQBDB.FindOrdinal(reader, B_paramColumnName);
+			int orC_param = iQBDB.FindOrdinal(reader, C_paramColumnName);
+			int orIRTmodel = iQBDB.FindOrdinal(reader, IRTmodelColumnName);
+			int orFixApos1 = iQBDB.FindOrdinal(reader, FixApos1ColumnName);
+			int orFixApos2 = iQBDB.FindOrdinal(reader, FixApos2ColumnName);
+			int orFixApos3 = iQBDB.FindOrdinal(reader, FixApos3ColumnName);
+			int orFixApos4 = iQBDB.FindOrdinal(reader, FixApos4ColumnName);
+			int orFixApos5 = iQBDB.FindOrdinal(reader, FixApos5ColumnName);
+			int orFixApos6 = iQBDB.FindOrdinal(reader, FixApos6ColumnName);
+			int orFixApos7 = iQBDB.FindOrdinal(reader, FixApos7ColumnName);
+			int orFixApos8 = iQBDB.FindOrdinal(reader, FixApos8ColumnName);
+			int orFixApos9 = iQBDB.FindOrdinal(reader, FixApos9ColumnName);
 			System.Collections.ArrayList recordBuffer = new System.Collections.ArrayList();
 			// currentRecordIndex counts records relative to the window. With startIndex 20 and
 			// length 10, records 21 to 30 get indexes 1 to 10 and are kept. Records 1 to 20 reach
@@ -590,54 +587,54 @@ namespace RallaVel.iQBNet.DataController
 					recordBuffer.Add(tempBuffer);
 					// Columns read without an IsDBNull check must not be null in the database.
 					// Convert throws on DBNull for these integer, byte, bool and decimal columns.
-					tempBuffer.NumberID = Convert.ToInt32(reader.GetValue(orNumberID));
-					tempBuffer.QID = Convert.ToInt32(reader.GetValue(orQID));
-					tempBuffer.SttTask = Convert.ToInt32(reader.GetValue(orSttTask));
+					if (0 <= orNumberID) tempBuffer.NumberID = Convert.ToInt32(reader.GetValue(orNumberID));
+					if (0 <= orQID) tempBuffer.QID = Convert.ToInt32(reader.GetValue(orQID));
+					if (0 <= orSttTask) tempBuffer.SttTask = Convert.ToInt32(reader.GetValue(orSttTask));
 					// Nullable columns leave the row's default value in place when the database
 					// holds NULL.
-					if (!reader.IsDBNull(orContent)) tempBuffer.Content = Convert.ToString(reader.GetValue(orContent));
-					tempBuffer.MCType = Convert.ToByte(reader.GetValue(orMCType));
-					if (!reader.IsDBNull(orChoiceNumber)) tempBuffer.ChoiceNumber = Convert.ToInt16(reader.GetValue(orChoiceNumber));
-					if (!reader.IsDBNull(orMCAnswer)) tempBuffer.MCAnswer = Convert.ToByte(reader.GetValue(orMCAnswer));
-					if (!reader.IsDBNull(orCorrectPos)) tempBuffer.CorrectPos = Convert.ToString(reader.GetValue(orCorrectPos));
-					if (!reader.IsDBNull(orNAnswer)) tempBuffer.NAnswer = Convert.ToByte(reader.GetValue(orNAnswer));
-					if (!reader.IsDBNull(orAType)) tempBuffer.AType = Convert.ToByte(reader.GetValue(orAType));
-					if (!reader.IsDBNull(orAvalue1)) tempBuffer.Avalue1 = Convert.ToString(reader.GetValue(orAvalue1));
-					if (!reader.IsDBNull(orAvalue2)) tempBuffer.Avalue2 = Convert.ToString(reader.GetValue(orAvalue2));
-					if (!reader.IsDBNull(orAvalue3)) tempBuffer.Avalue3 = Convert.ToString(reader.GetValue(orAvalue3));
-					if (!reader.IsDBNull(orAvalue4)) tempBuffer.Avalue4 = Convert.ToString(reader.GetValue(orAvalue4));
-					if (!reader.IsDBNull(orAvalue5)) tempBuffer.Avalue5 = Convert.ToString(reader.GetValue(orAvalue5));
-					if (!reader.IsDBNull(orAvalue6)) tempBuffer.Avalue6 = Convert.ToString(reader.GetValue(orAvalue6));
-					if (!reader.IsDBNull(orAvalue7)) tempBuffer.Avalue7 = Convert.ToString(reader.GetValue(orAvalue7));
-					if (!reader.IsDBNull(orAvalue8)) tempBuffer.Avalue8 = Convert.ToString(reader.GetValue(orAvalue8));
-					if (!reader.IsDBNull(orAvalue9)) tempBuffer.Avalue9 = Convert.ToString(reader.GetValue(orAvalue9));
-					tempBuffer.Acorrect1 = Convert.ToBoolean(reader.GetValue(orAcorrect1));
-					tempBuffer.Acorrect2 = Convert.ToBoolean(reader.GetValue(orAcorrect2));
-					tempBuffer.Acorrect3 = Convert.ToBoolean(reader.GetValue(orAcorrect3));
-					tempBuffer.Acorrect4 = Convert.ToBoolean(reader.GetValue(orAcorrect4));
-					tempBuffer.Acorrect5 = Convert.ToBoolean(reader.GetValue(orAcorrect5));
-					tempBuffer.Acorrect6 = Convert.ToBoolean(reader.GetValue(orAcorrect6));
-					tempBuffer.Acorrect7 = Convert.ToBoolean(reader.GetValue(orAcorrect7));
-					tempBuffer.Acorrect8 = Convert.ToBoolean(reader.GetValue(orAcorrect8));
-					tempBuffer.Acorrect9 = Convert.ToBoolean(reader.GetValue(orAcorrect9));
-					if (!reader.IsDBNull(orAnswer)) tempBuffer.Answer = Convert.ToString(reader.GetValue(orAnswer));
-					tempBuffer.Timer = Convert.ToDecimal(reader.GetValue(orTimer));
-					if (!reader.IsDBNull(orDlevel)) tempBuffer.Dlevel = Convert.ToByte(reader.GetValue(orDlevel));
-					if (!reader.IsDBNull(orGlevel)) tempBuffer.Glevel = Convert.ToByte(reader.GetValue(orGlevel));
-					if (!reader.IsDBNull(orDilevel)) tempBuffer.Dilevel = Convert.ToByte(reader.GetValue(orDilevel));
-					if (!reader.IsDBNull(orA_param)) tempBuffer.A_param = Convert.ToDecimal(reader.GetValue(orA_param));
-					if (!reader.IsDBNull(orB_param)) tempBuffer.B_param = Convert.ToDecimal(reader.GetValue(orB_param));
-					if (!reader.IsDBNull(orC_param)) tempBuffer.C_param = Convert.ToDecimal(reader.GetValue(orC_param));
-					if (!reader.IsDBNull(orIRTmodel)) tempBuffer.IRTmodel = Convert.ToByte(reader.GetValue(orIRTmodel));
-					tempBuffer.FixApos1 = Convert.ToBoolean(reader.GetValue(orFixApos1));
-					tempBuffer.FixApos2 = Convert.ToBoolean(reader.GetValue(orFixApos2));
-					tempBuffer.FixApos3 = Convert.ToBoolean(reader.GetValue(orFixApos3));
-					tempBuffer.FixApos4 = Convert.ToBoolean(reader.GetValue(orFixApos4));
-					tempBuffer.FixApos5 = Convert.ToBoolean(reader.GetValue(orFixApos5));
-					tempBuffer.FixApos6 = Convert.ToBoolean(reader.GetValue(orFixApos6));
-					tempBuffer.FixApos7 = Convert.ToBoolean(reader.GetValue(orFixApos7));
-					tempBuffer.FixApos8 = Convert.ToBoolean(reader.GetValue(orFixApos8));
-					tempBuffer.FixApos9 = Convert.ToBoolean(reader.GetValue(orFixApos9));
+					if (0 <= orContent && !reader.IsDBNull(orContent)) tempBuffer.Content = Convert.ToString(reader.GetValue(orContent));
+					if (0 <= orMCType) tempBuffer.MCType = Convert.ToByte(reader.GetValue(orMCType));
+					if (0 <= orChoiceNumber && !reader.IsDBNull(orChoiceNumber)) tempBuffer.ChoiceNumber = Convert.ToInt16(reader.GetValue(orChoiceNumber));
+					if (0 <= orMCAnswer && !reader.IsDBNull(orMCAnswer)) tempBuffer.MCAnswer = Convert.ToByte(reader.GetValue(orMCAnswer));
+					if (0 <= orCorrectPos && !reader.IsDBNull(orCorrectPos)) tempBuffer.CorrectPos = Convert.ToString(reader.GetValue(orCorrectPos));
+					if (0 <= orNAnswer && !reader.IsDBNull(orNAnswer)) tempBuffer.NAnswer = Convert.ToByte(reader.GetValue(orNAnswer));
+					if (0 <= orAType && !reader.IsDBNull(orAType)) tempBuffer.AType = Convert.ToByte(reader.GetValue(orAType));
+					if (0 <= orAvalue1 && !reader.IsDBNull(orAvalue1)) tempBuffer.Avalue1 = Convert.ToString(reader.GetValue(orAvalue1));
+					if (0 <= orAvalue2 && !reader.IsDBNull(orAvalue2)) tempBuffer.Avalue2 = Convert.ToString(reader.GetValue(orAvalue2));
+					if (0 <= orAvalue3 && !reader.IsDBNull(orAvalue3)) tempBuffer.Avalue3 = Convert.ToString(reader.GetValue(orAvalue3));
+					if (0 <= orAvalue4 && !reader.IsDBNull(orAvalue4)) tempBuffer.Avalue4 = Convert.ToString(reader.GetValue(orAvalue4));
+					if (0 <= orAvalue5 && !reader.IsDBNull(orAvalue5)) tempBuffer.Avalue5 = Convert.ToString(reader.GetValue(orAvalue5));
+					if (0 <= orAvalue6 && !reader.IsDBNull(orAvalue6)) tempBuffer.Avalue6 = Convert.ToString(reader.GetValue(orAvalue6));
+					if (0 <= orAvalue7 && !reader.IsDBNull(orAvalue7)) tempBuffer.Avalue7 = Convert.ToString(reader.GetValue(orAvalue7));
+					if (0 <= orAvalue8 && !reader.IsDBNull(orAvalue8)) tempBuffer.Avalue8 = Convert.ToString(reader.GetValue(orAvalue8));
+					if (0 <= orAvalue9 && !reader.IsDBNull(orAvalue9)) tempBuffer.Avalue9 = Convert.ToString(reader.GetValue(orAvalue9));
+					if (0 <= orAcorrect1) tempBuffer.Acorrect1 = Convert.ToBoolean(reader.GetValue(orAcorrect1));
+					if (0 <= orAcorrect2) tempBuffer.Acorrect2 = Convert.ToBoolean(reader.GetValue(orAcorrect2));
+					if (0 <= orAcorrect3) tempBuffer.Acorrect3 = Convert.ToBoolean(reader.GetValue(orAcorrect3));
+					if (0 <= orAcorrect4) tempBuffer.Acorrect4 = Convert.ToBoolean(reader.GetValue(orAcorrect4));
+					if (0 <= orAcorrect5) tempBuffer.Acorrect5 = Convert.ToBoolean(reader.GetValue(orAcorrect5));
+					if (0 <= orAcorrect6) tempBuffer.Acorrect6 = Convert.ToBoolean(reader.GetValue(orAcorrect6));
+					if (0 <= orAcorrect7) tempBuffer.Acorrect7 = Convert.ToBoolean(reader.GetValue(orAcorrect7));
+					if (0 <= orAcorrect8) tempBuffer.Acorrect8 = Convert.ToBoolean(reader.GetValue(orAcorrect8));
+					if (0 <= orAcorrect9) tempBuffer.Acorrect9 = Convert.ToBoolean(reader.GetValue(orAcorrect9));
+					if (0 <= orAnswer && !reader.IsDBNull(orAnswer)) tempBuffer.Answer = Convert.ToString(reader.GetValue(orAnswer));
+					if (0 <= orTimer) tempBuffer.Timer = Convert.ToDecimal(reader.GetValue(orTimer));
+					if (0 <= orDlevel && !reader.IsDBNull(orDlevel)) tempBuffer.Dlevel = Convert.ToByte(reader.GetValue(orDlevel));
+					if (0 <= orGlevel && !reader.IsDBNull(orGlevel)) tempBuffer.Glevel = Convert.ToByte(reader.GetValue(orGlevel));
+					if (0 <= orDilevel && !reader.IsDBNull(orDilevel)) tempBuffer.Dilevel = Convert.ToByte(reader.GetValue(orDilevel));
+					if (0 <= orA_param && !reader.IsDBNull(orA_param)) tempBuffer.A_param = Convert.ToDecimal(reader.GetValue(orA_param));
+					if (0 <= orB_param && !reader.IsDBNull(orB_param)) tempBuffer.B_param = Convert.ToDecimal(reader.GetValue(orB_param));
+					if (0 <= orC_param && !reader.IsDBNull(orC_param)) tempBuffer.C_param = Convert.ToDecimal(reader.GetValue(orC_param));
+					if (0 <= orIRTmodel && !reader.IsDBNull(orIRTmodel)) tempBuffer.IRTmodel = Convert.ToByte(reader.GetValue(orIRTmodel));
+					if (0 <= orFixApos1) tempBuffer.FixApos1 = Convert.ToBoolean(reader.GetValue(orFixApos1));
+					if (0 <= orFixApos2) tempBuffer.FixApos2 = Convert.ToBoolean(reader.GetValue(orFixApos2));
+					if (0 <= orFixApos3) tempBuffer.FixApos3 = Convert.ToBoolean(reader.GetValue(orFixApos3));
+					if (0 <= orFixApos4) tempBuffer.FixApos4 = Convert.ToBoolean(reader.GetValue(orFixApos4));
+					if (0 <= orFixApos5) tempBuffer.FixApos5 = Convert.ToBoolean(reader.GetValue(orFixApos5));
+					if (0 <= orFixApos6) tempBuffer.FixApos6 = Convert.ToBoolean(reader.GetValue(orFixApos6));
+					if (0 <= orFixApos7) tempBuffer.FixApos7 = Convert.ToBoolean(reader.GetValue(orFixApos7));
+					if (0 <= orFixApos8) tempBuffer.FixApos8 = Convert.ToBoolean(reader.GetValue(orFixApos8));
+					if (0 <= orFixApos9) tempBuffer.FixApos9 = Convert.ToBoolean(reader.GetValue(orFixApos9));
 					// Stops after the last record in the window, unless a total was requested. A
 					// total needs the remaining records counted.
 					if (currentRecordIndex == length && totalRecordCount != 0)
@@ -670,8 +667,7 @@ namespace RallaVel.iQBNet.DataController
 		}
 		/// <summary>
 		/// Same windowing and count rules as MapRecords. Values are copied by position into the
-		/// CreateDataTable columns, so the reader's column count, order and types must match that
-		/// schema.
+		/// CreateDataTable columns, once MatchColumns has put them in the reader's order.
 		/// </summary>
 		protected virtual DataTable MapRecordsToDataTable(IDataReader reader, int startIndex, int length, ref int totalRecordCount)
 		{
@@ -680,6 +676,7 @@ namespace RallaVel.iQBNet.DataController
 			int fieldCount = reader.FieldCount;
 			int currentRecordIndex = -startIndex;
 			DataTable resultTable = CreateDataTable();
+			iQBDB.MatchColumns(resultTable, reader);
 			// Turns off notifications and constraint checks while rows are loaded. Because
 			// EndLoadData is never called, they remain off on the returned table.
 			resultTable.BeginLoadData();
@@ -814,8 +811,7 @@ namespace RallaVel.iQBNet.DataController
 		}
 
 		/// <summary>
-		/// Defines the DataTable shape used for every mapped table. The column order here is the
-		/// order the reader's values are loaded in, so it must match SELECT * on [mSubQuestion].
+		/// Defines the DataTable shape used for every mapped table.
 		/// </summary>
 		protected virtual DataTable CreateDataTable()
 		{

@@ -437,9 +437,9 @@ namespace RallaVel.iQBNet.DataController
 				throw new ArgumentOutOfRangeException("startIndex", (object)startIndex, "StartIndex cannot be less than zero.");
 			if (0 > length)
 				throw new ArgumentOutOfRangeException("length", (object)length, "Length cannot be less than zero.");
-			int TESTIDColumnIndex = reader.GetOrdinal(TESTIDColumnName);
-			int QIDColumnIndex = reader.GetOrdinal(QIDColumnName);
-			int SttQColumnIndex = reader.GetOrdinal(SttQColumnName);
+			int TESTIDColumnIndex = iQBDB.FindOrdinal(reader, TESTIDColumnName);
+			int QIDColumnIndex = iQBDB.FindOrdinal(reader, QIDColumnName);
+			int SttQColumnIndex = iQBDB.FindOrdinal(reader, SttQColumnName);
 			ArrayList resultKeys = new ArrayList();
 			int rowIndex = -startIndex;
 			while(reader.Read()) {
@@ -447,10 +447,10 @@ namespace RallaVel.iQBNet.DataController
 				if ((0 < rowIndex) && (rowIndex <= length)) {
 					mTestContentRow newObject = new mTestContentRow();
 					resultKeys.Add(newObject);
-					if (!reader.IsDBNull(TESTIDColumnIndex))
+					if (0 <= TESTIDColumnIndex && !reader.IsDBNull(TESTIDColumnIndex))
 						newObject.TESTID = Convert.ToString(reader.GetValue(TESTIDColumnIndex));
-					newObject.QID = Convert.ToInt32(reader.GetValue(QIDColumnIndex));
-					newObject.SttQ = Convert.ToInt16(reader.GetValue(SttQColumnIndex));
+					if (0 <= QIDColumnIndex) newObject.QID = Convert.ToInt32(reader.GetValue(QIDColumnIndex));
+					if (0 <= SttQColumnIndex) newObject.SttQ = Convert.ToInt16(reader.GetValue(SttQColumnIndex));
 					if ((rowIndex == length) && (0 != totalRecordCount)) {
 						break;
 					}
@@ -505,6 +505,7 @@ namespace RallaVel.iQBNet.DataController
             int fieldCount = reader.FieldCount;
             int rowIndex = -startIndex;
             DataTable resultTable = CreateDataTable();
+            iQBDB.MatchColumns(resultTable, reader);
             resultTable.BeginLoadData();
             object[] rowValues = new object[fieldCount];
             while (reader.Read())

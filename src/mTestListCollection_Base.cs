@@ -346,14 +346,14 @@ public virtual bool DeleteByPrimaryKey(
       if (0 > length) throw new ArgumentOutOfRangeException("length", length, "Length cannot be less than zero.");
 
       // Get the ordinals.
-  int indexOfTESTID = reader.GetOrdinal(TESTIDColumnName);
-  int indexOfTestFileName = reader.GetOrdinal(TestFileNameColumnName);
-  int indexOfTestName = reader.GetOrdinal(TestNameColumnName);
-      int indexOfIssueDate = reader.GetOrdinal(IssueDateColumnName);
-      int indexOfTestType = reader.GetOrdinal(TestTypeColumnName);
-      int indexOfNumberOfItem = reader.GetOrdinal(NumberOfItemColumnName);
-      int indexOfDifficulty = reader.GetOrdinal(DifficultyColumnName);
-      int indexOfTSTID = reader.GetOrdinal(TSTIDColumnName);
+  int indexOfTESTID = iQBDB.FindOrdinal(reader, TESTIDColumnName);
+  int indexOfTestFileName = iQBDB.FindOrdinal(reader, TestFileNameColumnName);
+  int indexOfTestName = iQBDB.FindOrdinal(reader, TestNameColumnName);
+      int indexOfIssueDate = iQBDB.FindOrdinal(reader, IssueDateColumnName);
+      int indexOfTestType = iQBDB.FindOrdinal(reader, TestTypeColumnName);
+      int indexOfNumberOfItem = iQBDB.FindOrdinal(reader, NumberOfItemColumnName);
+      int indexOfDifficulty = iQBDB.FindOrdinal(reader, DifficultyColumnName);
+      int indexOfTSTID = iQBDB.FindOrdinal(reader, TSTIDColumnName);
 
 
       // Populate the array list.
@@ -375,16 +375,16 @@ public virtual bool DeleteByPrimaryKey(
 
           // String columns stay at the row's default when NULL; the next four columns are
           // converted without a NULL check, so a NULL there throws.
-          if (!reader.IsDBNull(indexOfTESTID)) row.TESTID = Convert.ToString(reader.GetValue(indexOfTESTID));
-  if (!reader.IsDBNull(indexOfTestFileName)) row.TestFileName = Convert.ToString(reader.GetValue(indexOfTestFileName));
-  if (!reader.IsDBNull(indexOfTestName)) row.TestName = Convert.ToString(reader.GetValue(indexOfTestName));
+          if (0 <= indexOfTESTID && !reader.IsDBNull(indexOfTESTID)) row.TESTID = Convert.ToString(reader.GetValue(indexOfTESTID));
+  if (0 <= indexOfTestFileName && !reader.IsDBNull(indexOfTestFileName)) row.TestFileName = Convert.ToString(reader.GetValue(indexOfTestFileName));
+  if (0 <= indexOfTestName && !reader.IsDBNull(indexOfTestName)) row.TestName = Convert.ToString(reader.GetValue(indexOfTestName));
           // IssueDate, TestType, NumberOfItem and Difficulty are read unconditionally, matching
           // AllowDBNull = false in CreateDataTable.
-          row.IssueDate = Convert.ToDateTime(reader.GetValue(indexOfIssueDate));
-          row.TestType = Convert.ToByte(reader.GetValue(indexOfTestType));
-          row.NumberOfItem = Convert.ToInt16(reader.GetValue(indexOfNumberOfItem));
-          row.Difficulty = Convert.ToByte(reader.GetValue(indexOfDifficulty));
-          if (!reader.IsDBNull(indexOfTSTID)) row.TSTID = Convert.ToInt32(reader.GetValue(indexOfTSTID));
+          if (0 <= indexOfIssueDate) row.IssueDate = Convert.ToDateTime(reader.GetValue(indexOfIssueDate));
+          if (0 <= indexOfTestType) row.TestType = Convert.ToByte(reader.GetValue(indexOfTestType));
+          if (0 <= indexOfNumberOfItem) row.NumberOfItem = Convert.ToInt16(reader.GetValue(indexOfNumberOfItem));
+          if (0 <= indexOfDifficulty) row.Difficulty = Convert.ToByte(reader.GetValue(indexOfDifficulty));
+          if (0 <= indexOfTSTID && !reader.IsDBNull(indexOfTSTID)) row.TSTID = Convert.ToInt32(reader.GetValue(indexOfTSTID));
 
           // If we have a length limit and have hit it, then stop.
           if (i == length && 0 != totalRecordCount) 
@@ -422,12 +422,12 @@ public virtual bool DeleteByPrimaryKey(
       if (0 > startIndex) throw new ArgumentOutOfRangeException("startIndex", startIndex, "StartIndex cannot be less than zero.");
       if (0 > length) throw new ArgumentOutOfRangeException("length", length, "Length cannot be less than zero.");
 
-      // The values array is sized from the reader, so the selected columns must line up by
-      // position with CreateDataTable's eight columns; a custom selectSql that changes order or
-      // count breaks LoadDataRow.
+      // The values array is sized from the reader, and MatchColumns puts CreateDataTable's
+      // columns in the reader's order, so they line up by position.
       int fieldCount = reader.FieldCount;
       int i = -startIndex;
       DataTable table = CreateDataTable();
+      iQBDB.MatchColumns(table, reader);
       table.BeginLoadData();
       object[] values = new object[fieldCount];
 

@@ -330,11 +330,11 @@ namespace RallaVel.iQBNet.DataController
 			if(0 > length)
                 throw new ArgumentOutOfRangeException("length", length, "Length cannot be less than zero.");
 			
-			int colUserID = reader.GetOrdinal(UserIDColumnName);
-			int colUserName = reader.GetOrdinal(UserNameColumnName);
-			int colUserLevel = reader.GetOrdinal(UserLevelColumnName);
-			int colPassword = reader.GetOrdinal(PasswordColumnName);
-			int colEnablePassword = reader.GetOrdinal(EnablePasswordColumnName);
+			int colUserID = iQBDB.FindOrdinal(reader, UserIDColumnName);
+			int colUserName = iQBDB.FindOrdinal(reader, UserNameColumnName);
+			int colUserLevel = iQBDB.FindOrdinal(reader, UserLevelColumnName);
+			int colPassword = iQBDB.FindOrdinal(reader, PasswordColumnName);
+			int colEnablePassword = iQBDB.FindOrdinal(reader, EnablePasswordColumnName);
 			
 			System.Collections.ArrayList resultRows = new System.Collections.ArrayList();
 			int currentRowIndex = -startIndex;
@@ -346,14 +346,14 @@ namespace RallaVel.iQBNet.DataController
                     // populate a row then save it to the list
 					mUsersRow instance = new mUsersRow();
 					resultRows.Add(instance);
-					if (!reader.IsDBNull(colUserID))
+					if (0 <= colUserID && !reader.IsDBNull(colUserID))
 						instance.UserID = System.Convert.ToString(reader.GetValue(colUserID));
-					if (!reader.IsDBNull(colUserName))
+					if (0 <= colUserName && !reader.IsDBNull(colUserName))
 						instance.UserName = System.Convert.ToString(reader.GetValue(colUserName));
-					instance.UserLevel = System.Convert.ToByte(reader.GetValue(colUserLevel));
-					if (!reader.IsDBNull(colPassword))
+					if (0 <= colUserLevel) instance.UserLevel = System.Convert.ToByte(reader.GetValue(colUserLevel));
+					if (0 <= colPassword && !reader.IsDBNull(colPassword))
 						instance.Password = System.Convert.ToString(reader.GetValue(colPassword));
-					instance.EnablePassword = System.Convert.ToBoolean(reader.GetValue(colEnablePassword));
+					if (0 <= colEnablePassword) instance.EnablePassword = System.Convert.ToBoolean(reader.GetValue(colEnablePassword));
 					if(currentRowIndex == length && 0 != totalRecordCount)
 					{
 						// get out as soon as we've met our quota, unless 
@@ -391,6 +391,7 @@ namespace RallaVel.iQBNet.DataController
 			int FieldCount = reader.FieldCount;//return CullmnCount
 			int currentRowIndex = -startIndex;
 			System.Data.DataTable resultTable = CreateDataTable();
+			iQBDB.MatchColumns(resultTable, reader);
 
 			
 			resultTable.BeginLoadData();

@@ -450,9 +450,9 @@ namespace RallaVel.iQBNet.DataController
 			if (length < 0)
 				throw new ArgumentOutOfRangeException("length", length, "Length cannot be less than zero." );
 
-			int indexWrongID = reader.GetOrdinal(WrongIDColumnName);
-			int indexQID = reader.GetOrdinal(QIDColumnName);
-			int indexWAOption = reader.GetOrdinal(WAOptionColumnName);
+			int indexWrongID = iQBDB.FindOrdinal(reader, WrongIDColumnName);
+			int indexQID = iQBDB.FindOrdinal(reader, QIDColumnName);
+			int indexWAOption = iQBDB.FindOrdinal(reader, WAOptionColumnName);
 			ArrayList  recordList = new ArrayList();
 			int currentIndex = -startIndex;
 
@@ -464,9 +464,9 @@ namespace RallaVel.iQBNet.DataController
 
 				mWrongOptionsRow newInstance = new mWrongOptionsRow();
 				recordList.Add(newInstance);
-				newInstance.WrongID = Convert.ToInt32(reader.GetValue(indexWrongID));
-				newInstance.QID = Convert.ToInt32(reader.GetValue(indexQID));
-				if (!reader.IsDBNull(indexWAOption))
+				if (0 <= indexWrongID) newInstance.WrongID = Convert.ToInt32(reader.GetValue(indexWrongID));
+				if (0 <= indexQID) newInstance.QID = Convert.ToInt32(reader.GetValue(indexQID));
+				if (0 <= indexWAOption && !reader.IsDBNull(indexWAOption))
 					newInstance.WAOption = Convert.ToString(reader.GetValue(indexWAOption));
 				if(currentIndex == length && 0 != totalRecordCount)
 					break;
@@ -526,6 +526,7 @@ namespace RallaVel.iQBNet.DataController
 			int fieldCount = reader.FieldCount;
 			int currentIndex = -startIndex;
 			DataTable table = CreateDataTable();
+			iQBDB.MatchColumns(table, reader);
 			table.BeginLoadData();
 			object[] values = new object[fieldCount];
 			while(reader.Read())

@@ -422,11 +422,11 @@ namespace RallaVel.iQBNet.DataController
 			if(startIndex < 0) throw new ArgumentOutOfRangeException("startIndex", startIndex, "StartIndex cannot be less than zero.");
 			if(length < 0) throw new ArgumentOutOfRangeException("length", length, "Length cannot be less than zero.");
 
-			int QMarkIDColumnIndex = reader.GetOrdinal(QMarkIDColumnName);
-			int QIDColumnIndex = reader.GetOrdinal(QIDColumnName);
-			int NgayColumnIndex = reader.GetOrdinal(NgayColumnName);
-			int QMarkColumnIndex = reader.GetOrdinal(QMarkColumnName);
-			int AuthorColumnIndex = reader.GetOrdinal(AuthorColumnName);
+			int QMarkIDColumnIndex = iQBDB.FindOrdinal(reader, QMarkIDColumnName);
+			int QIDColumnIndex = iQBDB.FindOrdinal(reader, QIDColumnName);
+			int NgayColumnIndex = iQBDB.FindOrdinal(reader, NgayColumnName);
+			int QMarkColumnIndex = iQBDB.FindOrdinal(reader, QMarkColumnName);
+			int AuthorColumnIndex = iQBDB.FindOrdinal(reader, AuthorColumnName);
 
 			System.Collections.ArrayList recordList = new System.Collections.ArrayList();
 			int currentIndex = -startIndex;
@@ -439,11 +439,11 @@ namespace RallaVel.iQBNet.DataController
 				    recordList.Add(record);
 
 
-					record.QMarkID = Convert.ToInt32(reader.GetValue(QMarkIDColumnIndex));
-					record.QID = Convert.ToInt32(reader.GetValue(QIDColumnIndex));
-					record.Ngay = Convert.ToDateTime(reader.GetValue(NgayColumnIndex));
-					record.QMark = Convert.ToByte(reader.GetValue(QMarkColumnIndex));
-					if (!reader.IsDBNull(AuthorColumnIndex)) record.Author = Convert.ToString(reader.GetValue(AuthorColumnIndex));
+					if (0 <= QMarkIDColumnIndex) record.QMarkID = Convert.ToInt32(reader.GetValue(QMarkIDColumnIndex));
+					if (0 <= QIDColumnIndex) record.QID = Convert.ToInt32(reader.GetValue(QIDColumnIndex));
+					if (0 <= NgayColumnIndex) record.Ngay = Convert.ToDateTime(reader.GetValue(NgayColumnIndex));
+					if (0 <= QMarkColumnIndex) record.QMark = Convert.ToByte(reader.GetValue(QMarkColumnIndex));
+					if (0 <= AuthorColumnIndex && !reader.IsDBNull(AuthorColumnIndex)) record.Author = Convert.ToString(reader.GetValue(AuthorColumnIndex));
 					if(currentIndex == length && 0 != totalRecordCount) { break; }
 				}
 			}
@@ -480,6 +480,7 @@ namespace RallaVel.iQBNet.DataController
 			int fieldCount = reader.FieldCount;
 			int currentIndex = -startIndex;
 			DataTable table = CreateDataTable();
+			iQBDB.MatchColumns(table, reader);
 			table.BeginLoadData();
 			Object[] values = new Object[fieldCount];
 			while (reader.Read())

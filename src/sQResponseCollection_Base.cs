@@ -147,8 +147,7 @@ namespace RallaVel.iQBNet.DataController {
 		/// </summary>
 		protected virtual System.Data.IDbCommand CreateGetCommand(string FieldSelect,string whereSql, string orderBySql) {
 							string sqlCommand = "SELECT * FROM [sQResponse]";
-			// With a narrower field list, MapRecords still asks the reader for all five columns by
-			// name, so a list missing any of them fails there.
+			// With a narrower field list, MapRecords skips the columns that it leaves out.
 			if (FieldSelect != null && (0 < FieldSelect.Length ))	sqlCommand = "SELECT " + FieldSelect + " FROM [sQResponse]";
 			if (null != whereSql && 0 < whereSql.Length) sqlCommand += " WHERE " + whereSql;
 			if (null != orderBySql && 0 < orderBySql.Length) sqlCommand += " ORDER BY " + orderBySql;
@@ -411,13 +410,12 @@ namespace RallaVel.iQBNet.DataController {
 			if (0 > startIndex) throw new ArgumentOutOfRangeException("startIndex", startIndex, "StartIndex cannot be less than zero.");
 			if (0 > length) throw new ArgumentOutOfRangeException("length", length, "Length cannot be less than zero.");
 
-			// GetOrdinal throws if a column is missing from the result, so each query must return
-			// all five columns.
-			int qidColumnIndex = reader.GetOrdinal("QID");
-			int numberRColumnIndex = reader.GetOrdinal("NumberR");
-			int numberCRColumnIndex = reader.GetOrdinal("NumberCR");
-			int numberWRColumnIndex = reader.GetOrdinal("NumberWR");
-			int numberNRColumnIndex = reader.GetOrdinal("NumberNR");
+			// A column missing from the result gets -1 and is skipped.
+			int qidColumnIndex = iQBDB.FindOrdinal(reader, "QID");
+			int numberRColumnIndex = iQBDB.FindOrdinal(reader, "NumberR");
+			int numberCRColumnIndex = iQBDB.FindOrdinal(reader, "NumberCR");
+			int numberWRColumnIndex = iQBDB.FindOrdinal(reader, "NumberWR");
+			int numberNRColumnIndex = iQBDB.FindOrdinal(reader, "NumberNR");
     
 			ArrayList recordList = new ArrayList();
 
@@ -434,11 +432,11 @@ namespace RallaVel.iQBNet.DataController {
             
 					// Convert.ToInt32 accepts any numeric column type but throws on DBNull. These
 					// columns are declared non-null.
-					record.QID = Convert.ToInt32(reader.GetValue(qidColumnIndex));
-					record.NumberR = Convert.ToInt32(reader.GetValue(numberRColumnIndex));
-					record.NumberCR = Convert.ToInt32(reader.GetValue(numberCRColumnIndex));
-					record.NumberWR = Convert.ToInt32(reader.GetValue(numberWRColumnIndex));
-					record.NumberNR = Convert.ToInt32(reader.GetValue(numberNRColumnIndex));
+					if (0 <= qidColumnIndex) record.QID = Convert.ToInt32(reader.GetValue(qidColumnIndex));
+					if (0 <= numberRColumnIndex) record.NumberR = Convert.ToInt32(reader.GetValue(numberRColumnIndex));
+					if (0 <= numberCRColumnIndex) record.NumberCR = Convert.ToInt32(reader.GetValue(numberCRColumnIndex));
+					if (0 <= numberWRColumnIndex) record.NumberWR = Convert.ToInt32(reader.GetValue(numberWRColumnIndex));
+					if (0 <= numberNRColumnIndex) record.NumberNR = Convert.ToInt32(reader.GetValue(numberNRColumnIndex));
 					// totalRecordCount coming in as 0 asks for a full count, so reading must go on
 					// to the end. Any other value lets the loop stop once the page is full.
 					if (totalRows == length && 0 != totalRecordCount) {
@@ -490,6 +488,7 @@ namespace RallaVel.iQBNet.DataController {
 			int totalRows = -startIndex;
 			
 			DataTable table = CreateDataTable();
+			iQBDB.MatchColumns(table, reader);
 			// BeginLoadData turns off notifications and constraint checks while rows are loaded.
 			// EndLoadData is never called here, so the table is returned in that state.
 			table.BeginLoadData();
@@ -501,10 +500,9 @@ namespace RallaVel.iQBNet.DataController {
 				totalRows++;
 				if (totalRows > 0 && totalRows <= length) {
 					reader.GetValues(values);
-					// Values are placed by position, so the query's column order must match
-					// CreateDataTable's. With fewer selected fields, they fill the first columns
-					// in order. The true flag loads each row as Unchanged, so Update(table) skips
-					// it unless it is edited later.
+					// Values are placed by position, into the columns that MatchColumns has put
+					// in the query's order. The true flag loads each row as Unchanged, so
+					// Update(table) skips it unless it is edited later.
 					table.LoadDataRow(values, true);
 					if (totalRows == length && 0 != totalRecordCount) {
 						// We can skip counting rows here since all the rows requested have been already read
@@ -553,8 +551,6 @@ namespace RallaVel.iQBNet.DataController {
 		/// Creates a DataTable for sQResponseRow records.
 		/// </summary>    
 		protected virtual DataTable CreateDataTable() {
-			// Column order here must match the order SELECT * returns, because
-			// MapRecordsToDataTable loads rows by position.
 			DataTable table = new DataTable();
 			table.TableName = "sQResponse";
 			

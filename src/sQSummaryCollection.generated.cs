@@ -539,19 +539,19 @@ namespace RallaVel.iQBNet.DataController
 				throw new ArgumentOutOfRangeException("length", length, "Length cannot be less than zero.");
 			 		
 			//QID 
-			int colQID = reader.GetOrdinal("QID");
+			int colQID = iQBDB.FindOrdinal(reader, "QID");
 			//AverageMark 
-			int colAverageMark = reader.GetOrdinal("AverageMark");
+			int colAverageMark = iQBDB.FindOrdinal(reader, "AverageMark");
 			//RankOneP 
-			int colRankOneP = reader.GetOrdinal("RankOneP");
+			int colRankOneP = iQBDB.FindOrdinal(reader, "RankOneP");
 			//RankTwoP 
-			int colRankTwoP = reader.GetOrdinal("RankTwoP");
+			int colRankTwoP = iQBDB.FindOrdinal(reader, "RankTwoP");
 			//RankTreeP 
-			int colRankTreeP = reader.GetOrdinal("RankTreeP");
+			int colRankTreeP = iQBDB.FindOrdinal(reader, "RankTreeP");
 			//RankFourP 
-			int colRankFourP = reader.GetOrdinal("RankFourP");
+			int colRankFourP = iQBDB.FindOrdinal(reader, "RankFourP");
 			//RankFiveP 
-			int colRankFiveP = reader.GetOrdinal("RankFiveP");
+			int colRankFiveP = iQBDB.FindOrdinal(reader, "RankFiveP");
 			
 			ArrayList records = new ArrayList();
 			int currentIndex = -startIndex;
@@ -563,18 +563,18 @@ namespace RallaVel.iQBNet.DataController
 					sQSummaryRow record = new sQSummaryRow();
 					records.Add(record);
 					
-					record.QID = Convert.ToInt32(reader.GetValue(colQID));
-					if (!reader.IsDBNull(colAverageMark))
+					if (0 <= colQID) record.QID = Convert.ToInt32(reader.GetValue(colQID));
+					if (0 <= colAverageMark && !reader.IsDBNull(colAverageMark))
 						record.AverageMark = Convert.ToSingle(reader.GetValue(colAverageMark));
-					if (!reader.IsDBNull(colRankOneP))
+					if (0 <= colRankOneP && !reader.IsDBNull(colRankOneP))
 						record.RankOneP = Convert.ToSingle(reader.GetValue(colRankOneP));
-					if (!reader.IsDBNull(colRankTwoP))
+					if (0 <= colRankTwoP && !reader.IsDBNull(colRankTwoP))
 						record.RankTwoP = Convert.ToSingle(reader.GetValue(colRankTwoP));
-					if (!reader.IsDBNull(colRankTreeP))
+					if (0 <= colRankTreeP && !reader.IsDBNull(colRankTreeP))
 						record.RankTreeP = Convert.ToSingle(reader.GetValue(colRankTreeP));
-					if (!reader.IsDBNull(colRankFourP))
+					if (0 <= colRankFourP && !reader.IsDBNull(colRankFourP))
 						record.RankFourP = Convert.ToSingle(reader.GetValue(colRankFourP));
-					if (!reader.IsDBNull(colRankFiveP))
+					if (0 <= colRankFiveP && !reader.IsDBNull(colRankFiveP))
 						record.RankFiveP = Convert.ToSingle(reader.GetValue(colRankFiveP));
 				
 					if (currentIndex == length && 0 != totalRecordCount)
@@ -629,6 +629,7 @@ namespace RallaVel.iQBNet.DataController
 			int currentIndex = -startIndex;
 
 			DataTable dataTable = CreateDataTable();
+			iQBDB.MatchColumns(dataTable, reader);
 			dataTable.BeginLoadData();
 			object[] values = new object[fieldCount];
 			while (reader.Read())

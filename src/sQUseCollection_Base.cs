@@ -569,9 +569,9 @@ namespace RallaVel.iQBNet.DataController
 			if (length < 0)
 				throw new ArgumentOutOfRangeException("length", length, "Length cannot be less than zero.");
 
-			int qidColumnIndex = reader.GetOrdinal(sQUseCollection_Base.QIDColumnName);
-			int numberUseColumnIndex = reader.GetOrdinal(sQUseCollection_Base.NumberUseColumnName);
-			int lastDayUseColumnIndex = reader.GetOrdinal(sQUseCollection_Base.LastDayUseColumnName);
+			int qidColumnIndex = iQBDB.FindOrdinal(reader, sQUseCollection_Base.QIDColumnName);
+			int numberUseColumnIndex = iQBDB.FindOrdinal(reader, sQUseCollection_Base.NumberUseColumnName);
+			int lastDayUseColumnIndex = iQBDB.FindOrdinal(reader, sQUseCollection_Base.LastDayUseColumnName);
 			System.Collections.ArrayList rows = new System.Collections.ArrayList();
 			int i = -startIndex;
 
@@ -584,9 +584,9 @@ namespace RallaVel.iQBNet.DataController
 
 					rows.Add(t);
 
-					t.QID = Convert.ToInt32(reader.GetValue(qidColumnIndex));
-					t.NumberUse = Convert.ToInt32(reader.GetValue(numberUseColumnIndex));
-					t.LastDayUse = Convert.ToDateTime(reader.GetValue(lastDayUseColumnIndex));
+					if (0 <= qidColumnIndex) t.QID = Convert.ToInt32(reader.GetValue(qidColumnIndex));
+					if (0 <= numberUseColumnIndex) t.NumberUse = Convert.ToInt32(reader.GetValue(numberUseColumnIndex));
+					if (0 <= lastDayUseColumnIndex) t.LastDayUse = Convert.ToDateTime(reader.GetValue(lastDayUseColumnIndex));
 
 					if (i == length && 0 != totalRecordCount)
 					{
@@ -641,6 +641,7 @@ namespace RallaVel.iQBNet.DataController
 			int columnCount = reader.FieldCount;
 			int i = -startIndex;
 			DataTable table = CreateDataTable();
+			iQBDB.MatchColumns(table, reader);
 			table.BeginLoadData();
 
 			object[] values = new object[columnCount];

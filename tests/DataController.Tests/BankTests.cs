@@ -54,6 +54,8 @@ namespace DataController.Tests
 			CCMRow updated = _db.CCMCollection.GetByPrimaryKey(second.CCMID);
 			Assert.Equal(new object[] { "Trigonometry", 7, (short)3 }, new object[] { updated.IDName, updated.Index, updated.Scope_2 });
 			Assert.Equal(new[] { "Algebra", "Trigonometry" }, CCMNames());
+			Assert.Equal(new[] { "Trigonometry" }, _db.CCMCollection.GetAsArray("[IDName]", "[Index]=7", null).Select(r => r.IDName));
+			Assert.Equal(new object[] { (short)3, "Trigonometry" }, _db.CCMCollection.GetAsDataTable("[Scope_2], [IDName]", "[Index]=7", null).Rows[0].ItemArray);
 
 			Assert.True(_db.CCMCollection.DeleteByPrimaryKey(rows[0].CCMID));
 			Assert.Equal(new[] { "Trigonometry" }, CCMNames());

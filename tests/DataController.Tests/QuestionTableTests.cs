@@ -33,6 +33,8 @@ namespace DataController.Tests
 				&& readEmpty.IsC_paramNull && readEmpty.IsIRTmodelNull && readEmpty.QName == null);
 			Assert.Equal(empty.ToString(), readEmpty.ToString());
 			Assert.Equal(new[] { 3, 1 }, questions.GetAsArray("[SKillID]=7", "[QID] DESC").Select(r => r.QID));
+			Assert.Equal(new[] { "Q1" }, questions.GetAsArray("[QName]", "[QID]=1", null).Select(r => r.QName));
+			Assert.Equal(new object[] { 1.5m, 1 }, questions.GetAsDataTable("[a_param], [QID]", "[QID]=1", null).Rows[0].ItemArray);
 
 			Assert.Equal(new[] { 1, 2 }, questions.GetByCCMID(5).Select(r => r.QID));
 			Assert.Empty(questions.GetByCCMID(99));
@@ -95,6 +97,8 @@ namespace DataController.Tests
 				&& readEmpty.IsDlevelNull && readEmpty.IsGlevelNull && readEmpty.IsDilevelNull && readEmpty.IsA_paramNull
 				&& readEmpty.IsB_paramNull && readEmpty.IsC_paramNull && readEmpty.IsIRTmodelNull && readEmpty.Content == null);
 			Assert.Equal(new[] { 2, 1 }, subs.GetAsArray("[QID]=1", "[SttTask] DESC").Select(r => r.SttTask));
+			Assert.Equal(new[] { "first" }, subs.GetAsArray("[Content]", "[SttTask]=1", null).Select(r => r.Content));
+			Assert.Equal(new object[] { 0.25m, 1 }, subs.GetAsDataTable("[c_param], [SttTask]", "[SttTask]=1", null).Rows[0].ItemArray);
 
 			Assert.Equal(new[] { 1, 2 }, subs.GetByQID(1).Select(r => r.SttTask));
 			Assert.Empty(subs.GetByQID(9));
@@ -145,6 +149,8 @@ namespace DataController.Tests
 			Assert.Equal(new[] { 1, 1, 2 }, all.Select(r => r.QID));
 			Assert.Equal("B", options.GetByPrimaryKey(all[1].CorrectID).CAOption);
 			Assert.Equal(new[] { "B", "A" }, options.GetAsArray("[QID]=1", "[CAOption] DESC").Select(r => r.CAOption));
+			Assert.Equal(new[] { "A", "B" }, options.GetAsArray("[CAOption]", "[QID]=1", "[CAOption]").Select(r => r.CAOption));
+			Assert.Equal(new object[] { "A", 1 }, options.GetAsDataTable("[CAOption], [QID]", "[CAOption]='A'", null).Rows[0].ItemArray);
 
 			Assert.Equal(new[] { "A", "B" }, options.GetByQID(1).Select(r => r.CAOption));
 			Assert.Empty(options.GetByQID(9));
@@ -190,6 +196,8 @@ namespace DataController.Tests
 			Assert.Equal(new[] { 1, 1, 2 }, all.Select(r => r.QID));
 			Assert.Equal("B", options.GetByPrimaryKey(all[1].WrongID).WAOption);
 			Assert.Equal(new[] { "B", "A" }, options.GetAsArray("[QID]=1", "[WAOption] DESC").Select(r => r.WAOption));
+			Assert.Equal(new[] { "A", "B" }, options.GetAsArray("[WAOption]", "[QID]=1", "[WAOption]").Select(r => r.WAOption));
+			Assert.Equal(new object[] { "A", 1 }, options.GetAsDataTable("[WAOption], [QID]", "[WAOption]='A'", null).Rows[0].ItemArray);
 
 			Assert.Equal(new[] { "A", "B" }, options.GetByQID(1).Select(r => r.WAOption));
 			Assert.Empty(options.GetByQID(9));
@@ -235,6 +243,8 @@ namespace DataController.Tests
 			Assert.Equal(empty.ToString(), solutions.GetByPrimaryKey(2).ToString());
 			Assert.Null(solutions.GetByPrimaryKey(2).Answer);
 			Assert.Equal(new[] { 2, 1 }, solutions.GetAsArray("[QID]<3", "[QID] DESC").Select(r => r.QID));
+			Assert.Equal(new[] { "42" }, solutions.GetAsArray("[Answer]", "[QID]=1", null).Select(r => r.Answer));
+			Assert.Equal(new object[] { true, "h1", 1 }, solutions.GetAsDataTable("[isGraph], [Hint1], [QID]", "[QID]=1", null).Rows[0].ItemArray);
 
 			Assert.Equal(full.ToString(), solutions.GetByQID(1).Single().ToString());
 			Assert.Empty(solutions.GetByQID(9));
@@ -289,6 +299,8 @@ namespace DataController.Tests
 			Assert.True(readEmpty.IsComplexityNull && readEmpty.IsCCMIDNull && readEmpty.IsSkillIDNull && readEmpty.IsTimerNull
 				&& readEmpty.IsAparamNull && readEmpty.IsBparamNull && readEmpty.IsCparamNull && readEmpty.QName == null);
 			Assert.Equal(new[] { 3, 1 }, questions.GetAsArray("[CCMID]=5", "[QID] DESC").Select(r => r.QID));
+			Assert.Equal(new[] { "Q1" }, questions.GetAsArray("[QName]", "[QID]=1", null).Select(r => r.QName));
+			Assert.Equal(new object[] { 1.25m, 1 }, questions.GetAsDataTable("[b-param], [QID]", "[QID]=1", null).Rows[0].ItemArray);
 
 			Assert.Equal(new[] { 1, 3 }, questions.GetByCCMID(5).Select(r => r.QID));
 			Assert.Empty(questions.GetByCCMID(99));
@@ -361,6 +373,8 @@ namespace DataController.Tests
 			Assert.True(readEmpty.IsQIDNull && readEmpty.IsSttTaskNull && readEmpty.IsTimerNull && readEmpty.IsAparamNull
 				&& readEmpty.IsBparamNull && readEmpty.IsCparamNull && readEmpty.IsIRTmodelNull && readEmpty.Content == null);
 			Assert.Equal(new byte[] { 2, 1 }, subs.GetAsArray("[QID]=1", "[SttTask] DESC").Select(r => r.SttTask));
+			Assert.Equal(new[] { "first" }, subs.GetAsArray("[Content]", "[SttTask]=1", null).Select(r => r.Content));
+			Assert.Equal(new object[] { 1.5m, (byte)1 }, subs.GetAsDataTable("[b-param], [SttTask]", "[SttTask]=1", null).Rows[0].ItemArray);
 
 			Assert.Equal(new byte[] { 1, 2 }, subs.GetByQID(1).Select(r => r.SttTask));
 			Assert.Empty(subs.GetByQID(9));

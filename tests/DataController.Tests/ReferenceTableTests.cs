@@ -33,6 +33,8 @@ namespace DataController.Tests
 			Assert.Equal(empty.ToString(), scopes.GetByPrimaryKey(empty.IDNumber).ToString());
 			Assert.Null(scopes.GetByPrimaryKey(empty.IDNumber).Notes);
 			Assert.Equal(new[] { "Section", "Chapter" }, scopes.GetAsArray("[Level]=1", "[RowName] DESC").Select(r => r.RowName));
+			Assert.Equal(new[] { "Chapter", "Section" }, scopes.GetAsArray("[RowName]", "[Level]=1", "[RowName]").Select(r => r.RowName));
+			Assert.Equal(new object[] { (short)3, "Chapter" }, scopes.GetAsDataTable("[ScopeNum], [RowName]", "[RowName]='Chapter'", null).Rows[0].ItemArray);
 
 			full.RowNameU = null; full.ScopeNum = 4;
 			Assert.True(scopes.Update(full));
@@ -76,6 +78,8 @@ namespace DataController.Tests
 			Assert.Equal(empty.ToString(), names.GetByPrimaryKey(empty.IDName).ToString());
 			Assert.Null(names.GetByPrimaryKey(empty.IDName).ScopeNameU);
 			Assert.Equal(new[] { "Subject", "Grade" }, names.GetAsArray("[Level]=1", "[ScopeName] DESC").Select(r => r.ScopeName));
+			Assert.Equal(new[] { "Grade", "Subject" }, names.GetAsArray("[ScopeName]", "[Level]=1", "[ScopeName]").Select(r => r.ScopeName));
+			Assert.Equal(new object[] { "GRADE", "Grade" }, names.GetAsDataTable("[ScopeNameU], [ScopeName]", "[ScopeName]='Grade'", null).Rows[0].ItemArray);
 
 			full.ScopeNameU = null; full.Notes = "m";
 			Assert.True(names.Update(full));
@@ -116,6 +120,8 @@ namespace DataController.Tests
 			Assert.Equal(skill.ToString(), skills.GetByPrimaryKey(1, 2).ToString());
 			Assert.Null(skills.GetByPrimaryKey(2, 2));
 			Assert.Equal(new[] { 3, 2 }, skills.GetAsArray("[SkillID]=1", "[KNID] DESC").Select(r => r.KNID));
+			Assert.Equal(new[] { 2, 3 }, skills.GetAsArray("[KNID]", "[SkillID]=1", "[KNID]").Select(r => r.KNID));
+			Assert.Equal(new object[] { 1 }, skills.GetAsDataTable("[KNID]", "[SkillID]=2", null).Rows[0].ItemArray);
 
 			Assert.Equal(new[] { 2, 3 }, skills.GetBySkillID(1).Select(r => r.KNID));
 			Assert.Empty(skills.GetBySkillID(99));
@@ -162,6 +168,8 @@ namespace DataController.Tests
 			Assert.Equal(empty.ToString(), skills.GetByPrimaryKey(empty.SKillID).ToString());
 			Assert.Null(skills.GetByPrimaryKey(empty.SKillID).SKillName);
 			Assert.Equal(new[] { "A", "K" }, skills.GetAsArray("[SKillName] IS NOT NULL", "[SKillCode]").Select(r => r.SKillCode));
+			Assert.Equal(new[] { "Analysis", "Knowledge" }, skills.GetAsArray("[SKillName]", "[SKillName] IS NOT NULL", "[SKillName]").Select(r => r.SKillName));
+			Assert.Equal(new object[] { "Knowledge", "K" }, skills.GetAsDataTable("[SKillName], [SKillCode]", "[SKillCode]='K'", null).Rows[0].ItemArray);
 
 			full.SKillName = "Recall"; full.Notes = null;
 			Assert.True(skills.Update(full));
@@ -202,6 +210,8 @@ namespace DataController.Tests
 			Assert.Equal(empty.ToString(), names.GetByPrimaryKey(empty.KNID).ToString());
 			Assert.Null(names.GetByPrimaryKey(empty.KNID).Notes);
 			Assert.Equal(new[] { "Algebra", "Numbers" }, names.GetAsArray("[KNName] IS NOT NULL", "[KNName]").Select(r => r.KNName));
+			Assert.Equal(new[] { "Numbers", "Algebra" }, names.GetAsArray("[KNName]", "[KNName] IS NOT NULL", "[KNName] DESC").Select(r => r.KNName));
+			Assert.Equal(new object[] { "n", "Numbers" }, names.GetAsDataTable("[Notes], [KNName]", "[KNName]='Numbers'", null).Rows[0].ItemArray);
 
 			full.KNName = "Arithmetic"; full.Notes = null;
 			Assert.True(names.Update(full));
@@ -244,6 +254,8 @@ namespace DataController.Tests
 			Assert.True(readEmpty.IsDataBuilDateNull);
 			Assert.Null(readEmpty.QBName);
 			Assert.Equal(new[] { "B3", "B1" }, infos.GetAsArray("[Subject]='Math'", "[QBID] DESC").Select(r => r.QBID));
+			Assert.Equal(new[] { "B1", "B3" }, infos.GetAsArray("[QBID]", "[Subject]='Math'", "[QBID]").Select(r => r.QBID));
+			Assert.Equal(new object[] { "Serif", "B1" }, infos.GetAsDataTable("[FontName], [QBID]", "[QBID]='B1'", null).Rows[0].ItemArray);
 
 			full.QBName = "Bank 2"; full.IsDataBuilDateNull = true; full.Charset = 4;
 			Assert.True(infos.Update(full));
@@ -285,6 +297,8 @@ namespace DataController.Tests
 			Assert.True(readEmpty.IsSTypeNull);
 			Assert.Null(readEmpty.SDefault);
 			Assert.Equal(new[] { "Font", "Color" }, options.GetAsArray("[sEditable]<>0", "[sVar] DESC").Select(r => r.SVar));
+			Assert.Equal(new[] { "Color", "Font" }, options.GetAsArray("[sVar]", "[sEditable]<>0", "[sVar]").Select(r => r.SVar));
+			Assert.Equal(new object[] { "Serif", "Font" }, options.GetAsDataTable("[sDefault], [sVar]", "[sVar]='Font'", null).Rows[0].ItemArray);
 
 			full.SDefault = "Sans"; full.IsSTypeNull = true;
 			Assert.True(options.Update(full));
@@ -325,6 +339,8 @@ namespace DataController.Tests
 			Assert.Equal(empty.ToString(), users.GetByPrimaryKey("U2").ToString());
 			Assert.Null(users.GetByPrimaryKey("U2").Password);
 			Assert.Equal(new[] { "U3", "U1" }, users.GetAsArray("[UserLevel]=1", "[UserID] DESC").Select(r => r.UserID));
+			Assert.Equal(new[] { "Ann", "Bob" }, users.GetAsArray("[UserName]", "[UserLevel]=1", "[UserID]").Select(r => r.UserName));
+			Assert.Equal(new object[] { "Ann", "U1" }, users.GetAsDataTable("[UserName], [UserID]", "[UserID]='U1'", null).Rows[0].ItemArray);
 
 			full.UserName = "Anne"; full.Password = null; full.EnablePassword = false;
 			Assert.True(users.Update(full));

@@ -33,6 +33,8 @@ namespace DataController.Tests
 			Assert.Equal(empty.ToString(), marks.GetByPrimaryKey(empty.QMarkID).ToString());
 			Assert.Null(marks.GetByPrimaryKey(empty.QMarkID).Author);
 			Assert.Equal(new byte[] { 9, 7 }, marks.GetAsArray("[Author] IS NOT NULL", "[QMark] DESC").Select(r => r.QMark));
+			Assert.Equal(new[] { "Ann", "Bob" }, marks.GetAsArray("[Author]", "[Author] IS NOT NULL", "[Author]").Select(r => r.Author));
+			Assert.Equal(new object[] { (byte)7, "Bob" }, marks.GetAsDataTable("[QMark], [Author]", "[QID]=2", null).Rows[0].ItemArray);
 
 			Assert.Equal(new byte[] { 9, 5 }, marks.GetByQID(1).Select(r => r.QMark));
 			Assert.Empty(marks.GetByQID(99));
@@ -77,6 +79,8 @@ namespace DataController.Tests
 			Assert.Equal(full.ToString(), responses.GetByPrimaryKey(1).ToString());
 			Assert.Equal(second.ToString(), responses.GetByPrimaryKey(2).ToString());
 			Assert.Equal(new[] { 2, 1 }, responses.GetAsArray("[NumberR]>0", "[QID] DESC").Select(r => r.QID));
+			Assert.Equal(new[] { 10, 4 }, responses.GetAsArray("[NumberR]", "[NumberR]>0", "[QID]").Select(r => r.NumberR));
+			Assert.Equal(new object[] { 6, 1 }, responses.GetAsDataTable("[NumberCR], [QID]", "[QID]=1", null).Rows[0].ItemArray);
 
 			Assert.Equal(full.ToString(), responses.GetByQID(1).Single().ToString());
 			Assert.Empty(responses.GetByQID(99));
@@ -125,6 +129,8 @@ namespace DataController.Tests
 			Assert.True(readEmpty.IsAverageMarkNull && readEmpty.IsRankOnePNull && readEmpty.IsRankTwoPNull
 				&& readEmpty.IsRankTreePNull && readEmpty.IsRankFourPNull && readEmpty.IsRankFivePNull);
 			Assert.Equal(new[] { 2, 1 }, summaries.GetAsArray("[QID]<3", "[QID] DESC").Select(r => r.QID));
+			Assert.Equal(new[] { 6.5f }, summaries.GetAsArray("[AverageMark]", "[QID]=1", null).Select(r => r.AverageMark));
+			Assert.Equal(new object[] { 0.15f, 1 }, summaries.GetAsDataTable("[RankFiveP], [QID]", "[QID]=1", null).Rows[0].ItemArray);
 
 			Assert.Equal(full.ToString(), summaries.GetByQID(1).Single().ToString());
 			Assert.Empty(summaries.GetByQID(99));
@@ -171,6 +177,8 @@ namespace DataController.Tests
 			Assert.Equal(full.ToString(), uses.GetByPrimaryKey(1).ToString());
 			Assert.Equal(second.ToString(), uses.GetByPrimaryKey(2).ToString());
 			Assert.Equal(new[] { 2, 1 }, uses.GetAsArray("[QID]<3", "[QID] DESC").Select(r => r.QID));
+			Assert.Equal(new[] { 3 }, uses.GetAsArray("[NumberUse]", "[QID]=1", null).Select(r => r.NumberUse));
+			Assert.Equal(new object[] { 3, 1 }, uses.GetAsDataTable("[NumberUse], [QID]", "[QID]=1", null).Rows[0].ItemArray);
 
 			Assert.Equal(full.ToString(), uses.GetByQID(1).Single().ToString());
 			Assert.Empty(uses.GetByQID(99));

@@ -37,6 +37,8 @@ namespace DataController.Tests
 			Assert.True(readEmpty.IsKNIDNull && readEmpty.IsIndexNull && readEmpty.IsNum_m_questionNull
 				&& readEmpty.IsNum_d_questionNull && readEmpty.IsNum_p_questionNull);
 			Assert.Equal(new[] { "Final", "Midterm" }, tests.GetAsArray("[KNID]=4", "[TSTName]").Select(r => r.TSTName));
+			Assert.Equal(new[] { "Midterm", "Final" }, tests.GetAsArray("[TSTName]", "[KNID]=4", "[TSTName] DESC").Select(r => r.TSTName));
+			Assert.Equal(new object[] { (short)30, "Midterm" }, tests.GetAsDataTable("[NumberOfItem], [TSTName]", "[GroupID]=1", null).Rows[0].ItemArray);
 
 			Assert.Equal(new[] { "Midterm", "Final" }, tests.GetByKNID(4).Select(r => r.TSTName));
 			Assert.Empty(tests.GetByKNID(99));
@@ -102,6 +104,8 @@ namespace DataController.Tests
 			Assert.Equal(empty.ToString(), readEmpty.ToString());
 			Assert.True(readEmpty.IsLevelNull && readEmpty.IsIndexNull && readEmpty.TSTGroupName == null);
 			Assert.Equal(new[] { "G2", "G1" }, groups.GetAsArray("[Level]=2", "[TSTGroupCode] DESC").Select(r => r.TSTGroupCode));
+			Assert.Equal(new[] { "G1", "G2" }, groups.GetAsArray("[TSTGroupCode]", "[Level]=2", "[TSTGroupCode]").Select(r => r.TSTGroupCode));
+			Assert.Equal(new object[] { (short)5, "Grade 1" }, groups.GetAsDataTable("[Index], [TSTGroupName]", "[TSTGroupCode]='G1'", null).Rows[0].ItemArray);
 
 			full.TSTGroupName = "First grade"; full.IsLevelNull = true; full.Index = 6;
 			Assert.True(groups.Update(full));
@@ -144,6 +148,8 @@ namespace DataController.Tests
 			Assert.True(readCrossed.IsDlevelNull && readCrossed.IsCCMIDNull);
 			Assert.Null(schemes.GetByPrimaryKey(2, 2));
 			Assert.Equal(new[] { 3, 2 }, schemes.GetAsArray("[TSTID]=1", "[STT] DESC").Select(r => r.STT));
+			Assert.Equal(new[] { 2, 3 }, schemes.GetAsArray("[STT]", "[TSTID]=1", "[STT]").Select(r => r.STT));
+			Assert.Equal(new object[] { 7, 2 }, schemes.GetAsDataTable("[CCMID], [STT]", "[TSTID]=1 AND [STT]=2", null).Rows[0].ItemArray);
 
 			Assert.Equal(new[] { 2, 3 }, schemes.GetByTSTID(1).Select(r => r.STT));
 			Assert.Empty(schemes.GetByTSTID(99));
@@ -194,6 +200,8 @@ namespace DataController.Tests
 			Assert.Equal(crossed.ToString(), links.GetByPrimaryKey(2, 1).ToString());
 			Assert.Null(links.GetByPrimaryKey(2, 2));
 			Assert.Equal(new[] { 0.75f, 0.25f }, links.GetAsArray("[TSTID]=1", "[Ratio] DESC").Select(r => r.Ratio));
+			Assert.Equal(new[] { 0.25f, 0.75f }, links.GetAsArray("[Ratio]", "[TSTID]=1", "[Ratio]").Select(r => r.Ratio));
+			Assert.Equal(new object[] { 0.5f, 2 }, links.GetAsDataTable("[Ratio], [TSTID]", "[TSTID]=2", null).Rows[0].ItemArray);
 
 			Assert.Equal(new[] { 0.25f, 0.75f }, links.GetByTSTID(1).Select(r => r.Ratio).OrderBy(r => r));
 			Assert.Empty(links.GetByTSTID(99));
@@ -254,6 +262,8 @@ namespace DataController.Tests
 			Assert.True(readEmpty.IsTSTIDNull);
 			Assert.Null(readEmpty.TestName);
 			Assert.Equal(new[] { "T3", "T1" }, tests.GetAsArray("[TestType]=1", "[TESTID] DESC").Select(r => r.TESTID));
+			Assert.Equal(new[] { "One", "Three" }, tests.GetAsArray("[TestName]", "[TestType]=1", "[TESTID]").Select(r => r.TestName));
+			Assert.Equal(new object[] { (short)20, "T1" }, tests.GetAsDataTable("[NumberOfItem], [TESTID]", "[TESTID]='T1'", null).Rows[0].ItemArray);
 
 			full.TestName = "Uno"; full.IsTSTIDNull = true; full.IssueDate = new DateTime(2026, 3, 5, 8, 0, 0);
 			Assert.True(tests.Update(full));
@@ -294,6 +304,8 @@ namespace DataController.Tests
 			Assert.Equal(other.ToString(), contents.GetByPrimaryKey("T2", 5).ToString());
 			Assert.Null(contents.GetByPrimaryKey("T2", 6));
 			Assert.Equal(new[] { 6, 5 }, contents.GetAsArray("[TESTID]='T1'", "[SttQ] DESC").Select(r => r.QID));
+			Assert.Equal(new[] { 5, 6 }, contents.GetAsArray("[QID]", "[TESTID]='T1'", "[QID]").Select(r => r.QID));
+			Assert.Equal(new object[] { (short)2, "T1" }, contents.GetAsDataTable("[SttQ], [TESTID]", "[QID]=6", null).Rows[0].ItemArray);
 
 			Assert.Equal(new[] { 5, 6 }, contents.GetByTESTID("T1").Select(r => r.QID));
 			Assert.Empty(contents.GetByTESTID("T9"));
