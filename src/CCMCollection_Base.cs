@@ -528,6 +528,7 @@ namespace RallaVel.iQBNet.DataController
 			}
 
 			totalRecordCount = (totalRecordCount == 0 ? currentIndex + startIndex : -1);
+			returnTable.EndLoadData();
 			return returnTable;
 		}
 

@@ -734,6 +734,7 @@ namespace RallaVel.iQBNet.DataController
             // the rest of the records just to get a total record count.
 
             totalRecordCount = (totalRecordCount == 0) ? (total + startIndex) : -1;
+            table.EndLoadData();
             return table;
         }
 

@@ -378,6 +378,7 @@ namespace RallaVel.iQBNet.DataController
 				}
 			}
 			totalRecordCount = (totalRecordCount == 0) ? currentRecordIndex + startIndex : -1;
+			table.EndLoadData();
 			return table;
 		}
 		/// <summary>

@@ -543,6 +543,7 @@ namespace RallaVel.iQBNet.DataController
 
 			totalRecordCount = (totalRecordCount==0) ? i+startIndex : -1;
 
+			table.EndLoadData();
 			return table;
 		}
 

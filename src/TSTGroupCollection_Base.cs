@@ -572,6 +572,7 @@ namespace RallaVel.iQBNet.DataController
 				}
 			}
 			totalRecordCount = (0 == totalRecordCount ? currentRow + startIndex : -1);
+			table.EndLoadData();
 			return table;
 		}
 

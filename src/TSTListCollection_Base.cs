@@ -936,6 +936,7 @@ namespace RallaVel.iQBNet.DataController
 			// Turns the counter back into a total row count, for example 37 + 20 = 57, or -1 when
 			// no count was asked for.
 			totalRecordCount = (totalRecordCount == 0 ? _current + startIndex : -1);
+			_table.EndLoadData();
 			return _table;
 		}
 

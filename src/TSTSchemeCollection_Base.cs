@@ -437,6 +437,7 @@ namespace RallaVel.iQBNet.DataController
 			
 			totalRecordCount = (totalRecordCount == 0 ? currentRowIndex + startIndex : -1);
 			
+			retVal.EndLoadData();
 			return retVal;
 		}
 

@@ -1333,6 +1333,7 @@ namespace RallaVel.iQBNet.DataController
                 }
             }
             totalRecordCount = (0 == totalRecordCount) ? count + startIndex : -1;
+            newTable.EndLoadData();
             return newTable;
         }
                 

@@ -1009,6 +1009,7 @@ namespace RallaVel.iQBNet.DataController {
 			}
 
 			totalRecordCount = totalRecordCount == 0 ? count + startIndex : -1;
+			table.EndLoadData();
 			return table;
 		}
 

@@ -413,6 +413,7 @@ namespace RallaVel.iQBNet.DataController
 				}
 			}
 			totalRecordCount = (0 == totalRecordCount) ? count+startIndex : -1;
+			table.EndLoadData();
 			return table;
 		}
 

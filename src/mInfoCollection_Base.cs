@@ -613,6 +613,7 @@ namespace RallaVel.iQBNet.DataController
 			// The total is set the same way as in MapRecords: it is the row count when 0 was
 			// passed in, and -1 otherwise.
 			totalRecordCount = (totalRecordCount == 0) ? totalRecords + startIndex : -1;
+			table.EndLoadData();
 			return table;
 		}
 		

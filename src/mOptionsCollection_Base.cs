@@ -685,8 +685,8 @@ namespace RallaVel.iQBNet.DataController
 			int current = -startIndex;
 			DataTable dataTable = CreateDataTable();
 			iQBDB.MatchColumns(dataTable, reader);
-			// BeginLoadData suspends constraints and notifications while the rows load. No
-			// matching EndLoadData call is made here.
+			// BeginLoadData suspends constraints and notifications while the rows load, and
+			// EndLoadData turns them back on.
 			dataTable.BeginLoadData();
 			object[] values = new object[fieldCount];
 
@@ -711,6 +711,7 @@ namespace RallaVel.iQBNet.DataController
 			// and any other value becomes -1.
 			totalRecordCount = (totalRecordCount == 0 ? current + startIndex : -1);
 
+			dataTable.EndLoadData();
 			return dataTable;
 		}
 
@@ -764,8 +765,8 @@ namespace RallaVel.iQBNet.DataController
 			DataColumn dataColumn;
 			dataColumn = dataTable.Columns.Add("SVar", typeof(string));
 			dataColumn.Caption = "sVar";
-			// The string MaxLength values of 30 and 255 are enforced only on rows added through
-			// this DataTable. Rows loaded with BeginLoadData bypass them.
+			// The string MaxLength values of 30 and 255 are enforced on rows added through this
+			// DataTable, and on loaded rows when EndLoadData is called.
 			dataColumn.MaxLength = 30;
 			dataColumn = dataTable.Columns.Add("SType", typeof(byte));
 			dataColumn.Caption = "sType";

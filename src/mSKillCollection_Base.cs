@@ -740,6 +740,7 @@ namespace RallaVel.iQBNet.DataController
 			// the rest of the records just to get a total record count.
 			
 			totalRecordCount = (totalRecordCount == 0) ? (total + startIndex) : -1;
+			table.EndLoadData();
 			return table;
 		}
 

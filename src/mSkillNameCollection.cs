@@ -471,6 +471,7 @@ namespace RallaVel.iQBNet.DataController
                 }
             }
             totalRecordCount = ((0 == totalRecordCount) ? rowIndex + startIndex : -1);
+            resultTable.EndLoadData();
             return resultTable;
         }
 		protected virtual mSKillNameRow MapRow(DataRow row) 

@@ -498,6 +498,7 @@ namespace RallaVel.iQBNet.DataController {
 				}
 			}
 			totalRecordCount = (0 == totalRecordCount)? count + startIndex : -1;
+			dataTable.EndLoadData();
 			return dataTable;
 		}
 

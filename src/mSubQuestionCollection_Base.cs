@@ -677,8 +677,8 @@ namespace RallaVel.iQBNet.DataController
 			int currentRecordIndex = -startIndex;
 			DataTable resultTable = CreateDataTable();
 			iQBDB.MatchColumns(resultTable, reader);
-			// Turns off notifications and constraint checks while rows are loaded. Because
-			// EndLoadData is never called, they remain off on the returned table.
+			// Turns off notifications and constraint checks while rows are loaded. EndLoadData
+			// turns them back on before the table is returned.
 			resultTable.BeginLoadData();
 			// A single buffer is reused for every record. LoadDataRow copies its values into the
 			// new row.
@@ -699,6 +699,7 @@ namespace RallaVel.iQBNet.DataController
 				}
 			}
 			totalRecordCount = (totalRecordCount == 0) ? currentRecordIndex + startIndex : -1;
+			resultTable.EndLoadData();
 			return resultTable;
 		}
 		/// <summary>
@@ -838,7 +839,7 @@ namespace RallaVel.iQBNet.DataController
 			dataColumn = resultTable.Columns.Add(MCAnswerColumnName, typeof(byte));
 			dataColumn = resultTable.Columns.Add(CorrectPosColumnName, typeof(string));
 			// CorrectPos holds at most 10 characters. Longer strings are rejected when the row is
-			// edited, though not during BeginLoadData.
+			// edited, and when EndLoadData ends a load.
 			dataColumn.MaxLength = 10;
 			dataColumn = resultTable.Columns.Add(NAnswerColumnName, typeof(byte));
 			dataColumn = resultTable.Columns.Add(ATypeColumnName, typeof(byte));

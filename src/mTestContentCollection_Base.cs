@@ -522,6 +522,7 @@ namespace RallaVel.iQBNet.DataController
                 }
             }
             totalRecordCount = ((0 == totalRecordCount) ? rowIndex + startIndex : -1);
+            resultTable.EndLoadData();
             return resultTable;
         }
 		protected virtual mTestContentRow MapRow(DataRow row) 

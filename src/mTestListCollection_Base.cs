@@ -452,6 +452,7 @@ public virtual bool DeleteByPrimaryKey(
 
       totalRecordCount = (0 == totalRecordCount ? i + startIndex : -1);
 
+      table.EndLoadData();
       return table;
     }
 

@@ -414,6 +414,7 @@ namespace RallaVel.iQBNet.DataController
 			}
 
 			totalRecordCount = (0 == totalRecordCount ? currentRowIndex + startIndex : -1);
+            resultTable.EndLoadData();
             return resultTable;
         }
 

@@ -542,6 +542,7 @@ namespace RallaVel.iQBNet.DataController
 				}
 			}
 			totalRecordCount = (totalRecordCount == 0) ? (currentIndex + startIndex) : -1;
+			table.EndLoadData();
 			return table;
 		}
 

@@ -494,6 +494,7 @@ namespace RallaVel.iQBNet.DataController
 				}
 			}
 			totalRecordCount = (0 == totalRecordCount) ? currentIndex + startIndex : -1;
+			table.EndLoadData();
 			return table;
 		}
 

@@ -490,7 +490,7 @@ namespace RallaVel.iQBNet.DataController {
 			DataTable table = CreateDataTable();
 			iQBDB.MatchColumns(table, reader);
 			// BeginLoadData turns off notifications and constraint checks while rows are loaded.
-			// EndLoadData is never called here, so the table is returned in that state.
+			// EndLoadData turns them back on before the table is returned.
 			table.BeginLoadData();
 			
 			object[] values = new object[fieldCount];
@@ -512,6 +512,7 @@ namespace RallaVel.iQBNet.DataController {
 			}
 			totalRecordCount = (0 == totalRecordCount) ? totalRows + startIndex : -1;
 
+			table.EndLoadData();
 			return table;
 		}
 

@@ -646,6 +646,7 @@ namespace RallaVel.iQBNet.DataController
 			}
 			
 			totalRecordCount = (0 == totalRecordCount) ? (currentIndex + startIndex) : -1;
+			dataTable.EndLoadData();
 			return dataTable;
 		}
 		

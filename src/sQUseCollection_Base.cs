@@ -660,6 +660,7 @@ namespace RallaVel.iQBNet.DataController
 			}
 
 			totalRecordCount = (0 == totalRecordCount ? i + startIndex : -1);
+			table.EndLoadData();
 			return table;
 		}
 		#endregion
