@@ -1,0 +1,16 @@
+using System;
+
+namespace RallaVel.iQBNet.DataController
+{
+    /// Summary description for TempQuestionRow.
+    /// Object that contains a single row of TEMP_QUESTION from the database.
+    /// Methods for loading this object are located in the TEMP_QUESTION_Factory class.
+    [Serializable]
+    public class TempQuestionRow : TempQuestionRow_Base
+    {
+        [System.Diagnostics.DebuggerNonUserCode]
+        public TempQuestionRow() : base()
+        {
+        }
+    }
+}
