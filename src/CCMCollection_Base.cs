@@ -426,17 +426,17 @@ namespace RallaVel.iQBNet.DataController
 			if(length < 0)
 				throw new ArgumentOutOfRangeException("length", length, "Length cannot be less than zero.");
 
-			int countCCMID = iQBDB.FindOrdinal(reader, CCMIDColumnName);
-			int countIDType = iQBDB.FindOrdinal(reader, IDTypeColumnName);
-			int countHLevel = iQBDB.FindOrdinal(reader, HLevelColumnName);
-			int countIDCode = iQBDB.FindOrdinal(reader, IDCodeColumnName);
-			int countPrevCode = iQBDB.FindOrdinal(reader, PrevCodeColumnName);
-			int countIndex = iQBDB.FindOrdinal(reader, IndexColumnName);
-			int countIDName = iQBDB.FindOrdinal(reader, IDNameColumnName);
-			int countScope_1 = iQBDB.FindOrdinal(reader, Scope_1ColumnName);
-			int countScope_2 = iQBDB.FindOrdinal(reader, Scope_2ColumnName);
-			int countScope_3 = iQBDB.FindOrdinal(reader, Scope_3ColumnName);
-			int countNotes = iQBDB.FindOrdinal(reader, NotesColumnName);
+			int indexOfCCMID = iQBDB.FindOrdinal(reader, CCMIDColumnName);
+			int indexOfIDType = iQBDB.FindOrdinal(reader, IDTypeColumnName);
+			int indexOfHLevel = iQBDB.FindOrdinal(reader, HLevelColumnName);
+			int indexOfIDCode = iQBDB.FindOrdinal(reader, IDCodeColumnName);
+			int indexOfPrevCode = iQBDB.FindOrdinal(reader, PrevCodeColumnName);
+			int indexOfIndex = iQBDB.FindOrdinal(reader, IndexColumnName);
+			int indexOfIDName = iQBDB.FindOrdinal(reader, IDNameColumnName);
+			int indexOfScope_1 = iQBDB.FindOrdinal(reader, Scope_1ColumnName);
+			int indexOfScope_2 = iQBDB.FindOrdinal(reader, Scope_2ColumnName);
+			int indexOfScope_3 = iQBDB.FindOrdinal(reader, Scope_3ColumnName);
+			int indexOfNotes = iQBDB.FindOrdinal(reader, NotesColumnName);
 			
 
 
@@ -452,22 +452,22 @@ namespace RallaVel.iQBNet.DataController
 					CCMRow record = new CCMRow();
 					records.Add(record);
 				
-					if (0 <= countCCMID) record.CCMID = Convert.ToInt32(reader.GetValue(countCCMID));
-					if (0 <= countIDType) record.IDType = Convert.ToByte(reader.GetValue(countIDType));
-					if (0 <= countHLevel) record.HLevel = Convert.ToByte(reader.GetValue(countHLevel));
-					if(0 <= countIDCode && !reader.IsDBNull(countIDCode))
-						record.IDCode = Convert.ToString(reader.GetValue(countIDCode));
-					if(0 <= countPrevCode && !reader.IsDBNull(countPrevCode))
-						record.PrevCode = Convert.ToString(reader.GetValue(countPrevCode));
-					if(0 <= countIndex && !reader.IsDBNull(countIndex))
-						record.Index = Convert.ToInt32(reader.GetValue(countIndex));
-					if(0 <= countIDName && !reader.IsDBNull(countIDName))
-						record.IDName = Convert.ToString(reader.GetValue(countIDName));
-					if (0 <= countScope_1) record.Scope_1 = Convert.ToInt16(reader.GetValue(countScope_1));
-					if (0 <= countScope_2) record.Scope_2 = Convert.ToInt16(reader.GetValue(countScope_2));
-					if (0 <= countScope_3) record.Scope_3 = Convert.ToInt16(reader.GetValue(countScope_3));
-					if(0 <= countNotes && !reader.IsDBNull(countNotes))
-						record.Notes = Convert.ToString(reader.GetValue(countNotes));
+					if (0 <= indexOfCCMID) record.CCMID = Convert.ToInt32(reader.GetValue(indexOfCCMID));
+					if (0 <= indexOfIDType) record.IDType = Convert.ToByte(reader.GetValue(indexOfIDType));
+					if (0 <= indexOfHLevel) record.HLevel = Convert.ToByte(reader.GetValue(indexOfHLevel));
+					if(0 <= indexOfIDCode && !reader.IsDBNull(indexOfIDCode))
+						record.IDCode = Convert.ToString(reader.GetValue(indexOfIDCode));
+					if(0 <= indexOfPrevCode && !reader.IsDBNull(indexOfPrevCode))
+						record.PrevCode = Convert.ToString(reader.GetValue(indexOfPrevCode));
+					if(0 <= indexOfIndex && !reader.IsDBNull(indexOfIndex))
+						record.Index = Convert.ToInt32(reader.GetValue(indexOfIndex));
+					if(0 <= indexOfIDName && !reader.IsDBNull(indexOfIDName))
+						record.IDName = Convert.ToString(reader.GetValue(indexOfIDName));
+					if (0 <= indexOfScope_1) record.Scope_1 = Convert.ToInt16(reader.GetValue(indexOfScope_1));
+					if (0 <= indexOfScope_2) record.Scope_2 = Convert.ToInt16(reader.GetValue(indexOfScope_2));
+					if (0 <= indexOfScope_3) record.Scope_3 = Convert.ToInt16(reader.GetValue(indexOfScope_3));
+					if(0 <= indexOfNotes && !reader.IsDBNull(indexOfNotes))
+						record.Notes = Convert.ToString(reader.GetValue(indexOfNotes));
 
 					if(currentIndex == length && 0 != totalRecordCount)
 					{

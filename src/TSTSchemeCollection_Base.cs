@@ -356,13 +356,13 @@ namespace RallaVel.iQBNet.DataController
 			int currentRowIndex = -startIndex;
 			
 			#region 欄位名稱變數宣告區
-			int orTSTID = iQBDB.FindOrdinal(reader, TSTIDColumnName);
-			int orSTT = iQBDB.FindOrdinal(reader, STTColumnName);
-			int orContentType = iQBDB.FindOrdinal(reader, ContentTypeColumnName);
-			int orQType = iQBDB.FindOrdinal(reader, QTypeColumnName);
-			int orType = iQBDB.FindOrdinal(reader, TypeColumnName);
-			int orDlevel = iQBDB.FindOrdinal(reader, DlevelColumnName);
-			int orCCMID = iQBDB.FindOrdinal(reader, CCMIDColumnName);
+			int indexOfTSTID = iQBDB.FindOrdinal(reader, TSTIDColumnName);
+			int indexOfSTT = iQBDB.FindOrdinal(reader, STTColumnName);
+			int indexOfContentType = iQBDB.FindOrdinal(reader, ContentTypeColumnName);
+			int indexOfQType = iQBDB.FindOrdinal(reader, QTypeColumnName);
+			int indexOfType = iQBDB.FindOrdinal(reader, TypeColumnName);
+			int indexOfDlevel = iQBDB.FindOrdinal(reader, DlevelColumnName);
+			int indexOfCCMID = iQBDB.FindOrdinal(reader, CCMIDColumnName);
 			#endregion
 			
 			ArrayList retVal = new ArrayList();
@@ -376,15 +376,15 @@ namespace RallaVel.iQBNet.DataController
 					TSTSchemeRow newRow = new TSTSchemeRow();
 					retVal.Add(newRow);
 					
-					if (0 <= orTSTID) newRow.TSTID = Convert.ToInt32( reader.GetValue(orTSTID) );
-					if (0 <= orSTT) newRow.STT = Convert.ToInt32( reader.GetValue(orSTT) );
-					if (0 <= orContentType) newRow.ContentType = Convert.ToByte( reader.GetValue(orContentType) );
-					if (0 <= orQType) newRow.QType = Convert.ToByte( reader.GetValue(orQType) );
-					if (0 <= orType) newRow.Type = Convert.ToByte( reader.GetValue(orType) );
+					if (0 <= indexOfTSTID) newRow.TSTID = Convert.ToInt32( reader.GetValue(indexOfTSTID) );
+					if (0 <= indexOfSTT) newRow.STT = Convert.ToInt32( reader.GetValue(indexOfSTT) );
+					if (0 <= indexOfContentType) newRow.ContentType = Convert.ToByte( reader.GetValue(indexOfContentType) );
+					if (0 <= indexOfQType) newRow.QType = Convert.ToByte( reader.GetValue(indexOfQType) );
+					if (0 <= indexOfType) newRow.Type = Convert.ToByte( reader.GetValue(indexOfType) );
 					
-					if(0 <= orDlevel && !reader.IsDBNull(orDlevel)) newRow.Dlevel = Convert.ToByte( reader.GetValue(orDlevel) );
+					if(0 <= indexOfDlevel && !reader.IsDBNull(indexOfDlevel)) newRow.Dlevel = Convert.ToByte( reader.GetValue(indexOfDlevel) );
 					
-					if(0 <= orCCMID && !reader.IsDBNull(orCCMID)) newRow.CCMID = Convert.ToInt32( reader.GetValue(orCCMID) );
+					if(0 <= indexOfCCMID && !reader.IsDBNull(indexOfCCMID)) newRow.CCMID = Convert.ToInt32( reader.GetValue(indexOfCCMID) );
 					
 										
 					if(currentRowIndex == length && 0 != totalRecordCount) {
