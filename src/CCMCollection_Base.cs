@@ -198,21 +198,21 @@ namespace RallaVel.iQBNet.DataController
 			try
 			{
 				string TempSQL;
-				DataTable _DataTable;
+				DataTable dataTable;
 				int result;
 				TempSQL="SELECT Max("+_stringID+") AS MaxID FROM [CCM]";
-				_DataTable = GetAsDataTable(TempSQL);
+				dataTable = GetAsDataTable(TempSQL);
 				result = 0 ;
 
-				if(_DataTable.Rows.Count >= 1 && _DataTable.Rows[0]["MaxID"] != DBNull.Value)
+				if(dataTable.Rows.Count >= 1 && dataTable.Rows[0]["MaxID"] != DBNull.Value)
 				{
-					result = Convert.ToInt32(_DataTable.Rows[0]["MaxID"]);
+					result = Convert.ToInt32(dataTable.Rows[0]["MaxID"]);
 				}
 				return result;
 			}
-			catch(Exception Result)
+			catch(Exception ex)
 			{
-				throw new Exception("ERR:"+Result.Message);
+				throw new Exception("ERR:"+ex.Message);
 			}
 		}
 

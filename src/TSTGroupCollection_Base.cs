@@ -254,12 +254,12 @@ namespace RallaVel.iQBNet.DataController
 			{
 				string sql="SELECT Max(" + _stringID+ ") AS MaxID FROM [TSTGroup]";
 				DataTable dt = GetAsDataTable(sql);
-				int _id=0;
+				int id=0;
 				if (dt.Rows.Count >=1 && dt.Rows[0]["MaxID"] != DBNull.Value)
 				{
-					 _id =Convert.ToInt32(dt.Rows[0]["MaxID"]);
+					 id =Convert.ToInt32(dt.Rows[0]["MaxID"]);
 				}
-				return _id;
+				return id;
 			}
 			catch (Exception Err) 
 			{

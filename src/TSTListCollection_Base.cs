@@ -340,14 +340,14 @@ namespace RallaVel.iQBNet.DataController
             try
             {
                 int maxValue;
-                string fld = "SELECT Max(" + _stringID + ") AS MaxID FROM [TSTList]";
-                DataTable ldt = GetAsDataTable(fld);
+                string sql = "SELECT Max(" + _stringID + ") AS MaxID FROM [TSTList]";
+                DataTable dt = GetAsDataTable(sql);
                 // Stays 0 when the query returns no rows or a NULL maximum.
                 maxValue = 0;
-                if (ldt.Rows.Count >= 1 && ldt.Rows[0]["MaxID"] != DBNull.Value)
+                if (dt.Rows.Count >= 1 && dt.Rows[0]["MaxID"] != DBNull.Value)
                 {
                     // Reads the value through the MaxID alias given in the SQL above.
-                    maxValue = Convert.ToInt32(ldt.Rows[0]["MaxID"]);
+                    maxValue = Convert.ToInt32(dt.Rows[0]["MaxID"]);
                 }
                 return maxValue;
             }
@@ -808,60 +808,60 @@ namespace RallaVel.iQBNet.DataController
 				recordCount++;
 				if (recordCount > 0 && recordCount <= length)
 				{
-					TSTListRow _newobj = new TSTListRow ();
-					recordList.Add(_newobj);
+					TSTListRow record = new TSTListRow ();
+					recordList.Add(record);
 					// Columns read without an IsDBNull check are treated as never null. A null in
 					// one of them makes the Convert call throw. These are the same columns that
 					// CreateDataTable marks AllowDBNull = false.
-					if (0 <= tstidColumnIndex) _newobj.TSTID = Convert.ToInt32(reader.GetValue(tstidColumnIndex));
+					if (0 <= tstidColumnIndex) record.TSTID = Convert.ToInt32(reader.GetValue(tstidColumnIndex));
 					// Nullable text and number columns are only assigned when a value is present,
 					// so otherwise the property keeps its default.
-					if (0 <= tstNameColumnIndex && !reader.IsDBNull(tstNameColumnIndex)) _newobj.TSTName = Convert.ToString(reader.GetValue(tstNameColumnIndex));
-					if (0 <= tstCodeColumnIndex && !reader.IsDBNull(tstCodeColumnIndex)) _newobj.TSTCode = Convert.ToString(reader.GetValue(tstCodeColumnIndex));
+					if (0 <= tstNameColumnIndex && !reader.IsDBNull(tstNameColumnIndex)) record.TSTName = Convert.ToString(reader.GetValue(tstNameColumnIndex));
+					if (0 <= tstCodeColumnIndex && !reader.IsDBNull(tstCodeColumnIndex)) record.TSTCode = Convert.ToString(reader.GetValue(tstCodeColumnIndex));
 					// Each value is narrowed to the property's type. A stored value outside that
 					// type's range, such as a byte column holding 300, makes Convert throw
 					// OverflowException.
-					if (0 <= tstTypeColumnIndex) _newobj.TSTType = Convert.ToByte(reader.GetValue(tstTypeColumnIndex));
-					if (0 <= groupIDColumnIndex) _newobj.GroupID = Convert.ToInt32(reader.GetValue(groupIDColumnIndex));
-					if (0 <= tVersionColumnIndex && !reader.IsDBNull(tVersionColumnIndex)) _newobj.TVersion = Convert.ToString(reader.GetValue(tVersionColumnIndex));
-					if (0 <= qVersionColumnIndex && !reader.IsDBNull(qVersionColumnIndex)) _newobj.QVersion = Convert.ToString(reader.GetValue(qVersionColumnIndex));
-					if (0 <= objectiveColumnIndex && !reader.IsDBNull(objectiveColumnIndex)) _newobj.Objective = Convert.ToString(reader.GetValue(objectiveColumnIndex));
-					if (0 <= descriptionColumnIndex && !reader.IsDBNull(descriptionColumnIndex)) _newobj.Description = Convert.ToString(reader.GetValue(descriptionColumnIndex));
-					if (0 <= headerTextColumnIndex && !reader.IsDBNull(headerTextColumnIndex)) _newobj.HeaderText = Convert.ToString(reader.GetValue(headerTextColumnIndex));
-					if (0 <= footerTextColumnIndex && !reader.IsDBNull(footerTextColumnIndex)) _newobj.FooterText = Convert.ToString(reader.GetValue(footerTextColumnIndex));
-					if (0 <= schoolNameColumnIndex && !reader.IsDBNull(schoolNameColumnIndex)) _newobj.SchoolName = Convert.ToString(reader.GetValue(schoolNameColumnIndex));
-					if (0 <= testTypeColumnIndex) _newobj.TestType = Convert.ToByte(reader.GetValue(testTypeColumnIndex));
-					if (0 <= numberOfItemColumnIndex) _newobj.NumberOfItem = Convert.ToInt16(reader.GetValue(numberOfItemColumnIndex));
-					if (0 <= numberOfTheoryColumnIndex) _newobj.NumberOfTheory = Convert.ToInt16(reader.GetValue(numberOfTheoryColumnIndex));
-					if (0 <= simpleNumberColumnIndex) _newobj.SimpleNumber = Convert.ToInt16(reader.GetValue(simpleNumberColumnIndex));
-					if (0 <= complexNumberColumnIndex) _newobj.ComplexNumber = Convert.ToInt16(reader.GetValue(complexNumberColumnIndex));
-					if (0 <= mCPercentColumnIndex) _newobj.MCPercent = Convert.ToByte(reader.GetValue(mCPercentColumnIndex));
-					if (0 <= mCNumberColumnIndex) _newobj.MCNumber = Convert.ToInt16(reader.GetValue(mCNumberColumnIndex));
-					if (0 <= kNIDColumnIndex && !reader.IsDBNull(kNIDColumnIndex)) _newobj.KNID = Convert.ToInt32(reader.GetValue(kNIDColumnIndex));
-					if (0 <= difficultyColumnIndex) _newobj.Difficulty = Convert.ToByte(reader.GetValue(difficultyColumnIndex));
-					if (0 <= gradeMaxColumnIndex) _newobj.GradeMax = Convert.ToInt16(reader.GetValue(gradeMaxColumnIndex));
-					if (0 <= durationColumnIndex) _newobj.Duration = Convert.ToInt16(reader.GetValue(durationColumnIndex));
-					if (0 <= equalGradingColumnIndex) _newobj.EqualGrading = Convert.ToBoolean(reader.GetValue(equalGradingColumnIndex));
-					if (0 <= gradeMethodColumnIndex) _newobj.GradeMethod = Convert.ToByte(reader.GetValue(gradeMethodColumnIndex));
-					if (0 <= enablePasswordColumnIndex) _newobj.EnablePassword = Convert.ToBoolean(reader.GetValue(enablePasswordColumnIndex));
-					if (0 <= wPasswordColumnIndex && !reader.IsDBNull(wPasswordColumnIndex)) _newobj.WPassword = Convert.ToString(reader.GetValue(wPasswordColumnIndex));
-					if (0 <= xPasswordColumnIndex && !reader.IsDBNull(xPasswordColumnIndex)) _newobj.XPassword = Convert.ToString(reader.GetValue(xPasswordColumnIndex));
-					if (0 <= testFormPrintColumnIndex) _newobj.TestFormPrint = Convert.ToByte(reader.GetValue(testFormPrintColumnIndex));
-					if (0 <= systemHeadingColumnIndex) _newobj.SystemHeading = Convert.ToBoolean(reader.GetValue(systemHeadingColumnIndex));
-					if (0 <= enableLogColumnIndex) _newobj.EnableLog = Convert.ToBoolean(reader.GetValue(enableLogColumnIndex));
-					if (0 <= nonBreakColumnIndex) _newobj.NonBreak = Convert.ToBoolean(reader.GetValue(nonBreakColumnIndex));
-					if (0 <= logFileNameColumnIndex && !reader.IsDBNull(logFileNameColumnIndex)) _newobj.LogFileName = Convert.ToString(reader.GetValue(logFileNameColumnIndex));
-					if (0 <= teacherNameColumnIndex && !reader.IsDBNull(teacherNameColumnIndex)) _newobj.TeacherName = Convert.ToString(reader.GetValue(teacherNameColumnIndex));
-					if (0 <= gradePrintColumnIndex) _newobj.GradePrint = Convert.ToBoolean(reader.GetValue(gradePrintColumnIndex));
-					if (0 <= notesPrintColumnIndex) _newobj.NotesPrint = Convert.ToBoolean(reader.GetValue(notesPrintColumnIndex));
-					if (0 <= teacherPrintColumnIndex) _newobj.TeacherPrint = Convert.ToBoolean(reader.GetValue(teacherPrintColumnIndex));
-					if (0 <= headerPrintColumnIndex) _newobj.HeaderPrint = Convert.ToBoolean(reader.GetValue(headerPrintColumnIndex));
-					if (0 <= footerPrintColumnIndex) _newobj.FooterPrint = Convert.ToBoolean(reader.GetValue(footerPrintColumnIndex));
-					if (0 <= schoolNamePrintColumnIndex) _newobj.SchoolNamePrint = Convert.ToBoolean(reader.GetValue(schoolNamePrintColumnIndex));
-					if (0 <= indexColumnIndex && !reader.IsDBNull(indexColumnIndex)) _newobj.Index = Convert.ToInt16(reader.GetValue(indexColumnIndex));
-					if (0 <= num_m_questionColumnIndex && !reader.IsDBNull(num_m_questionColumnIndex)) _newobj.Num_m_question = Convert.ToInt16(reader.GetValue(num_m_questionColumnIndex));
-					if (0 <= num_d_questionColumnIndex && !reader.IsDBNull(num_d_questionColumnIndex)) _newobj.Num_d_question = Convert.ToInt16(reader.GetValue(num_d_questionColumnIndex));
-					if (0 <= num_p_questionColumnIndex && !reader.IsDBNull(num_p_questionColumnIndex)) _newobj.Num_p_question = Convert.ToInt16(reader.GetValue(num_p_questionColumnIndex));
+					if (0 <= tstTypeColumnIndex) record.TSTType = Convert.ToByte(reader.GetValue(tstTypeColumnIndex));
+					if (0 <= groupIDColumnIndex) record.GroupID = Convert.ToInt32(reader.GetValue(groupIDColumnIndex));
+					if (0 <= tVersionColumnIndex && !reader.IsDBNull(tVersionColumnIndex)) record.TVersion = Convert.ToString(reader.GetValue(tVersionColumnIndex));
+					if (0 <= qVersionColumnIndex && !reader.IsDBNull(qVersionColumnIndex)) record.QVersion = Convert.ToString(reader.GetValue(qVersionColumnIndex));
+					if (0 <= objectiveColumnIndex && !reader.IsDBNull(objectiveColumnIndex)) record.Objective = Convert.ToString(reader.GetValue(objectiveColumnIndex));
+					if (0 <= descriptionColumnIndex && !reader.IsDBNull(descriptionColumnIndex)) record.Description = Convert.ToString(reader.GetValue(descriptionColumnIndex));
+					if (0 <= headerTextColumnIndex && !reader.IsDBNull(headerTextColumnIndex)) record.HeaderText = Convert.ToString(reader.GetValue(headerTextColumnIndex));
+					if (0 <= footerTextColumnIndex && !reader.IsDBNull(footerTextColumnIndex)) record.FooterText = Convert.ToString(reader.GetValue(footerTextColumnIndex));
+					if (0 <= schoolNameColumnIndex && !reader.IsDBNull(schoolNameColumnIndex)) record.SchoolName = Convert.ToString(reader.GetValue(schoolNameColumnIndex));
+					if (0 <= testTypeColumnIndex) record.TestType = Convert.ToByte(reader.GetValue(testTypeColumnIndex));
+					if (0 <= numberOfItemColumnIndex) record.NumberOfItem = Convert.ToInt16(reader.GetValue(numberOfItemColumnIndex));
+					if (0 <= numberOfTheoryColumnIndex) record.NumberOfTheory = Convert.ToInt16(reader.GetValue(numberOfTheoryColumnIndex));
+					if (0 <= simpleNumberColumnIndex) record.SimpleNumber = Convert.ToInt16(reader.GetValue(simpleNumberColumnIndex));
+					if (0 <= complexNumberColumnIndex) record.ComplexNumber = Convert.ToInt16(reader.GetValue(complexNumberColumnIndex));
+					if (0 <= mCPercentColumnIndex) record.MCPercent = Convert.ToByte(reader.GetValue(mCPercentColumnIndex));
+					if (0 <= mCNumberColumnIndex) record.MCNumber = Convert.ToInt16(reader.GetValue(mCNumberColumnIndex));
+					if (0 <= kNIDColumnIndex && !reader.IsDBNull(kNIDColumnIndex)) record.KNID = Convert.ToInt32(reader.GetValue(kNIDColumnIndex));
+					if (0 <= difficultyColumnIndex) record.Difficulty = Convert.ToByte(reader.GetValue(difficultyColumnIndex));
+					if (0 <= gradeMaxColumnIndex) record.GradeMax = Convert.ToInt16(reader.GetValue(gradeMaxColumnIndex));
+					if (0 <= durationColumnIndex) record.Duration = Convert.ToInt16(reader.GetValue(durationColumnIndex));
+					if (0 <= equalGradingColumnIndex) record.EqualGrading = Convert.ToBoolean(reader.GetValue(equalGradingColumnIndex));
+					if (0 <= gradeMethodColumnIndex) record.GradeMethod = Convert.ToByte(reader.GetValue(gradeMethodColumnIndex));
+					if (0 <= enablePasswordColumnIndex) record.EnablePassword = Convert.ToBoolean(reader.GetValue(enablePasswordColumnIndex));
+					if (0 <= wPasswordColumnIndex && !reader.IsDBNull(wPasswordColumnIndex)) record.WPassword = Convert.ToString(reader.GetValue(wPasswordColumnIndex));
+					if (0 <= xPasswordColumnIndex && !reader.IsDBNull(xPasswordColumnIndex)) record.XPassword = Convert.ToString(reader.GetValue(xPasswordColumnIndex));
+					if (0 <= testFormPrintColumnIndex) record.TestFormPrint = Convert.ToByte(reader.GetValue(testFormPrintColumnIndex));
+					if (0 <= systemHeadingColumnIndex) record.SystemHeading = Convert.ToBoolean(reader.GetValue(systemHeadingColumnIndex));
+					if (0 <= enableLogColumnIndex) record.EnableLog = Convert.ToBoolean(reader.GetValue(enableLogColumnIndex));
+					if (0 <= nonBreakColumnIndex) record.NonBreak = Convert.ToBoolean(reader.GetValue(nonBreakColumnIndex));
+					if (0 <= logFileNameColumnIndex && !reader.IsDBNull(logFileNameColumnIndex)) record.LogFileName = Convert.ToString(reader.GetValue(logFileNameColumnIndex));
+					if (0 <= teacherNameColumnIndex && !reader.IsDBNull(teacherNameColumnIndex)) record.TeacherName = Convert.ToString(reader.GetValue(teacherNameColumnIndex));
+					if (0 <= gradePrintColumnIndex) record.GradePrint = Convert.ToBoolean(reader.GetValue(gradePrintColumnIndex));
+					if (0 <= notesPrintColumnIndex) record.NotesPrint = Convert.ToBoolean(reader.GetValue(notesPrintColumnIndex));
+					if (0 <= teacherPrintColumnIndex) record.TeacherPrint = Convert.ToBoolean(reader.GetValue(teacherPrintColumnIndex));
+					if (0 <= headerPrintColumnIndex) record.HeaderPrint = Convert.ToBoolean(reader.GetValue(headerPrintColumnIndex));
+					if (0 <= footerPrintColumnIndex) record.FooterPrint = Convert.ToBoolean(reader.GetValue(footerPrintColumnIndex));
+					if (0 <= schoolNamePrintColumnIndex) record.SchoolNamePrint = Convert.ToBoolean(reader.GetValue(schoolNamePrintColumnIndex));
+					if (0 <= indexColumnIndex && !reader.IsDBNull(indexColumnIndex)) record.Index = Convert.ToInt16(reader.GetValue(indexColumnIndex));
+					if (0 <= num_m_questionColumnIndex && !reader.IsDBNull(num_m_questionColumnIndex)) record.Num_m_question = Convert.ToInt16(reader.GetValue(num_m_questionColumnIndex));
+					if (0 <= num_d_questionColumnIndex && !reader.IsDBNull(num_d_questionColumnIndex)) record.Num_d_question = Convert.ToInt16(reader.GetValue(num_d_questionColumnIndex));
+					if (0 <= num_p_questionColumnIndex && !reader.IsDBNull(num_p_questionColumnIndex)) record.Num_p_question = Convert.ToInt16(reader.GetValue(num_p_questionColumnIndex));
 					// Stops early only when the caller did not ask for a count. Otherwise the loop
 					// keeps reading, increments the counter without keeping rows, and so counts
 					// every remaining row.
@@ -906,27 +906,27 @@ namespace RallaVel.iQBNet.DataController
 			// The same range rules as MapRecords apply.
 			if (startIndex < 0) throw new ArgumentOutOfRangeException("startIndex", startIndex, "StartIndex cannot be less than zero.");
 			if (length < 0) throw new ArgumentOutOfRangeException("length", length, "Length cannot be less than zero.");
-			int _fieldCount = reader.FieldCount;
-			int _current = -startIndex;
-			DataTable _table = this.CreateDataTable();
-			iQBDB.MatchColumns(_table, reader);
+			int fieldCount = reader.FieldCount;
+			int current = -startIndex;
+			DataTable returnTable = this.CreateDataTable();
+			iQBDB.MatchColumns(returnTable, reader);
 			// Loading mode is started here before rows are added.
-			_table.BeginLoadData();
+			returnTable.BeginLoadData();
 			// One buffer is reused for every row, because LoadDataRow copies the values into the
 			// new row.
-			object[] _values = new object[_fieldCount];
+			object[] rowValues = new object[fieldCount];
 			while (reader.Read())
 			{
-				_current++;
-				if (_current > 0 && _current <= length)
+				current++;
+				if (current > 0 && current <= length)
 				{
-					reader.GetValues(_values);
+					reader.GetValues(rowValues);
 					// Passing true accepts each loaded row, so the table comes back with every row
 					// Unchanged. Update(DataTable) then only acts on edits made after loading.
-					_table.LoadDataRow(_values, true);
+					returnTable.LoadDataRow(rowValues, true);
 					// Same early stop and counting rule as MapRecords: a caller passing 0 gets the
 					// full row count back in totalRecordCount.
-					if (_current == length && 0 != totalRecordCount)
+					if (current == length && 0 != totalRecordCount)
 					{
 						break;
 					}
@@ -935,9 +935,9 @@ namespace RallaVel.iQBNet.DataController
 
 			// Turns the counter back into a total row count, for example 37 + 20 = 57, or -1 when
 			// no count was asked for.
-			totalRecordCount = (totalRecordCount == 0 ? _current + startIndex : -1);
-			_table.EndLoadData();
-			return _table;
+			totalRecordCount = (totalRecordCount == 0 ? current + startIndex : -1);
+			returnTable.EndLoadData();
+			return returnTable;
 		}
 
 		/// <summary>

@@ -118,24 +118,24 @@ namespace RallaVel.iQBNet.DataController
 		//取得資料表欄位最大ID
 		public virtual int GetMaxID(string _stringID)
 		{
-			int mid;
+			int maxID;
 			try
 			{
 				string strSql = "SELECT Max(" + _stringID + ") AS MaxID FROM [TSTScheme]";
                 System.Data.DataTable dt = this.GetAsDataTable(strSql);
                 if (0 < dt.Rows.Count && dt.Rows[0]["MaxID"] != DBNull.Value)
                 {
-                    mid = Convert.ToInt32(dt.Rows[0]["MaxID"]);
+                    maxID = Convert.ToInt32(dt.Rows[0]["MaxID"]);
                 }
                 else {
-                    mid = 0;
+                    maxID = 0;
                 }
 			}
 			catch(Exception e)
 			{
 				throw new Exception("ERR:" + e.Message);
 			}
-			return mid;
+			return maxID;
 		}
 
 		public virtual DataTable GetAsDataTable(string whereSql, string orderBySql, int startIndex, int length, ref int totalRecordCount)

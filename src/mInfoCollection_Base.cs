@@ -205,24 +205,24 @@ namespace RallaVel.iQBNet.DataController
 		{
 			try
 			{
-				int cInt;
+				int maxID;
 				// The value is read back through the MaxID alias, which must match the key used
 				// below.
 				string sqlstring = "SELECT Max("+_stringID+") AS MaxID FROM [mInfo]";
 				System.Data.DataTable dt = GetAsDataTable(sqlstring);
-				cInt = 0;
+				maxID = 0;
 				// If no row comes back, or the maximum is NULL (an empty table), the result is 0.
 				if(dt.Rows.Count>0 && dt.Rows[0]["MaxID"] != DBNull.Value)
 				{
-					cInt = Convert.ToInt32(dt.Rows[0]["MaxID"]);
+					maxID = Convert.ToInt32(dt.Rows[0]["MaxID"]);
 				}
-				return cInt;
+				return maxID;
 			}
-			catch(Exception _ex)
+			catch(Exception ex)
 			{
 				// Any failure is raised again as a plain Exception whose message starts with
 				// "ERR:".
-				throw new Exception("ERR:"+_ex.Message);
+				throw new Exception("ERR:"+ex.Message);
 			}
 		}
 

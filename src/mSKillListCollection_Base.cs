@@ -222,11 +222,11 @@ namespace RallaVel.iQBNet.DataController
 			try
 			{
 				string sqlCmd = "SELECT Max(" + _stringID + ") AS MaxID FROM [mSKillList]";
-				DataTable lobjRes = GetAsDataTable(sqlCmd);
+				DataTable dt = GetAsDataTable(sqlCmd);
 				int maxID = 0;
-				if(lobjRes.Rows.Count>=1 && lobjRes.Rows[0]["MaxID"] != DBNull.Value)
+				if(dt.Rows.Count>=1 && dt.Rows[0]["MaxID"] != DBNull.Value)
 				{
-					maxID=Convert.ToInt32(lobjRes.Rows[0]["MaxID"]);
+					maxID=Convert.ToInt32(dt.Rows[0]["MaxID"]);
 				}
 				return maxID;
 			}
@@ -292,8 +292,8 @@ namespace RallaVel.iQBNet.DataController
 		/// <param name="value">The mSKillListRow object to insert.</param>
 		public virtual void Insert(mSKillListRow value)
 		{
-			string SQL1 = @"INSERT INTO [mSKillList] ([SKillCode], [SKillName], [Notes]) VALUES (" + _db.CreateSqlParameterName(SKillCodeColumnName) + ", " + _db.CreateSqlParameterName(SKillNameColumnName) + ", " + _db.CreateSqlParameterName(NotesColumnName) + ")";
-			IDbCommand cmd = _db.CreateCommand(SQL1);
+			string sql = @"INSERT INTO [mSKillList] ([SKillCode], [SKillName], [Notes]) VALUES (" + _db.CreateSqlParameterName(SKillCodeColumnName) + ", " + _db.CreateSqlParameterName(SKillNameColumnName) + ", " + _db.CreateSqlParameterName(NotesColumnName) + ")";
+			IDbCommand cmd = _db.CreateCommand(sql);
 			
 			AddParameter(cmd, SKillCodeColumnName, value.SKillCode);
 			AddParameter(cmd, SKillNameColumnName, value.SKillName);
@@ -309,8 +309,8 @@ namespace RallaVel.iQBNet.DataController
 		/// <returns>True if the record was updated, false otherwise</returns>
 		public virtual bool Update(mSKillListRow value)
 		{
-			string SQL2 = @"UPDATE [mSKillList] SET [SKillCode]=" + _db.CreateSqlParameterName(SKillCodeColumnName) + ", [SKillName]=" + _db.CreateSqlParameterName(SKillNameColumnName) + ", [Notes]=" + _db.CreateSqlParameterName(NotesColumnName) + " WHERE [SKillID]=" + _db.CreateSqlParameterName(SKillIDColumnName) + "";
-			IDbCommand cmd = _db.CreateCommand(SQL2);
+			string sql = @"UPDATE [mSKillList] SET [SKillCode]=" + _db.CreateSqlParameterName(SKillCodeColumnName) + ", [SKillName]=" + _db.CreateSqlParameterName(SKillNameColumnName) + ", [Notes]=" + _db.CreateSqlParameterName(NotesColumnName) + " WHERE [SKillID]=" + _db.CreateSqlParameterName(SKillIDColumnName) + "";
+			IDbCommand cmd = _db.CreateCommand(sql);
 			AddParameter(cmd, SKillCodeColumnName, value.SKillCode);
 			AddParameter(cmd, SKillNameColumnName, value.SKillName);
 			AddParameter(cmd, NotesColumnName, value.Notes);

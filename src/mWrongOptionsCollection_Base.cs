@@ -110,8 +110,8 @@ namespace RallaVel.iQBNet.DataController
 
 		public virtual System.Data.DataTable GetAsDataTable( string  stringSql){
 			
-			IDbCommand _command = _db.CreateCommand(stringSql);
-			return _db.CreateDataTable( _command );
+			IDbCommand command = _db.CreateCommand(stringSql);
+			return _db.CreateDataTable( command );
 		}
 
         public mWrongOptionsRow[] GetAsArray(
@@ -181,16 +181,16 @@ namespace RallaVel.iQBNet.DataController
 		{
 			try
 			{
-				int maximo ;
+				int maxID ;
                 string sql = "SELECT Max(" + _stringID + ") AS MaxID FROM [mWrongOptions]" ;
 				System.Data.DataTable dtMax = this.GetAsDataTable( sql );
 
-				maximo = 0 ;
+				maxID = 0 ;
 				if(dtMax.Rows.Count >= 1 && !Convert.IsDBNull(dtMax.Rows[0]["MaxID"])){
-					maximo = Convert.ToInt32( dtMax.Rows[0]["MaxID"]);
+					maxID = Convert.ToInt32( dtMax.Rows[0]["MaxID"]);
 				}
 
-				return maximo ;
+				return maxID ;
 
 			}
 			catch(Exception exc)

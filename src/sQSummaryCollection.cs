@@ -206,12 +206,12 @@ namespace RallaVel.iQBNet.DataController
 			{
 				string sqlString = "SELECT Max(" + _stringID + ") AS MaxID FROM [sQSummary]";
 				DataTable dt = GetAsDataTable(sqlString);
-				int folderid = 0;
+				int maxID = 0;
 				if (dt.Rows.Count > 0 && dt.Rows[0]["MaxID"] != DBNull.Value)
 				{
-					folderid = Convert.ToInt32(dt.Rows[0]["MaxID"]);
+					maxID = Convert.ToInt32(dt.Rows[0]["MaxID"]);
 				}
-				return folderid;
+				return maxID;
 			}
 			catch (Exception e)
 			{

@@ -226,8 +226,8 @@ namespace RallaVel.iQBNet.DataController
 			try
 			{
 				int iMax;
-				string _query = "SELECT Max(" + _stringID + ") AS MaxID FROM [sQUse]";
-				System.Data.DataTable dt = this.GetAsDataTable(_query);
+				string query = "SELECT Max(" + _stringID + ") AS MaxID FROM [sQUse]";
+				System.Data.DataTable dt = this.GetAsDataTable(query);
 				iMax = 0;
 				if (dt.Rows.Count >= 1 && !Convert.IsDBNull(dt.Rows[0]["MaxID"]))
 				{
