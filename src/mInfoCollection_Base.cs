@@ -466,9 +466,9 @@ namespace RallaVel.iQBNet.DataController
 		protected virtual mInfoRow[] MapRecords( IDataReader reader, int startIndex, int length, ref int totalRecordCount )
 		{
 			if (startIndex < 0)
-				throw new ArgumentOutOfRangeException("startIndex", (object) startIndex, "StartIndex cannot be less than zero.");
+				throw new ArgumentOutOfRangeException("startIndex", startIndex, "StartIndex cannot be less than zero.");
 			if (length < 0)
-				throw new ArgumentOutOfRangeException("length", (object) length, "Length cannot be less than zero.");
+				throw new ArgumentOutOfRangeException("length", length, "Length cannot be less than zero.");
 				
 			// The counter starts negative so that the first startIndex rows are skipped. For
 			// example, with startIndex 10 and length 5, rows 1 to 10 bring the counter up to 0,
@@ -576,9 +576,9 @@ namespace RallaVel.iQBNet.DataController
 		protected virtual System.Data.DataTable MapRecordsToDataTable(IDataReader reader, int startIndex, int length, ref int totalRecordCount)
 		{
 			if (startIndex < 0)
-				throw new ArgumentOutOfRangeException("startIndex", (object) startIndex, "StartIndex cannot be less than zero.");
+				throw new ArgumentOutOfRangeException("startIndex", startIndex, "StartIndex cannot be less than zero.");
 			if (length < 0)
-				throw new ArgumentOutOfRangeException("length", (object) length, "Length cannot be less than zero.");
+				throw new ArgumentOutOfRangeException("length", length, "Length cannot be less than zero.");
 			
 			int totalColumns = reader.FieldCount; 
 			

@@ -59,7 +59,7 @@ namespace RallaVel.iQBNet.DataController
         /// </returns>
 		protected virtual IDbCommand CreateGetAllCommand() 
         {
-			return CreateGetCommand((string) null, null);
+			return CreateGetCommand(null, null);
 		}
 		#endregion GetAll methods
 
@@ -190,7 +190,7 @@ namespace RallaVel.iQBNet.DataController
         public virtual mSKillNameRow GetByPrimaryKey(Int32 knid) 
 		{
 			string whereSql = "[KNID]=" + _db.CreateSqlParameterName(KNIDColumnName);
-			IDbCommand cmd = CreateGetCommand(whereSql, (string) null);
+			IDbCommand cmd = CreateGetCommand(whereSql, null);
 			AddParameter(cmd, KNIDColumnName, knid);
 			mSKillNameRow[] rows = MapRecords(cmd);
 			return (rows.Length == 0) ? null : rows[0];
@@ -382,9 +382,9 @@ namespace RallaVel.iQBNet.DataController
         protected virtual mSKillNameRow[] MapRecords(IDataReader reader, int startIndex, int length, ref int totalRecordCount) 
 		{
 			if (0 > startIndex)
-				throw new ArgumentOutOfRangeException("startIndex", (object)startIndex, "StartIndex cannot be less than zero.");
+				throw new ArgumentOutOfRangeException("startIndex", startIndex, "StartIndex cannot be less than zero.");
 			if (0 > length)
-				throw new ArgumentOutOfRangeException("length", (object)length, "Length cannot be less than zero.");
+				throw new ArgumentOutOfRangeException("length", length, "Length cannot be less than zero.");
 			int KNIDColumnIndex = iQBDB.FindOrdinal(reader, KNIDColumnName);
 			int KNNameColumnIndex = iQBDB.FindOrdinal(reader, KNNameColumnName);
 			int NotesColumnIndex = iQBDB.FindOrdinal(reader, NotesColumnName);
@@ -448,9 +448,9 @@ namespace RallaVel.iQBNet.DataController
         protected virtual DataTable MapRecordsToDataTable(IDataReader reader, int startIndex, int length, ref int totalRecordCount)
         {
             if (0 > startIndex)
-                throw new ArgumentOutOfRangeException("startIndex", (object)startIndex, "StartIndex cannot be less than zero.");
+                throw new ArgumentOutOfRangeException("startIndex", startIndex, "StartIndex cannot be less than zero.");
             if (0 > length)
-                throw new ArgumentOutOfRangeException("length", (object)length, "Length cannot be less than zero.");
+                throw new ArgumentOutOfRangeException("length", length, "Length cannot be less than zero.");
             int fieldCount = reader.FieldCount;
             int rowIndex = -startIndex;
             DataTable resultTable = CreateDataTable();

@@ -59,7 +59,7 @@ namespace RallaVel.iQBNet.DataController
         /// </returns>
 		protected virtual IDbCommand CreateGetAllCommand() 
         {
-			return CreateGetCommand((string) null, null);
+			return CreateGetCommand(null, null);
 		}
 		#endregion GetAll methods
 
@@ -190,7 +190,7 @@ namespace RallaVel.iQBNet.DataController
         public virtual mTestContentRow GetByPrimaryKey(string testid, int qid) 
 		{
 			string whereSql = "[TESTID]=" + _db.CreateSqlParameterName(TESTIDColumnName) + " AND [QID]=" + _db.CreateSqlParameterName(QIDColumnName);
-			IDbCommand cmd = CreateGetCommand(whereSql, (string) null);
+			IDbCommand cmd = CreateGetCommand(whereSql, null);
 			AddParameter(cmd, TESTIDColumnName, testid);
 			AddParameter(cmd, QIDColumnName, qid);
 			mTestContentRow[] rows = MapRecords(cmd);
@@ -219,7 +219,7 @@ namespace RallaVel.iQBNet.DataController
 			else 
 				whereSql += "[TESTID]=" + _db.CreateSqlParameterName(TESTIDColumnName);
 			
-			IDbCommand cmd = CreateGetCommand(whereSql,(string) null);
+			IDbCommand cmd = CreateGetCommand(whereSql,null);
 
 			if(null != testid) AddParameter(cmd, TESTIDColumnName, testid);
 			
@@ -434,9 +434,9 @@ namespace RallaVel.iQBNet.DataController
         protected virtual mTestContentRow[] MapRecords(IDataReader reader, int startIndex, int length, ref int totalRecordCount) 
 		{
 			if (0 > startIndex)
-				throw new ArgumentOutOfRangeException("startIndex", (object)startIndex, "StartIndex cannot be less than zero.");
+				throw new ArgumentOutOfRangeException("startIndex", startIndex, "StartIndex cannot be less than zero.");
 			if (0 > length)
-				throw new ArgumentOutOfRangeException("length", (object)length, "Length cannot be less than zero.");
+				throw new ArgumentOutOfRangeException("length", length, "Length cannot be less than zero.");
 			int TESTIDColumnIndex = iQBDB.FindOrdinal(reader, TESTIDColumnName);
 			int QIDColumnIndex = iQBDB.FindOrdinal(reader, QIDColumnName);
 			int SttQColumnIndex = iQBDB.FindOrdinal(reader, SttQColumnName);
@@ -499,9 +499,9 @@ namespace RallaVel.iQBNet.DataController
         protected virtual DataTable MapRecordsToDataTable(IDataReader reader, int startIndex, int length, ref int totalRecordCount)
         {
             if (0 > startIndex)
-                throw new ArgumentOutOfRangeException("startIndex", (object)startIndex, "StartIndex cannot be less than zero.");
+                throw new ArgumentOutOfRangeException("startIndex", startIndex, "StartIndex cannot be less than zero.");
             if (0 > length)
-                throw new ArgumentOutOfRangeException("length", (object)length, "Length cannot be less than zero.");
+                throw new ArgumentOutOfRangeException("length", length, "Length cannot be less than zero.");
             int fieldCount = reader.FieldCount;
             int rowIndex = -startIndex;
             DataTable resultTable = CreateDataTable();
