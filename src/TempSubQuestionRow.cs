@@ -6,8 +6,8 @@ using System.Data.SqlClient;
 namespace RallaVel.iQBNet.DataController
 {
     /// Summary description for TempSubQuestionRow_Base.
-    /// Object that contains a single row of TEMP_SUB_QUESTION from the database.
-    /// Methods for loading this object are located in the TEMP_SUB_QUESTION_Factory class.
+    /// Object that contains a single row of TempSubQuestion from the database.
+    /// Methods for loading this object are located in the TempSubQuestionCollection class.
     [Serializable]
     public abstract class TempSubQuestionRow_Base
     {
@@ -790,8 +790,8 @@ namespace RallaVel.iQBNet.DataController
     }
     
     /// Summary description for TempSubQuestionRow.
-    /// Object that contains a single row of TEMP_SUB_QUESTION from the database.
-    /// Methods for loading this object are located in the TEMP_SUB_QUESTION_Factory class.
+    /// Object that contains a single row of TempSubQuestion from the database.
+    /// Methods for loading this object are located in the TempSubQuestionCollection class.
     [Serializable]
     public class TempSubQuestionRow : TempSubQuestionRow_Base
     {
